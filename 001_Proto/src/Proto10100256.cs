@@ -1,0 +1,48 @@
+using System;
+namespace Proto
+{
+	/// <summary>
+	/// Client request 10100256 carrying a broadcast sequence number.
+	/// </summary>
+	public class Proto10100256 : ProtoMessage, IDisposable , IObjectInPool
+	{
+		// msg_code = 10100256
+		public int index;	// 广播序列
+
+		public Proto10100256()
+		{
+			// One slot, holding index.
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			m_field_list[0].field_type = (ulong)Types.Type.ProtoINT32;
+			m_field_list[0].int32_value = 0;;
+			this.index = 0;
+		}
+
+		public void Dispose()
+		{
+			// Returns the instance to the shared pool; do not use it afterwards.
+			ProtoFactory.Instance().recycle_instance<Proto10100256>("Proto10100256",this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].int32_value = (int)this.index;
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+			field = m_field_list[0];
+			this.index = field.int32_value;
+		}
+	}
+};

@@ -1,0 +1,46 @@
+using System;
+namespace Proto
+{
+/// <summary>
+/// Pooled message with one int field, id, in slot 0.
+/// </summary>
+public class Proto10407002 : ProtoMessage, IDisposable , IObjectInPool 
+{
+	public  Int32 id;
+	public Proto10407002() 
+	{
+		m_field_size = 1;
+		init_fields();
+		reset();
+	}
+	public void reset()
+	{
+		ProtoField _temp = m_field_list[0];
+		_temp.field_type = 1L;
+		_temp.int32_value= 0;
+		id = 0;
+	}
+	public void Dispose() 
+	{
+		// Recycled through the factory pool after use.
+		ProtoFactory.Instance().recycle_instance< Proto10407002 >( "Proto10407002" , this );
+	}
+	public override void Serialize( ProtoWriterStream stream )
+	{
+		{
+			m_field_list[0].int32_value = id;
+		}
+		serialize_stream(stream);
+	}
+	public override void Deserialize(ProtoReaderStream stream) 
+	{
+		reset();
+		unserialize_stream(stream);
+		ProtoField _temp = null;
+		_temp = m_field_list[0];
+		{
+			id = _temp.int32_value;
+		}
+	}
+}
+}

@@ -1,0 +1,64 @@
+using System;
+
+namespace Proto
+{
+	///<summary>客户端请求使用物品</summary>
+    public class Proto11400102 : ProtoMessage,IDisposable,IObjectInPool
+    {
+		///<summary>包裹类型</summary>
+		public int  pack_type; 
+		///<summary>包裹索引</summary>
+		public int  index; 
+
+        public Proto11400102()
+        {
+            // Two slots: pack_type first, then index.
+            this.m_field_size = 2;
+
+            init_fields();
+            reset();
+        }
+        /// <summary>
+        /// Both reset to 0, so a reused request carries no old slot index.
+        /// </summary>
+        public void reset()
+        {
+			ProtoField _pack_type_field = m_field_list[0];
+			_pack_type_field.field_type = ProtoType.PROTO_INT32;
+			_pack_type_field.int32_value = 0;
+			this.pack_type = 0;
+			ProtoField _index_field = m_field_list[1];
+			_index_field.field_type = ProtoType.PROTO_INT32;
+			_index_field.int32_value = 0;
+			this.index = 0;
+        }
+
+        public void Dispose()
+        {
+            // Returns this instance to the pool under its class-name key.
+            ProtoFactory.Instance().recycle_instance<Proto11400102>("Proto11400102",this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+			// The order pack_type then index is the wire order and must not change.
+			m_field_list[0].int32_value = this.pack_type;
+			m_field_list[1].int32_value = this.index;
+            this.serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            this.reset();
+
+            this.unserialize_stream(stream);
+
+            ProtoField _field = null;
+
+            _field = m_field_list[0];
+			this.pack_type = _field.int32_value;
+            _field = m_field_list[1];
+			this.index = _field.int32_value;
+		}
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace Proto
+{
+/// <summary>
+/// Pooled message with one Int32 task_id. The field count is set before init_fields, so the slot
+/// list exists when reset fills it.
+/// </summary>
+public class Proto11400350 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+{
+	public Int32	task_id;
+
+	public Proto11400350()
+	{
+		this.m_field_size = 1uL;
+		init_fields();
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoBuf.ProtoField field;
+
+		field = m_field_list[0];
+		field.field_type = 1uL;
+		field.int32_value = 0;
+		task_id = 0;
+	}
+
+	public void Dispose()
+	{
+		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto11400350>("Proto11400350", this);
+	}
+
+	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	{
+		m_field_list[0].int32_value = task_id;
+		serialize_stream(stream);
+	}
+
+	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	{
+		// Reset first so a recycled instance does not keep a stale task_id.
+		reset();
+
+		unserialize_stream(stream);
+		ProtoBuf.ProtoField field = null;
+
+		field = m_field_list[0];
+		this.task_id = field.int32_value;
+	}
+}
+}

@@ -1,0 +1,56 @@
+using System;
+
+namespace Proto 
+{
+	/// <summary>
+	/// Pooled single-field message; slot 0 carries groove_id.
+	/// </summary>
+	public class Proto11403302 : ProtoMessage, System.IDisposable, IObjectInPool 
+	{
+		public int groove_id;
+
+		public Proto11403302()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+		
+		public void reset()
+		{	
+			ProtoField field = null;
+			
+			field = m_field_list[0];
+
+			field.field_type = 1;
+			field.int32_value = 0;
+			groove_id = 0;
+		}
+		
+		public void Dispose()
+		{	
+			ProtoFactory.Instance().recycle_instance(
+				"Proto11403302", this);
+		}
+		
+		public override void Serialize(ProtoWriterStream stream)
+		{ 
+			m_field_list[0].int32_value = groove_id;
+			serialize_stream(stream);
+		}
+		
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// Reset clears stale values from a reused instance before reading.
+			reset();
+			
+			unserialize_stream(stream);
+			
+			ProtoField field = null;
+			
+			field = m_field_list[0];
+
+			groove_id = field.int32_value;
+		}
+	}
+}

@@ -1,0 +1,117 @@
+namespace Proto {
+// s->c 霸业状态
+using System;
+using System.Collections;
+
+using System.Collections.Generic;
+
+    /// <summary>
+    /// Boss-challenge state push with kill records, current step, free sweeps and today's highest
+    /// boss.
+    /// </summary>
+    public class Proto50100273 : ProtoMessage, IDisposable, IObjectInPool {
+        public  Proto50100273 () {
+            m_field_size = 5;
+            init_fields();
+            reset();
+        }
+        public void reset() {
+            ProtoField field = null;
+            field = m_field_list[0];
+            field.field_type = 108;
+            field.field_type_name = "ProtoServerRecord";
+            // Pooled record entries are disposed before clearing, so each instance returns to the
+            // pool exactly once.
+            if (server_record != null && server_record.Count > 0) {
+                for (int i = 0; i < server_record.Count; ++i) {
+                    server_record[i].Dispose();
+                }
+                server_record.Clear();
+            } 
+            if (field.object_value == null) {
+                field.object_value = server_record;
+            } else {
+                (field.object_value as IList).Clear();
+            }
+            field = m_field_list[1];
+            field.field_type = 108;
+            field.field_type_name = "ProtoPersonRecord";
+            if (person_record != null && person_record.Count > 0) {
+                for (int i = 0; i < person_record.Count; ++i) {
+                    person_record[i].Dispose();
+                }
+                person_record.Clear();
+            } 
+            if (field.object_value == null) {
+                field.object_value = person_record;
+            } else {
+                (field.object_value as IList).Clear();
+            }
+            field = m_field_list[2];
+            field.field_type = 1;
+            field.int32_value = 0;
+            step = 0;
+            field = m_field_list[3];
+            field.field_type = 1;
+            field.int32_value = 0;
+            free_times = 0;
+            field = m_field_list[4];
+            field.field_type = 1;
+            field.int32_value = 0;
+            now_slot_id = 0;
+        }// end reset
+
+        public void Dispose() {
+            ProtoFactory.Instance().recycle_instance<Proto50100273>("Proto50100273", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream) {
+              m_field_list[0].object_value = server_record;
+              m_field_list[1].object_value = person_record;
+              m_field_list[2].int32_value = step;
+              m_field_list[3].int32_value = free_times;
+              m_field_list[4].int32_value = now_slot_id;
+            serialize_stream(stream);
+        }
+        public override void Deserialize (ProtoReaderStream stream) {
+            // Reset first, so that both record lists start empty and any missing integer reads as
+            // 0.
+            reset();
+            unserialize_stream(stream);
+            ProtoField field = null;
+            IList arr;
+            field = m_field_list[0];
+            arr = field.object_value as IList;
+            // The slot is cleared so that the temporary decoded list does not survive into later
+            // resets.
+            field.object_value = null;
+            if  (arr != null) {
+                for (int i = 0; i < arr.Count; ++i) {
+                    (server_record).Add(arr[i] as ProtoServerRecord);
+                }
+                arr.Clear();
+            }
+            field = m_field_list[1];
+            arr = field.object_value as IList;
+            field.object_value = null;
+            if  (arr != null) {
+                for (int i = 0; i < arr.Count; ++i) {
+                    (person_record).Add(arr[i] as ProtoPersonRecord);
+                }
+                arr.Clear();
+            }
+            field = m_field_list[2];
+            step = field.int32_value;
+            field = m_field_list[3];
+            free_times = field.int32_value;
+            field = m_field_list[4];
+            now_slot_id = field.int32_value;
+        }
+
+        public List<ProtoServerRecord> server_record = new List<ProtoServerRecord>(); // 诛杀服务器记录
+        public List<ProtoPersonRecord> person_record = new List<ProtoPersonRecord>(); // 诛杀个人记录
+        public int step; // 当前状态
+        public int free_times; // 免费扫荡可用次数
+        public int now_slot_id; // 今日达到的最大boss模板ID
+    }
+}

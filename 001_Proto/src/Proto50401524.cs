@@ -1,0 +1,63 @@
+using System;
+
+namespace Proto
+{
+/// <summary>
+/// Pooled message with two Int32 fields. Slot 0 is cur_level and slot 1 is status; keep that order
+/// in every method.
+/// </summary>
+public class Proto50401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+{
+	public Int32	cur_level;
+	public Int32	status;
+
+	public Proto50401524()
+	{
+		this.m_field_size = 2uL;
+		init_fields();
+		reset();
+	}
+
+	public void reset()
+	{
+		ProtoBuf.ProtoField field;
+
+		field = m_field_list[0];
+		field.field_type = 1uL;
+		field.int32_value = 0;
+		cur_level = 0;
+
+		field = m_field_list[1];
+		field.field_type = 1uL;
+		field.int32_value = 0;
+		status = 0;
+	}
+
+	public void Dispose()
+	{
+		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50401524>("Proto50401524", this);
+	}
+
+	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	{
+		m_field_list[0].int32_value = cur_level;
+		m_field_list[1].int32_value = status;
+		serialize_stream(stream);
+	}
+
+	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	{
+		// Both fields are zeroed first so missing ones read as 0.
+		reset();
+
+		unserialize_stream(stream);
+		ProtoBuf.ProtoField field = null;
+
+		field = m_field_list[0];
+		this.cur_level = field.int32_value;
+
+		field = m_field_list[1];
+		this.status = field.int32_value;
+	}
+}
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace Proto {
+/// <summary>
+/// Pooled message carrying one string in slot 0.
+/// </summary>
+public class Proto50600105 : ProtoMessage, IDisposable, IObjectInPool{
+
+	public string name = "";
+
+	public Proto50600105() {
+		this.m_field_size = 1uL;
+		init_fields();
+		reset();
+	}
+
+	public void reset() {
+		ProtoField pfield = this.m_field_list[0];
+		pfield.field_type = 7uL;
+		pfield.string_value = "";
+		name = "";
+	}
+
+	/// <summary>
+	/// Returns this instance to the factory pool; do not use it afterwards.
+	/// </summary>
+	public void Dispose() {
+		ProtoFactory.Instance().recycle_instance<Proto50600105>("Proto50600105", this);
+	}
+
+	public override void Serialize(ProtoWriterStream stream) {
+		this.m_field_list[0].string_value = this.name;
+		serialize_stream(stream);
+	}
+
+	/// <summary>
+	/// Reset first so a name absent from the stream reads as empty.
+	/// </summary>
+	public override void Deserialize(ProtoReaderStream stream) {
+		reset();
+		unserialize_stream(stream);
+		ProtoField pfield = null;
+		pfield = this.m_field_list[0];
+		name = pfield.string_value ;
+	}
+}
+
+}

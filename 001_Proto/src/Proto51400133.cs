@@ -1,0 +1,92 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Proto
+{
+	/// <summary>
+	/// Reply with a list of ProtoSellOut; the message owns and disposes its items.
+	/// </summary>
+	public class Proto51400133 : ProtoMessage,IDisposable,IObjectInPool
+	{
+		public List<ProtoSellOut>	sellout_set = new List<ProtoSellOut>();
+		
+		public Proto51400133()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+		public void reset()
+		{
+			ProtoField field = null;
+			int index = 0;
+			field = m_field_list[0];
+			// 108 with a type name marks a list of message objects of that type.
+			field.field_type = 108;
+			field.field_type_name = "ProtoSellOut";
+			// Items return to the pool before clearing, so outside references to them turn
+			// invalid.
+			if(this.sellout_set != null && this.sellout_set.Count > 0)
+			{
+				for(index = 0; index < this.sellout_set.Count; ++index)
+					{
+						this.sellout_set[index].Dispose();
+					}
+				this.sellout_set.Clear();
+			}
+			// The slot is bound to sellout_set once; afterwards any leftover list there is only
+			// emptied.
+			if(field.object_value == null)
+			{
+				field.object_value = this.sellout_set;
+			}
+			else
+			{
+				(field.object_value as IList).Clear();
+			}
+		}
+		
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<Proto51400133>("Proto51400133", this);
+		}
+		
+		/// <summary>
+		/// 序列化到缓冲区
+		/// </summary>
+		/// <param name="stream">stream.</param>
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[(int)(0)].object_value = this.sellout_set;
+			serialize_stream(stream);
+		}
+		
+		/// <summary>
+		/// 从缓冲区反序列化
+		/// </summary>
+		/// <param name="stream">stream.</param>
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			this.reset();
+			unserialize_stream(stream);
+			ProtoField field;
+			IList _list = null;
+			int index = 0;
+			field = m_field_list[(int)(0)];
+			// Items move into sellout_set and the slot is emptied so the decoded list is not
+			// shared.
+			_list = field.object_value as IList;
+			field.object_value = null;
+			if(_list != null)
+			{
+				for(index = 0; index < _list.Count; ++index)
+				{
+					this.sellout_set.Add(_list[index] as ProtoSellOut);
+				}
+				_list.Clear();
+			}
+		}
+	}
+	
+}

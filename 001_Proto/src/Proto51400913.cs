@@ -1,0 +1,58 @@
+using System;
+
+namespace Proto {
+/// <summary>
+/// One int32 ser_type in slot 0, reset to 0 on each reuse.
+/// </summary>
+public class Proto51400913 : ProtoMessage, System.IDisposable, IObjectInPool {
+    public void reset() {
+		ProtoField field = null;
+		field = m_field_list[0];
+		field.field_type = 1;	// type is int32
+		field.int32_value = 0;
+		this.ser_type = 0;
+
+	}
+
+    public void Dispose()
+    {
+        ProtoFactory.Instance().recycle_instance( "Proto51400913", this);
+    }
+
+    /// <summary>
+    /// m_field_size is set before init_fields(). reset() runs last because it indexes slot 0.
+    /// </summary>
+    public Proto51400913()
+    {
+		m_field_size = 1;
+		init_fields();
+
+        reset();
+    }
+
+
+	public override void Serialize(ProtoWriterStream stream)
+	{
+		ProtoField field = null;
+		field = m_field_list[0];
+		field.int32_value = this.ser_type;
+
+
+		serialize_stream(stream);
+	}
+
+	public override void Deserialize(ProtoReaderStream stream)
+	{
+		reset();
+		unserialize_stream(stream);
+
+		ProtoField field = null;
+
+		field = m_field_list[0];	
+		this.ser_type = field.int32_value;
+
+	}
+
+	public int ser_type;
+}
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace Proto
+{
+	/// <summary>
+	/// Single int32 message; reset zeroes both the node and the member.
+	/// </summary>
+	public class Proto51403101:ProtoMessage,IDisposable, IObjectInPool
+	{
+		public int index;
+		public Proto51403101():base()
+		{
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+		public void reset()
+		{
+			var node = m_field_list[0];
+			node.field_type = 1;
+			node.int32_value = 0;
+			this.index = 0;
+		}
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance<Proto51403101>("Proto51403101",this);
+		}
+		
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].int32_value = this.index;
+			serialize_stream(stream);
+		}
+		/// <summary>
+		/// Reset first so an absent field decodes as zero rather than a value left over from the
+		/// pool.
+		/// </summary>
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			this.reset();
+			this.unserialize_stream(stream);
+			ProtoField node = null;
+
+			node = m_field_list[0];
+			this.index = node.int32_value;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace Proto {
+/// <summary>
+/// Pooled message carrying one 32-bit value in slot 0.
+/// </summary>
+public class Proto80101405 : ProtoMessage, IDisposable, IObjectInPool{
+
+	public int wedding_type;
+
+	public Proto80101405() {
+		this.m_field_size = 1uL;
+		init_fields();
+		reset();
+	}
+
+	public void reset() {
+		ProtoField pfield = this.m_field_list[0];
+		pfield.field_type = 1uL;
+		pfield.int32_value = 0;
+		wedding_type = 0;
+	}
+
+	/// <summary>
+	/// Returns this instance to the factory pool; do not use it afterwards.
+	/// </summary>
+	public void Dispose() {
+		ProtoFactory.Instance().recycle_instance<Proto80101405>("Proto80101405", this);
+	}
+
+	public override void Serialize(ProtoWriterStream stream) {
+		this.m_field_list[0].int32_value = (this.wedding_type);
+		serialize_stream(stream);
+	}
+
+	/// <summary>
+	/// Reset first so a value absent from the stream reads as zero.
+	/// </summary>
+	public override void Deserialize(ProtoReaderStream stream) {
+		reset();
+		unserialize_stream(stream);
+		ProtoField pfield = null;
+		pfield = this.m_field_list[0];
+		wedding_type = pfield.int32_value ;
+	}
+}
+
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+namespace Proto
+{
+    /// <summary>
+    /// Pack type plus the list of items in that pack, in slots 0 and 1.
+    /// </summary>
+    public class Proto81400101 : ProtoMessage, System.IDisposable, IObjectInPool
+    {
+        public int pack_type;
+        public List<ProtoItem> pack_item_list = new List<ProtoItem>();
+
+        public Proto81400101()
+        {
+            m_field_size = 2;
+            init_fields();
+            reset();
+        }
+
+        public void reset()
+        {
+            ProtoField pField0 = m_field_list[0];
+            pField0.field_type = 1;
+            pField0.int32_value = 0;
+            pack_type = 0;
+            ProtoField pField1 = m_field_list[1];
+            pField1.field_type = 108;
+            pField1.field_type_name = "ProtoItem";
+            // Items are pooled, so each is disposed before clearing so it goes back to the pool.
+            if (pack_item_list != null && pack_item_list.Count > 0)
+            {
+                for (int dNum2 = 0; dNum2 < pack_item_list.Count; dNum2++)
+                {
+                    pack_item_list[dNum2].Dispose();
+                }
+                pack_item_list.Clear();
+            }
+            // The slot shares the member list on first use; otherwise its current list is emptied
+            // in place.
+            if (pField1.object_value == null)
+            {
+                pField1.object_value = pack_item_list;
+            }
+            else
+            {
+                (pField1.object_value as System.Collections.IList).Clear();
+            }
+        }
+
+        public void Dispose()
+        {
+            ProtoFactory.Instance().recycle_instance<Proto81400101>("Proto81400101", this);
+        }
+
+        public override void Serialize(ProtoWriterStream stream)
+        {
+            m_field_list[0].int32_value = pack_type;
+            m_field_list[1].object_value = pack_item_list;
+            serialize_stream(stream);
+        }
+
+        public override void Deserialize(ProtoReaderStream stream)
+        {
+            // Reset first so items from an earlier use of this pooled instance are disposed before
+            // new ones arrive.
+            reset();
+            unserialize_stream(stream);
+            System.Collections.IList pList = null;
+            ProtoField pField = null;
+            pField = m_field_list[0];
+            pack_type = pField.int32_value;
+            pField = m_field_list[1];
+            pList = pField.object_value as System.Collections.IList;
+            // The slot is cleared and the decoded list emptied after the move, so pack_item_list
+            // alone owns the items.
+            pField.object_value = null;
+            if (pList != null)
+            {
+                for (int dNum2 = 0; dNum2 < pList.Count; dNum2++)
+                {
+                    pack_item_list.Add(pList[dNum2] as ProtoItem);
+                }
+                pList.Clear();
+            }
+        }
+    }
+}

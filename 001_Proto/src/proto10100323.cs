@@ -1,0 +1,51 @@
+///auto generated
+
+using System;
+namespace Proto
+{
+	/// <summary>
+	/// Pooled single-field message carrying one status code.
+	/// </summary>
+	public class Proto10100323 : ProtoMessage, IDisposable, IObjectInPool
+	{
+		public Int32 status;
+		public Proto10100323()
+			: base()
+		{
+			// One slot; keep the count equal to the fields handled below.
+			m_field_size = 1;
+			init_fields();
+			reset();
+		}
+
+		public void reset()
+		{
+			ProtoField field;
+			field = m_field_list[0];
+			field.field_type = 1;
+			field.int32_value = 0;
+			status = 0;
+		}
+
+		public void Dispose()
+		{
+			ProtoFactory.Instance().recycle_instance("Proto10100323", this);
+		}
+
+		public override void Serialize(ProtoWriterStream stream)
+		{
+			m_field_list[0].int32_value = status;
+			serialize_stream(stream);
+		}
+
+		public override void Deserialize(ProtoReaderStream stream)
+		{
+			// Reset first so a stale status from earlier pooled use is never kept.
+			reset();
+			unserialize_stream(stream);
+			ProtoField field = null;
+			field = m_field_list[0];
+			status = field.int32_value;
+		}
+	}
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Called with the load request that failed.
+/// </summary>
+public delegate void ErrorDelegate(LoadRequest request);

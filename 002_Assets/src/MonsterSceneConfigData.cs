@@ -1,0 +1,9 @@
+/// <summary>
+/// Adds no fields to BaseSceneConfigData.
+/// </summary>
+public class MonsterSceneConfigData : BaseSceneConfigData
+{
+	public MonsterSceneConfigData()
+	{
+	}
+}

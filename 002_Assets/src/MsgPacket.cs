@@ -1,0 +1,10 @@
+using LuaInterface;
+
+public class MsgPacket
+{
+	public int id;
+	public string msgStr;
+	public int errno;
+	[LuaByteBuffer]
+	public byte[] data;
+}

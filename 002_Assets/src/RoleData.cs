@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using Proto;
+using com.game;
+
+
+public class RoleData : UsData
+{
+	public double exp;
+	public MoneyData moneyData = new MoneyData();
+	public int chatScene;
+    public int last_scene;//上一个场景，用于登录游戏
+
+    public long collectId = 0;//当前正在采集的物件
+
+    private List<long> _clearWall = new List<long>();
+
+	public RoleData()
+	{
+		
+	}
+
+	/// <summary>
+	/// Fills the role from the login role message and also writes the global role id and the server
+	/// flag.
+	/// </summary>
+	public void readFromServer(Proto80400101 msg)
+	{
+        kind = AnKind.PLAYER;
+		roleId = msg.role_id;
+		nickname = msg.name;
+		career = (int)msg.career;
+		lvl = (int)msg.level;
+		gender = (int)msg.sex;
+        scene_id = msg.scene_id;
+        px = msg.coord.pixel_x;
+        py = msg.coord.pixel_y;
+        pz = msg.coord.pixel_z;
+		dir = (int)msg.toward;
+        hp = msg.blood;
+        maxHp = msg.max_blood;
+		mp = (int)msg.magic;
+		maxMp = (int)msg.max_magic;
+		pk_state = (int)msg.pk_state;
+		exp = msg.experience;
+        spd = msg.speed;
+        space_id = msg.space_id;
+        ServerConfig.sign = (int)msg.server_flag;
+		fighting = (int)msg.force;
+		// A camp id of 0 in the message leaves the current camp_id unchanged.
+		if(msg.camp_id != 0)
+		{
+			camp_id = (int)msg.camp_id;
+		}
+            // Each setter below also rebuilds its slot list or clears its cached attachment data,
+            // so assigning the shape values refreshes the visuals.
+            weapon_id = (int)msg.shape_info.weapon;
+            clothes_id = (int)msg.shape_info.clothes; 
+            league_id = msg.league_id; 
+            league_name = msg.league_name;
+            wingId = (int)msg.shape_info.wing;
+            fairyId = (int)msg.shape_info.fairy_shape;
+            mount_id = (int)msg.shape_info.mount_shape;
+            faqiId = (int)msg.shape_info.mw_shape;
+            spoorId = (int)msg.shape_info.spoor_shape;
+            
+            fashion_weapon_id = (int)msg.shape_info.fashion_weapon_id;
+            fashion_clothes_id = (int)msg.shape_info.fashion_clothes_id;
+            fashionHeadId = (int)msg.shape_info.fashion_headdress_id;
+            longmaiId = (int)msg.shape_info.longmai_shape;
+			jinglingId = (int)msg.shape_info.fairy_id;
+            
+		// Action-state bit 4 tracks whether a mount shape is set, the same way mount_shape does
+		// for pets.
+		if (mount_id != 0)
+		{
+			curState.setState(4, true);
+		}
+		else
+		{
+			curState.setState(4, false);
+		}
+
+        vipType = (int)msg.vip_type;
+		
+        profession = (int)msg.profession;
+
+        GlobalVar.roleId = msg.role_id;
+	}
+	
+	public bool isMyEnemy(long id)
+	{
+		return false;
+	}
+	
+	public override bool canBeClick
+	{
+	    get{
+	        return false;
+	    }
+	}
+    
+    public void clearWall()
+    {
+        _clearWall.Clear();
+    }
+    public void addClearWall(long wallId)
+    {
+        // Each wall id is stored once; WALL_CLEAR is raised only the first time an id is added.
+        if (_clearWall.IndexOf(wallId) == -1)
+        {
+            _clearWall.Add(wallId);
+            MsgUtil.callFunc("WALL_CLEAR");
+        }
+    }
+
+    public bool isWallClear(long wallId)
+    {
+        return _clearWall.IndexOf(wallId) != -1;
+    }
+
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// Marked as flags, yet D37 equals yijie combined with D9377, so values are not distinct bits.
+/// </summary>
+[System.Flags]
+public enum SDKPlatformType
+{
+	/**移截平台与迅雷平台ID和服务器对应*/
+	yijie = 1,
+	D9377 = 2,
+	D37 = 3,
+
+	ios_37ios = 1000,
+}

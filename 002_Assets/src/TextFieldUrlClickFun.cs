@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the URL of a clicked text link.
+/// </summary>
+public delegate void TextFieldUrlClickFun (string url);

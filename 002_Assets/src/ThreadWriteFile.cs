@@ -1,0 +1,10 @@
+public class ThreadWriteFile
+{
+	public AutoUpdateVo auv;
+	public byte[] bytes;
+
+	public void dispose()
+	{
+		bytes = null;
+	}
+}

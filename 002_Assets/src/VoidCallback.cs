@@ -1,0 +1,4 @@
+/// <summary>
+/// Callback with no arguments or result.
+/// </summary>
+public delegate void VoidCallback();
