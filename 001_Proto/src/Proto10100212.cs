@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields. Slot 0 is index and slot 1 is reward_index; the order must
 /// match in reset, Serialize and Deserialize.
 /// </summary>
-public class Proto10100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10100212 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	index;
 	public Int32	reward_index;
@@ -20,7 +20,7 @@ public class Proto10100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -35,23 +35,23 @@ public class Proto10100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10100212>("Proto10100212", this);
+		ProtoFactory.Instance().recycle_instance<Proto10100212>("Proto10100212", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = index;
 		m_field_list[1].int32_value = reward_index;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Clears both fields so a reused instance cannot carry old values.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.index = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 cur_quality. The field count precedes init_fields, which creates
 /// the slot that reset writes.
 /// </summary>
-public class Proto10100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10100656 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	cur_quality;
 
@@ -19,7 +19,7 @@ public class Proto10100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto10100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10100656>("Proto10100656", this);
+		ProtoFactory.Instance().recycle_instance<Proto10100656>("Proto10100656", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = cur_quality;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a reused instance never carries an older cur_quality.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.cur_quality = field.int32_value;

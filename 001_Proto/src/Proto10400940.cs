@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields. Slot 0 is num1 and slot 1 is num2; the order must match in
 /// reset, Serialize and Deserialize.
 /// </summary>
-public class Proto10400940 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10400940 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	num1;
 	public Int32	num2;
@@ -20,7 +20,7 @@ public class Proto10400940 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -35,23 +35,23 @@ public class Proto10400940 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10400940>("Proto10400940", this);
+		ProtoFactory.Instance().recycle_instance<Proto10400940>("Proto10400940", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = num1;
 		m_field_list[1].int32_value = num2;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset before reading so a missing field yields 0 rather than an earlier value.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.num1 = field.int32_value;

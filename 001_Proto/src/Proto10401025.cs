@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 field. Construction sets the field count before init_fields, so
 /// the slot list exists when reset writes its type and zero value.
 /// </summary>
-public class Proto10401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10401025 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	scene_id;
 
@@ -19,7 +19,7 @@ public class Proto10401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,23 +29,23 @@ public class Proto10401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10401025>("Proto10401025", this);
+		ProtoFactory.Instance().recycle_instance<Proto10401025>("Proto10401025", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = scene_id;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a reused pooled instance never keeps the previous value when the stream
 		// lacks the field.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.scene_id = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with three Int32 fields. Slot order 0 till, 1 target_level, 2 auto_buy is fixed
 /// across reset, Serialize and Deserialize, because slots are addressed only by index.
 /// </summary>
-public class Proto10401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10401524 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	till;
 	public Int32	target_level;
@@ -21,7 +21,7 @@ public class Proto10401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -41,10 +41,10 @@ public class Proto10401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10401524>("Proto10401524", this);
+		ProtoFactory.Instance().recycle_instance<Proto10401524>("Proto10401524", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = till;
 		m_field_list[1].int32_value = target_level;
@@ -52,13 +52,13 @@ public class Proto10401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset before reading so no leftover value from an earlier use survives.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.till = field.int32_value;

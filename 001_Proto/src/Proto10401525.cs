@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 stage. The field count precedes init_fields, which creates the
 /// slot that reset fills.
 /// </summary>
-public class Proto10401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10401525 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	stage;
 
@@ -19,7 +19,7 @@ public class Proto10401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto10401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10401525>("Proto10401525", this);
+		ProtoFactory.Instance().recycle_instance<Proto10401525>("Proto10401525", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = stage;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a recycled instance cannot return an old stage.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.stage = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int64 fields, using field type 2 and int64_value rather than the Int32
 /// slots of other messages. Slot 0 is player_id and slot 1 is ai_id.
 /// </summary>
-public class Proto10401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto10401526 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int64	player_id;
 	public Int64	ai_id;
@@ -20,7 +20,7 @@ public class Proto10401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 2uL;
@@ -35,23 +35,23 @@ public class Proto10401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto10401526>("Proto10401526", this);
+		ProtoFactory.Instance().recycle_instance<Proto10401526>("Proto10401526", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int64_value = player_id;
 		m_field_list[1].int64_value = ai_id;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Both ids return to 0 before the stream is read.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.player_id = field.int64_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 task_id. The field count precedes init_fields so that reset has a
 /// slot to fill.
 /// </summary>
-public class Proto11406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto11406003 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	task_id;
 
@@ -19,7 +19,7 @@ public class Proto11406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto11406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto11406003>("Proto11406003", this);
+		ProtoFactory.Instance().recycle_instance<Proto11406003>("Proto11406003", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = task_id;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a recycled instance cannot keep a stale task_id.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.task_id = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 target_lv. The field count precedes init_fields so that reset has
 /// a slot to initialise.
 /// </summary>
-public class Proto11406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto11406005 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	target_lv;
 
@@ -19,7 +19,7 @@ public class Proto11406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto11406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto11406005>("Proto11406005", this);
+		ProtoFactory.Instance().recycle_instance<Proto11406005>("Proto11406005", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = target_lv;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a recycled instance never carries an older target_lv.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.target_lv = field.int32_value;

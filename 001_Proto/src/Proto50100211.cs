@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields and two nested objects. act_detail and first_role are built
 /// before init_fields and reset, so reset reuses them instead of allocating again.
 /// </summary>
-public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50100211 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	type;
 	public Int32	left_time;
@@ -15,8 +15,8 @@ public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public Proto50100211()
 	{
-		this.act_detail = ProtoBuf.ProtoFactory.Instance().create_instance("PActTypeItem") as PActTypeItem;
-		this.first_role = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoTeamer") as ProtoTeamer;
+		this.act_detail = ProtoFactory.Instance().create_instance("PActTypeItem") as PActTypeItem;
+		this.first_role = ProtoFactory.Instance().create_instance("ProtoTeamer") as ProtoTeamer;
 		this.m_field_size = 4uL;
 		init_fields();
 		reset();
@@ -24,7 +24,7 @@ public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -48,7 +48,7 @@ public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		}
 		else
 		{
-			act_detail = ProtoBuf.ProtoFactory.Instance().create_instance("PActTypeItem") as PActTypeItem;
+			act_detail = ProtoFactory.Instance().create_instance("PActTypeItem") as PActTypeItem;
 		}
 		field.object_value = act_detail;
 
@@ -62,17 +62,17 @@ public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		}
 		else
 		{
-			first_role = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoTeamer") as ProtoTeamer;
+			first_role = ProtoFactory.Instance().create_instance("ProtoTeamer") as ProtoTeamer;
 		}
 		field.object_value = first_role;
 	}
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50100211>("Proto50100211", this);
+		ProtoFactory.Instance().recycle_instance<Proto50100211>("Proto50100211", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = type;
 		m_field_list[1].int32_value = left_time;
@@ -81,12 +81,12 @@ public class Proto50100211 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.type = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 type. The field count precedes init_fields, so reset has a slot to
 /// write.
 /// </summary>
-public class Proto50100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50100212 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	type;
 
@@ -19,7 +19,7 @@ public class Proto50100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto50100212 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50100212>("Proto50100212", this);
+		ProtoFactory.Instance().recycle_instance<Proto50100212>("Proto50100212", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = type;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so an absent field reads as 0.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.type = field.int32_value;

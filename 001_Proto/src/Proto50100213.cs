@@ -8,7 +8,7 @@ namespace Proto
 /// Pooled message with a list of Int32 values and one Int32. act_list is created before reset,
 /// which clears it and lends it to slot 0.
 /// </summary>
-public class Proto50100213 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50100213 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public List<Int32>	act_list;
 	public Int32	main_act;
@@ -23,7 +23,7 @@ public class Proto50100213 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 101uL;
@@ -49,22 +49,22 @@ public class Proto50100213 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50100213>("Proto50100213", this);
+		ProtoFactory.Instance().recycle_instance<Proto50100213>("Proto50100213", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].object_value = act_list;
 		m_field_list[1].int32_value = main_act;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		// act_list is replaced by the reader's list, and can be null if the field was absent. A

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields. Slot 0 is cur_quality and slot 1 is status; that order
 /// must hold in reset, Serialize and Deserialize.
 /// </summary>
-public class Proto50100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50100656 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	cur_quality;
 	public Int32	status;
@@ -20,7 +20,7 @@ public class Proto50100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -35,23 +35,23 @@ public class Proto50100656 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50100656>("Proto50100656", this);
+		ProtoFactory.Instance().recycle_instance<Proto50100656>("Proto50100656", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = cur_quality;
 		m_field_list[1].int32_value = status;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Clears both fields so anything absent from the stream reads as 0.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.cur_quality = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message carrying one Int32 status. The field count is set before init_fields, which sizes
 /// the slot list that reset then fills.
 /// </summary>
-public class Proto50101010 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50101010 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	cur_status;
 
@@ -19,7 +19,7 @@ public class Proto50101010 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto50101010 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50101010>("Proto50101010", this);
+		ProtoFactory.Instance().recycle_instance<Proto50101010>("Proto50101010", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = cur_status;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Clears state left from earlier use of this pooled instance before reading the stream.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.cur_status = field.int32_value;

@@ -17,7 +17,7 @@ public class Proto50101451 : ProtoMessage, System.IDisposable, IObjectInPool {
 		{
 			for(var i = 0; i < this.rewards_status.Count; i++)
 			{
-			    (this.rewards_status[i] as IObjectInPool).Dispose();
+			    (this.rewards_status[i] as IDisposable).Dispose();
 			}
 			this.rewards_status.Clear();
 		}

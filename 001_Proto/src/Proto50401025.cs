@@ -6,13 +6,13 @@ namespace Proto
 /// Pooled message holding one nested ProtoWorldBossRank. The nested object is created before
 /// init_fields and reset, so reset can reset it in place instead of building it again.
 /// </summary>
-public class Proto50401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50401025 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public ProtoWorldBossRank	self_rank;
 
 	public Proto50401025()
 	{
-		this.self_rank = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoWorldBossRank") as ProtoWorldBossRank;
+		this.self_rank = ProtoFactory.Instance().create_instance("ProtoWorldBossRank") as ProtoWorldBossRank;
 		this.m_field_size = 1uL;
 		init_fields();
 		reset();
@@ -20,7 +20,7 @@ public class Proto50401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 8uL;
@@ -34,28 +34,28 @@ public class Proto50401025 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		}
 		else
 		{
-			self_rank = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoWorldBossRank") as ProtoWorldBossRank;
+			self_rank = ProtoFactory.Instance().create_instance("ProtoWorldBossRank") as ProtoWorldBossRank;
 		}
 		field.object_value = self_rank;
 	}
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50401025>("Proto50401025", this);
+		ProtoFactory.Instance().recycle_instance<Proto50401025>("Proto50401025", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].object_value = self_rank;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 

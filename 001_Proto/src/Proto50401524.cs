@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields. Slot 0 is cur_level and slot 1 is status; keep that order
 /// in every method.
 /// </summary>
-public class Proto50401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50401524 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	cur_level;
 	public Int32	status;
@@ -20,7 +20,7 @@ public class Proto50401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -35,23 +35,23 @@ public class Proto50401524 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50401524>("Proto50401524", this);
+		ProtoFactory.Instance().recycle_instance<Proto50401524>("Proto50401524", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = cur_level;
 		m_field_list[1].int32_value = status;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Both fields are zeroed first so missing ones read as 0.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.cur_level = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with five fields. Slot 3 (exp) is the only Double and uses field type 6 and
 /// double_value; the others are Int32 with type 1.
 /// </summary>
-public class Proto50401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50401525 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	left_times;
 	public Int32	stage;
@@ -23,7 +23,7 @@ public class Proto50401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -55,10 +55,10 @@ public class Proto50401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50401525>("Proto50401525", this);
+		ProtoFactory.Instance().recycle_instance<Proto50401525>("Proto50401525", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = left_times;
 		m_field_list[1].int32_value = stage;
@@ -68,13 +68,13 @@ public class Proto50401525 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// All five fields are zeroed first, so any not in the stream read as 0.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.left_times = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with a nested ProtoCoord between two Int32 fields. Slot order 0 scene_id, 1
 /// coord, 2 status must match in every method, and coord is built before init_fields and reset.
 /// </summary>
-public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto50401526 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	scene_id;
 	public ProtoCoord	coord;
@@ -14,7 +14,7 @@ public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public Proto50401526()
 	{
-		this.coord = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoCoord") as ProtoCoord;
+		this.coord = ProtoFactory.Instance().create_instance("ProtoCoord") as ProtoCoord;
 		this.m_field_size = 3uL;
 		init_fields();
 		reset();
@@ -22,7 +22,7 @@ public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -41,7 +41,7 @@ public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		}
 		else
 		{
-			coord = ProtoBuf.ProtoFactory.Instance().create_instance("ProtoCoord") as ProtoCoord;
+			coord = ProtoFactory.Instance().create_instance("ProtoCoord") as ProtoCoord;
 		}
 		field.object_value = coord;
 
@@ -53,10 +53,10 @@ public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto50401526>("Proto50401526", this);
+		ProtoFactory.Instance().recycle_instance<Proto50401526>("Proto50401526", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = scene_id;
 		m_field_list[1].object_value = coord;
@@ -64,12 +64,12 @@ public class Proto50401526 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.scene_id = field.int32_value;

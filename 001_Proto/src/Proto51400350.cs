@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 status. The field count precedes init_fields, which builds the
 /// slot that reset initialises.
 /// </summary>
-public class Proto51400350 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51400350 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	status;
 
@@ -19,7 +19,7 @@ public class Proto51400350 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto51400350 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51400350>("Proto51400350", this);
+		ProtoFactory.Instance().recycle_instance<Proto51400350>("Proto51400350", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = status;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset before reading so a missing field becomes 0 rather than a leftover value.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.status = field.int32_value;

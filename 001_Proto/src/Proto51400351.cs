@@ -23,7 +23,7 @@ public class Proto51400351 : ProtoMessage, System.IDisposable, IObjectInPool {
 		{
 			for(var i = 0; i < this.box_info.Count; i++)
 			{
-			    (this.box_info[i] as IObjectInPool).Dispose();
+			    (this.box_info[i] as IDisposable).Dispose();
 			}
 			this.box_info.Clear();
 		}

@@ -9,10 +9,10 @@ namespace Proto{
 		public int spoor_shape;
 		public string spoor_name = "";
 		public int force;
-		public System.Collections.Generic.List<global::ProtoAttr> total_prop_list = new System.Collections.Generic.List<global::ProtoAttr>();
-		public System.Collections.Generic.List<global::ProtoAttr> next_prop_list = new System.Collections.Generic.List<global::ProtoAttr>();
-		public System.Collections.Generic.List<global::ProtoServantSkill> skill_list = new System.Collections.Generic.List<global::ProtoServantSkill>();
-		public System.Collections.Generic.List<global::ProtoPairObj> use_soul = new System.Collections.Generic.List<global::ProtoPairObj>();
+		public System.Collections.Generic.List<ProtoAttr> total_prop_list = new System.Collections.Generic.List<ProtoAttr>();
+		public System.Collections.Generic.List<ProtoAttr> next_prop_list = new System.Collections.Generic.List<ProtoAttr>();
+		public System.Collections.Generic.List<ProtoServantSkill> skill_list = new System.Collections.Generic.List<ProtoServantSkill>();
+		public System.Collections.Generic.List<ProtoPairObj> use_soul = new System.Collections.Generic.List<ProtoPairObj>();
 		/// <summary>
 		/// Declared last but stored at slot 5; the slot index, not declaration order, fixes wire
 		/// order.

@@ -4,7 +4,7 @@ namespace Proto{
 	/// </summary>
 	public class Proto51403503 : ProtoMessage, System.IDisposable, IObjectInPool
 	{
-		public System.Collections.Generic.List<global::ProtoServnatIllusion> illusion_list = new System.Collections.Generic.List<global::ProtoServnatIllusion>();
+		public System.Collections.Generic.List<ProtoServnatIllusion> illusion_list = new System.Collections.Generic.List<ProtoServnatIllusion>();
 		public int cur_ill_id;
 		public Proto51403503()
 		{

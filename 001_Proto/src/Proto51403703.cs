@@ -5,7 +5,7 @@ namespace Proto{
 	/// </summary>
 	public class Proto51403703 : ProtoMessage, System.IDisposable, IObjectInPool
 	{
-		public System.Collections.Generic.List<global::ProtoServnatIllusion> ill_list = new System.Collections.Generic.List<global::ProtoServnatIllusion>();
+		public System.Collections.Generic.List<ProtoServnatIllusion> ill_list = new System.Collections.Generic.List<ProtoServnatIllusion>();
 		public int cur_ill_id;
 		public Proto51403703()
 		{

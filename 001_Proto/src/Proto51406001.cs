@@ -8,7 +8,7 @@ namespace Proto
 /// Pooled message with three Int32 values and two lists of ProtoSwordPoolTask. The lists are
 /// allocated before init_fields and reset, because reset hands them to the field slots.
 /// </summary>
-public class Proto51406001 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51406001 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	level;
 	public Int32	exp;
@@ -27,7 +27,7 @@ public class Proto51406001 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -95,10 +95,10 @@ public class Proto51406001 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51406001>("Proto51406001", this);
+		ProtoFactory.Instance().recycle_instance<Proto51406001>("Proto51406001", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = level;
 		m_field_list[1].int32_value = exp;
@@ -108,12 +108,12 @@ public class Proto51406001 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 		IList list = null;
 
 		field = m_field_list[0];

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with three Int32 fields. Slot order 0 level, 1 exp, 2 style_lv must stay the same
 /// across reset, Serialize and Deserialize, since slots are addressed by index only.
 /// </summary>
-public class Proto51406002 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51406002 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	level;
 	public Int32	exp;
@@ -21,7 +21,7 @@ public class Proto51406002 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -41,10 +41,10 @@ public class Proto51406002 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51406002>("Proto51406002", this);
+		ProtoFactory.Instance().recycle_instance<Proto51406002>("Proto51406002", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = level;
 		m_field_list[1].int32_value = exp;
@@ -52,13 +52,13 @@ public class Proto51406002 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset before reading so a recycled instance starts at zero for every field.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.level = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with two Int32 fields. Slot 0 is add_exp and slot 1 is task_id; keep the same
 /// order in all three methods.
 /// </summary>
-public class Proto51406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51406003 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	add_exp;
 	public Int32	task_id;
@@ -20,7 +20,7 @@ public class Proto51406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -35,23 +35,23 @@ public class Proto51406003 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51406003>("Proto51406003", this);
+		ProtoFactory.Instance().recycle_instance<Proto51406003>("Proto51406003", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = add_exp;
 		m_field_list[1].int32_value = task_id;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Both fields return to 0 before the stream is read.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.add_exp = field.int32_value;

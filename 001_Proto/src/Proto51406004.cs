@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 add_exp. The field count precedes init_fields, which creates the
 /// slot that reset fills.
 /// </summary>
-public class Proto51406004 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51406004 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	add_exp;
 
@@ -19,7 +19,7 @@ public class Proto51406004 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto51406004 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51406004>("Proto51406004", this);
+		ProtoFactory.Instance().recycle_instance<Proto51406004>("Proto51406004", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = add_exp;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a reused instance never reports an earlier add_exp.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.add_exp = field.int32_value;

@@ -6,7 +6,7 @@ namespace Proto
 /// Pooled message with one Int32 style_lv. The field count precedes init_fields, which builds the
 /// slot used by reset.
 /// </summary>
-public class Proto51406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto51406005 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	style_lv;
 
@@ -19,7 +19,7 @@ public class Proto51406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -29,22 +29,22 @@ public class Proto51406005 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto51406005>("Proto51406005", this);
+		ProtoFactory.Instance().recycle_instance<Proto51406005>("Proto51406005", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		m_field_list[0].int32_value = style_lv;
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Reset first so a reused instance cannot hold a stale style_lv.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.style_lv = field.int32_value;

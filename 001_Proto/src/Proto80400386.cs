@@ -7,7 +7,7 @@ namespace Proto
 /// score) must match in reset, Serialize and Deserialize, because the slots are addressed only by
 /// index.
 /// </summary>
-public class Proto80400386 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObjectInPool
+public class Proto80400386 : ProtoMessage, IDisposable, IObjectInPool
 {
 	public Int32	state;
 	public Int32	camp_reward;
@@ -24,7 +24,7 @@ public class Proto80400386 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void reset()
 	{
-		ProtoBuf.ProtoField field;
+		ProtoField field;
 
 		field = m_field_list[0];
 		field.field_type = 1uL;
@@ -54,10 +54,10 @@ public class Proto80400386 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 
 	public void Dispose()
 	{
-		ProtoBuf.ProtoFactory.Instance().recycle_instance<Proto80400386>("Proto80400386", this);
+		ProtoFactory.Instance().recycle_instance<Proto80400386>("Proto80400386", this);
 	}
 
-	public override void Serialize(ProtoBuf.ProtoWriterStream stream)
+	public override void Serialize(ProtoWriterStream stream)
 	{
 		// Public fields are copied into the slots just before writing, so edits made after the
 		// last reset are what go out.
@@ -69,13 +69,13 @@ public class Proto80400386 : ProtoBuf.ProtoMessage, IDisposable, ObjectPool.IObj
 		serialize_stream(stream);
 	}
 
-	public override void Deserialize(ProtoBuf.ProtoReaderStream stream)
+	public override void Deserialize(ProtoReaderStream stream)
 	{
 		// Zeroing all five first means any field missing from the stream reads back as 0.
 		reset();
 
 		unserialize_stream(stream);
-		ProtoBuf.ProtoField field = null;
+		ProtoField field = null;
 
 		field = m_field_list[0];
 		this.state = field.int32_value;

@@ -1,6 +1,5 @@
 using System;
 
-using Global;
 namespace Proto
 { 
    /// <summary>

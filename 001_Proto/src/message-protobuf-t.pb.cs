@@ -1,4 +1,3 @@
-using JACKPOT_GAMESERVER_BASE;
 using System.Collections;
 using System.Collections.Generic;
 

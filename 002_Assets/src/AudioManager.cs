@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
 using System;
-using Debugger;
 
 /// <summary>
 /// Static registry of AudioItem components grouped by player type in dic; login sounds are kept

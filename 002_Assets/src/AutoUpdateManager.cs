@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
-using game.ui;
 
 //加载流程控制
 public class AutoUpdateManager

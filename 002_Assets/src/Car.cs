@@ -1,4 +1,3 @@
-using CommonUtils;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -78,7 +78,7 @@ public class CreateRoleModel
             {
                 msgIndex = 105035;
             }         
-            MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
+            MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
             LoadManager.getInstance().LoadSceneUnity3d(url, new DownCompleteDelegate(loadBodyComplete) , null, new ErrorDelegate(OnLoadCreateRoleError),new ProcessDelegate(OnProcessLoad));
         }
     }
@@ -93,7 +93,7 @@ public class CreateRoleModel
         }
         // Progress maps 0..1 onto 5..48 of the loading bar, for example 0.5 gives 5 + (int)21.5 =
         // 26.
-        MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(100, 5 + (int)(43 * processValue), LanUtil.getValue(msgIndex), 3)));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(100, 5 + (int)(43 * processValue), LanUtil.getValue(msgIndex), 3)));
     }
 
 
@@ -240,7 +240,7 @@ public class CreateRoleModel
             roleAnimatorList.Add(animator);
         }
 
-        MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 2));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 2));
         isLoadComplete = true;
         if (_callBack != null)
         {

@@ -90,7 +90,7 @@ public class CreateRoleSceneController
             {
                 msgIndex = 105035;
             }
-            MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
+            MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
             LoadManager.getInstance().LoadSceneUnity3d(urlScene, new DownCompleteDelegate(OnLoadCreateRoleSceneComplete), null, new ErrorDelegate(OnLoadCreateRoleSceneError), new ProcessDelegate(OnProcessLoad));
         }
     }
@@ -102,7 +102,7 @@ public class CreateRoleSceneController
         {
             msgIndex = 105035;
         }
-        MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(100, 5 + (int)(43 * processValue), LanUtil.getValue(msgIndex), 3)));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(100, 5 + (int)(43 * processValue), LanUtil.getValue(msgIndex), 3)));
     }
 
     private void OnLoadCreateRoleSceneError(LoadRequest request)
@@ -136,7 +136,7 @@ public class CreateRoleSceneController
             msgIndex = 105035;
         }
 		LoadManager.getInstance().LoadSceneUnity3d(urlEffect, new DownCompleteDelegate(loadEffectComplete) , null, new ErrorDelegate(OnLoadCreateRoleEffError),new ProcessDelegate(OnProcessLoad));
-        MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
     }
 
     private void OnLoadCreateRoleSceneFrame(float deltaTime = 0)
@@ -200,7 +200,7 @@ public class CreateRoleSceneController
             msgIndex = 105035;
         }
         LoadManager.getInstance().LoadSceneUnity3d(shuidiEffect, new DownCompleteDelegate(loadShuidiEffectComplete) , null, new ErrorDelegate(OnLoadShuidieEffError),new ProcessDelegate(OnProcessLoad));
-        MsgUtil.callFunc(UiWinCommand.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam("LoadingScreenWindow", 1, LoadingScreenData.getData(200,200, LanUtil.getValue(msgIndex), 3)));
     }
 
     private void OnLoadShuidieEffError(LoadRequest request)

@@ -131,7 +131,7 @@ public class DropItemThing : ThingPlayer
     public void pickup()
     {
         if (this.itemData.roleId == 0) return;
-        MsgUtil.callFunc(MsgCommand.PICK_UP_DROP, itemData.roleId);
+        MsgUtil.callFunc(EventsDefine.PICK_UP_DROP, itemData.roleId);
     }
 
     public DropItemData itemData

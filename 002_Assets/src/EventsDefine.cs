@@ -10,6 +10,9 @@ public class EventsDefine
 	public const string UPDATE_END = "UPDATE_END";
 	public const string WIN_SHOW_HIDE = "WIN_SHOW_HIDE";
 	public const string SELECTE_SERVER = "SELECTE_SERVER";
+	public const string SELECTE_SERVER_INDEX = "SELECTE_SERVER_INDEX";
+	public const string SERVER_ENTER_CLCIK = "SERVER_ENTER_CLCIK";
+	public const string SELECTE_ROLEDATA_UPDATE = "SELECTE_ROLEDATA_UPDATE";
 	public const string CONNECT_SUCCESS = "CONNECT_SUCCESS";
 	public const string START_LOGIN_GAME = "START_LOGIN_GAME";
 	public const string SETTING_UPDATE = "SETTING_UPDATE";
@@ -40,6 +43,9 @@ public class EventsDefine
 	public const string ENTER_OR_EXIT_MIRROR_MAP = "ENTER_OR_EXIT_MIRROR_MAP";	//进入副本地图,或者进入最原本的地图，刷新任务追踪面板，如果副本地图会追踪副本目标
 
 	
+	public const string ADD_FOLLOW_JINGLING = "ADD_FOLLOW_JINGLING";
+	public const string PICK_UP_DROP = "PICK_UP_DROP";
+
 	public const string MOVE_END = "MOVE_END";
 	public const string JOYSTICK_MOVE = "JOYSTICK_MOVE";
 	public const string JOYSTICK_STOP_MOVE = "JOYSTICK_STOP_MOVE";

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Proto;
-using CommonUtils;
 
 /// <summary>
 /// 伙伴（特指法器）

@@ -511,7 +511,7 @@ public class FightControl  {
            
         // Set before sending; this is what the 0.3 s throttle in _useSkill reads.
         _lastSendTime = Time.realtimeSinceStartup;
-        MsgUtil.callFunc(MessageName.PLAYER_ATTACK, attackVO);
+        MsgUtil.callFunc(EventsDefine.PLAYER_ATTACK, attackVO);
         _player.attack(attackVO);
         if(attackVO.skillData.data.skill_type == SkillListVOData.TYPE_COMMON_ATTACK)
             PlayerData.getInstance().skillData.lastSkillTime = Time.time;
@@ -521,10 +521,10 @@ public class FightControl  {
             LuaUtil.log("actSkill:SkillListVO");
         } else {
             vo.updateUseTime(Time.realtimeSinceStartup);
-            MsgUtil.callFunc(MessageName.SKILL_COOLDOWN, attackVO.skillData.skillID);
+            MsgUtil.callFunc(EventsDefine.SKILL_COOLDOWN, attackVO.skillData.skillID);
             if (skillData.data.skill_type == SkillListVOData.TYPE_ANGRY) {
                 PlayerData.getInstance().data.angry = 0; // 怒炎技能后角色怒炎置0
-                MsgUtil.callFunc(MessageName.ANGRY_CHANGE);
+                MsgUtil.callFunc(EventsDefine.ANGRY_CHANGE);
             }
             // Starts the action timers and battle state only when the skill data could be found.
             setAttackTime(Time.realtimeSinceStartup, attackVO.skillData.skillID, attackVO.skillData.attack_step);

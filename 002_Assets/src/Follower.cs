@@ -1,5 +1,4 @@
 using UnityEngine;
-using CommonUtils;
 using Proto;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnitySceneUtils;
 
 /// <summary>
 /// Touch joystick whose knob follows the finger inside a ring and reports movement rotated into

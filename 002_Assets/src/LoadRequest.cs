@@ -71,7 +71,7 @@ public class LoadRequest
 		ProcessDelegate proFun = null
 	)
 	{
-		Requester re ;
+		Requester re = new Requester();
 		re.completeFun = completeFun;
 		re.customParam = customParam;
 		re.errorFun = errorFun;

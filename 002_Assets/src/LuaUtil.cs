@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LuaInterface;
 using UnityEngine;
-using com.game.sociaty.message; 
 
 public class LuaUtil
 {

@@ -38,7 +38,7 @@ public class ModuleReData : IConfigDataBase
 			ModuleReStruct s = new ModuleReStruct();
 			string id = by.readString();
 			// Window count is an Int16, matching the writeInt16 in encodeFromJson.
-			short si = by.readInt16();
+			short si = (short)by.readInt16();
 			s.wins = new List<string>();
 			s.moduleName = id;
 			for (int j = 0; j < si; j++)

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.game.module.fight;
-using com.game.module.core;
-using com.game.data;
-using com.game;
 using LuaInterface;
 using Debug = UnityEngine.Debug;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using ProtoBuf;
 using Proto;
-using CommonUtils;
 using LuaInterface;
 using UnityEngine;
 
@@ -133,7 +131,7 @@ public class MountPlayer : AnimalPlayer
                     jlData.pz = data.pz;
                     jlData.sharpId = mpData.jinglingId;
 
-                    MsgUtil.callFunc(MsgCommand.ADD_FOLLOW_JINGLING, jlData);
+                    MsgUtil.callFunc(EventsDefine.ADD_FOLLOW_JINGLING, jlData);
                 }
             }
 

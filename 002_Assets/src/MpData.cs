@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.game;
-using Module.Log;
 
 public class MpData : AnData
 {

@@ -207,7 +207,7 @@ class OperateAlerItem : DisplayObject
     protected override void buildShowItem()
     {
         base.buildShowItem();
-        txt = UICreate.createLabel(content,"label",0,0,100,30,size:20);
+        txt = UICreate.createLabel(content,"label",0,0,100,30,fontSize:20);
         txt.pivot = UIWidget.Pivot.Center;
         txt.fontSize = _size;
         txt.overflowMethod = UILabel.Overflow.ResizeFreely;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.game;
-using Module.Log;
-using uLink;
 
 public class PetData : MpData, IFollower
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Proto;
 using System.Collections.Generic;
-using ProtoBuf;
 using LuaInterface;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Proto;
-using com.game;
 
 
 public class RoleData : UsData
@@ -45,7 +44,7 @@ public class RoleData : UsData
 		exp = msg.experience;
         spd = msg.speed;
         space_id = msg.space_id;
-        ServerConfig.sign = (int)msg.server_flag;
+        ServerConfig.sign = msg.server_flag;
 		fighting = (int)msg.force;
 		// A camp id of 0 in the message leaves the current camp_id unchanged.
 		if(msg.camp_id != 0)

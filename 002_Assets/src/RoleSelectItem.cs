@@ -114,7 +114,7 @@ public class RoleSelectItem : DisplayObject
         // selection. An empty slot sends null, which the window treats as a create request.
         if (!_bSelected)
         {
-            MsgUtil.callFunc(LoadMsgKey.SELECTE_ROLEDATA_UPDATE, roleData);
+            MsgUtil.callFunc(EventsDefine.SELECTE_ROLEDATA_UPDATE, roleData);
         }
     }
 }

@@ -10,4 +10,10 @@ public enum SDKPlatformType
 	D37 = 3,
 
 	ios_37ios = 1000,
+
+	/// <summary>
+	/// No SDK: sdkConfig names "nosdk" and CUR_PLATFORM keeps its default 0.
+	/// </summary>
+	NONE = 0,
+	nosdk = NONE,
 }

@@ -12,7 +12,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Scene3d;
 using Assets.scripts.dalvanex;
 using dalvanex.geom;
 using UnityEngine.SceneManagement;

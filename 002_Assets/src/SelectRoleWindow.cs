@@ -54,7 +54,7 @@ class SelectRoleWindow : FullSizeWindow
 
         // Listens for slot clicks. The listener is removed in dispose, so the window must be
         // disposed, not just hidden, to stop handling the message.
-        MsgUtil.addEventListener(LoadMsgKey.SELECTE_ROLEDATA_UPDATE, onSelectRole);
+        MsgUtil.addEventListener(EventsDefine.SELECTE_ROLEDATA_UPDATE, onSelectRole);
 
         // initUI runs from the scene-load callback. Before that every widget field is null, and a
         // selection message arriving early would hit null widgets.
@@ -198,7 +198,7 @@ class SelectRoleWindow : FullSizeWindow
 
     void onLoadSceneComplete()
     {
-        MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoadingScreenWindow, WinShowHideState.Hide));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoadingScreenWindow, WinShowHideState.Hide));
 
         Camera mainCamera = Camera.main;
         // Fixed camera framing for the selection scene. Changing it moves the model out of the
@@ -263,14 +263,14 @@ class SelectRoleWindow : FullSizeWindow
         }
         lastTime = Time.realtimeSinceStartup;
         AudioUtil.playBeginClickBtnSound();
-        MsgUtil.callFunc(LoadMsgKey.START_LOGIN_GAME, selectRoleData.role_id);
+        MsgUtil.callFunc(EventsDefine.START_LOGIN_GAME, selectRoleData.role_id);
     }
 
     void onBack(GameObject go)
     {
         AudioManager.play("denglubgm");
-        MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoginBgWindow, WinShowHideState.Show));
-        MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.StartWindow, WinShowHideState.Show));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoginBgWindow, WinShowHideState.Show));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.StartWindow, WinShowHideState.Show));
 
         CreateRoleSceneController.getInstance().setVisible(false);
 
@@ -290,7 +290,7 @@ class SelectRoleWindow : FullSizeWindow
         selectRoleData = obj as ProtoRoleData;
         if (selectRoleData == null)
         {
-            MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.CreateRoleWindow, WinShowHideState.Show));
+            MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.CreateRoleWindow, WinShowHideState.Show));
             hide();
             return;
         }
@@ -515,7 +515,7 @@ class SelectRoleWindow : FullSizeWindow
         // Ends any running drag so the per-frame rotation timer is never left firing on a disposed
         // window.
         onMouseUp(null);
-        MsgUtil.removeEventListener(LoadMsgKey.SELECTE_ROLEDATA_UPDATE, onSelectRole);
+        MsgUtil.removeEventListener(EventsDefine.SELECTE_ROLEDATA_UPDATE, onSelectRole);
         if (roleModel1 != null)
         {
             roleModel1.dispose();

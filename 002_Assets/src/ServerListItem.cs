@@ -31,7 +31,7 @@ public class ServerListItem : DragListCell {
 
         signTxt = UICreate.createLabel(content, "", -159, 28, 300, 30, 24);
         signTxt.setDepth(3);
-        signTxt.effectStyle = UILabel.Effect.Shadow;
+        signTxt.effectStyle = (int)UILabel.Effect.Shadow;
 
         statusIcon = UICreate.createUIAtlasImage(content, "login", "server_status_1", 0, 0, 0, 0);
         statusIcon.SetDimensions(30, 30);
@@ -92,7 +92,7 @@ public class ServerListItem : DragListCell {
         // every cell's highlight.
         if (!_bSelected)
         {
-            MsgUtil.callFunc(LoadMsgKey.SELECTE_SERVER, _data);
+            MsgUtil.callFunc(EventsDefine.SELECTE_SERVER, _data);
         }
     }
 }

@@ -32,8 +32,8 @@ public class ServerListWindow : Window
         base.dispose();
         
         dragList.dispose();
-        MsgUtil.removeEventListener(LoadMsgKey.SELECTE_SERVER, onSelectedServer);
-        MsgUtil.removeEventListener(LoadMsgKey.SELECTE_SERVER_INDEX, onSelectIndex);
+        MsgUtil.removeEventListener(EventsDefine.SELECTE_SERVER, onSelectedServer);
+        MsgUtil.removeEventListener(EventsDefine.SELECTE_SERVER_INDEX, onSelectIndex);
     }
 
     protected override void buildShowItem()
@@ -111,11 +111,11 @@ public class ServerListWindow : Window
         titleList.setLocation(-375, 135);
         titleList.setListCell(typeof(ServerTitleItem), 65, 190, 1);
 
-        MsgUtil.addEventListener(LoadMsgKey.SELECTE_SERVER, onSelectedServer);
-        MsgUtil.addEventListener(LoadMsgKey.SELECTE_SERVER_INDEX, onSelectIndex);
+        MsgUtil.addEventListener(EventsDefine.SELECTE_SERVER, onSelectedServer);
+        MsgUtil.addEventListener(EventsDefine.SELECTE_SERVER_INDEX, onSelectIndex);
 
-        MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.StartWindow, WinShowHideState.Hide));
-        MsgUtil.callFunc(LoadMsgKey.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoginWindow, WinShowHideState.Hide));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.StartWindow, WinShowHideState.Hide));
+        MsgUtil.callFunc(EventsDefine.WIN_SHOW_HIDE, WinParam.getWinParam(WinDefine.LoginWindow, WinShowHideState.Hide));
     }
 
     void updateTitleList()
@@ -180,7 +180,7 @@ public class ServerListWindow : Window
         // Hides first, then lets the listener carry on with the chosen server in
         // ServerListData.selectServerData.
         hide();
-        MsgUtil.callFunc(LoadMsgKey.SERVER_ENTER_CLCIK);
+        MsgUtil.callFunc(EventsDefine.SERVER_ENTER_CLCIK);
     }
 
     void onSelectedServer(object obj)

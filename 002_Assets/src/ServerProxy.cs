@@ -1,5 +1,4 @@
 using UnityEngine;
-using comtype;
 using Proto;
 using System.Net;
 using System.Net.Sockets;

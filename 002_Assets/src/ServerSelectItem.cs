@@ -26,7 +26,7 @@ public class ServerSelectItem : DisplayObject
 		this.serverNameTxt.setLocation(20f, 0f);
 		this.serverNameTxt.fontSize = 24;
 		this.serverNameTxt.effectColorStr = "4279969562";
-		this.serverNameTxt.effectStyle = UILabel.Effect.Shadow;
+		this.serverNameTxt.effectStyle = (int)UILabel.Effect.Shadow;
 	}
 
 	public void setData(OneServerData data)

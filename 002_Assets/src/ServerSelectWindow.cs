@@ -63,7 +63,7 @@ public class ServerSelectWindow : FullSizeWindow
 		textField2.pivot = UIWidget.Pivot.Right;
 		textField2.color = new Color(0.9843137f, 0.8980392f, 0.32941177f, 1f);
 		textField2.effectColorStr = "4278392613";
-		textField2.effectStyle = UILabel.Effect.Shadow;
+		textField2.effectStyle = (int)UILabel.Effect.Shadow;
 		// The list request starts before the listeners are registered; its callback reaches
 		// onSelectedServer directly, so it does not depend on them.
 		this.loadServerList();

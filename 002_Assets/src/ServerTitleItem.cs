@@ -56,7 +56,7 @@ public class ServerTitleItem : DragListCell
         // window parses it back with int.Parse.
         if (!_bSelected)
         {
-            MsgUtil.callFunc(LoadMsgKey.SELECTE_SERVER_INDEX, (_data as ServerButtinListData).zone);
+            MsgUtil.callFunc(EventsDefine.SELECTE_SERVER_INDEX, (_data as ServerButtinListData).zone);
         }
     }
 }

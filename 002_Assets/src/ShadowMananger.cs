@@ -1,5 +1,4 @@
 using UnityEngine;
-using game.ui;
 
 public class ShadowMananger
 {

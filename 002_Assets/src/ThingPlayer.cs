@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using MuGame;
 using LuaInterface;
-using Ixlarel.Assets;
-using Ixlarel.Teleport;
 /// <summary>
 /// Base scene object: owns a root GameObject at the logical position and an avatar model loaded
 /// under it, and forwards lifecycle events to a per-instance Lua table.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using LuaInterface;
 using UnityEngine;
 using Proto;
-using Ionic.Zlib;
 
 /// <summary>
 /// Listens for server scene messages about other things and for local events about the own role.

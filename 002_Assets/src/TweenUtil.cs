@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Translate;
 
 /// <summary>
 /// Drives position, rotation and scale tweens from one shared frame timer. Each object has one

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using talleza.manager.load;
 using UnityEngine;
 
 /// <summary>

@@ -95,7 +95,7 @@ public class UICreate {
 	}
 	
 	//图片管理器创造图片 
-	public static AtlasImage createUIAtlasImage(GameObject p , string atlas , string spiteName ,int x = 0, int y = 0 , int w = 0, int h = 0){
+	public static AtlasImage createUIAtlasImage(GameObject p , string atlas = null , string spiteName = null ,int x = 0, int y = 0 , int w = 0, int h = 0){
 		System.Type tp = typeof(AtlasImage);
 		AtlasImage img = PoolManager.getPoolObject (tp) as AtlasImage;
 		
@@ -223,7 +223,7 @@ public class UICreate {
 	/**
 	 * UI特效
 	 */
-	public static UIEffect createUIEffect(GameObject p , string url , string modelName , int x = 0, int y = 0)
+	public static UIEffect createUIEffect(GameObject p , string url = null , string modelName = null , int x = 0, int y = 0)
 	{
 		System.Type tp = typeof(UIEffect);
 		UIEffect btn = PoolManager.getPoolObject (tp) as  UIEffect;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.u3d.bases.display.character;
-using uLink;
-using com.game;
 
 public class UsData : MpData
 {

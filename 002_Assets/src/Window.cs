@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ThirdPartyAction;
 
 public class Window : MonoBehaviour,IWindow
 {

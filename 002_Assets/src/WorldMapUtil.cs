@@ -1,5 +1,4 @@
 using UnityEngine;
-using Office3D;
 using System.Collections.Generic;
 
 public class WorldMapUtil

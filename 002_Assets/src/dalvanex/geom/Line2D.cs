@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Assets.scripts.dalvanex;
-using Assets.scripts.dalvanex.geom;
 
 namespace dalvanex.geom
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.scripts.dalvanex;
-using Assets.scripts.dalvanex.geom;
-using Assets.scripts.game.scene3D;
 using dalvanex.geom;
 
 namespace Assets.scripts.dalvanex

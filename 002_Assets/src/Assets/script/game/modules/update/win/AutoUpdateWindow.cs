@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Runtime;
-using game.ui;
 
 namespace Assets.script.game.modules.update.win
 {
