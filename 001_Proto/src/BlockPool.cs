@@ -13,6 +13,7 @@ namespace Proto
 
 		public byte[] pop(int size)
 		{
+			lock (m_free_list)
 			for (int i = m_free_list.Count - 1; i >= 0; i--)
 			{
 				byte[] block = m_free_list[i];
@@ -27,6 +28,7 @@ namespace Proto
 
 		public void push(byte[] block)
 		{
+			lock (m_free_list)
 			m_free_list.Add(block);
 		}
 	}

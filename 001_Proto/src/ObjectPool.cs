@@ -11,11 +11,15 @@ namespace Proto
 	{
 		private Stack<T> m_free_list = new Stack<T>();
 
+		// The factory is one for the process: the stand-in servers' threads share it with the client.
 		public Object pop()
 		{
-			if (m_free_list.Count > 0)
+			lock (m_free_list)
 			{
-				return m_free_list.Pop();
+				if (m_free_list.Count > 0)
+				{
+					return m_free_list.Pop();
+				}
 			}
 			return new T();
 		}
@@ -23,7 +27,10 @@ namespace Proto
 		public void push(T obj)
 		{
 			obj.reset();
-			m_free_list.Push(obj);
+			lock (m_free_list)
+			{
+				m_free_list.Push(obj);
+			}
 		}
 	}
 }

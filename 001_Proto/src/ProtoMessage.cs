@@ -220,11 +220,8 @@ namespace Proto
 						field.string_value = stream.read_string();
 						break;
 					case 8:
-						ProtoMessage old = field.object_value as ProtoMessage;
-						if (old != null)
-						{
-							(old as IDisposable)?.Dispose();
-						}
+						// A field sent twice: the later one wins, the earlier goes back to the pool.
+						(field.object_value as IDisposable)?.Dispose();
 						field.object_value = read_value(stream, field);
 						break;
 					case 9:

@@ -5,6 +5,16 @@ using UnityEngine;
 /// One ActionState per action slot; each active slot can veto actions through its CAN_* flags.
 /// </summary>
 public class ActionControl {
+    /// <summary>
+    /// Action slots (AnConst.STATE_*) that AnimalPlayer drives.
+    /// </summary>
+    public const int MOVE_ACTION = AnConst.STATE_MOVE;
+    public const int JUMP_ACTION = AnConst.STATE_JUMP;
+    public const int RUSH_ACTION = AnConst.STATE_RUSH;
+    public const int FLY_ACTION = AnConst.STATE_FLOATING;
+    public const int SELF_WAIT_FIGHT_ACTION = AnConst.STATE_FIGHT;
+    public const int JUMP_ON_OBJECT_ACTION = AnConst.STATE_FOLLOW;
+
     private List<ActionState> states;
     private AnimalPlayer owner;
 
@@ -15,12 +25,12 @@ public class ActionControl {
             ActionState state = new ActionState();
             // Slots start inactive; getCanDoAction ignores a slot until setActionState activates
             // it.
-            state.setState((int)AC_ACT.CAN_DO_STATE, false);
-            state.setState((int)AC_ACT.CAN_MOVE, true);
-            state.setState((int)AC_ACT.CAN_JUM, true);
-            state.setState((int)AC_ACT.CAN_FIGHT, true);
-            state.setState((int)AC_ACT.CAN_RUSH, true);
-            state.setState((int)AC_ACT.CAN_JOY_MOVE, true);
+            state.setState((int)AnConst.CUR, false);
+            state.setState((int)AnConst.CAN_MOVE, true);
+            state.setState((int)AnConst.CAN_JUMP, true);
+            state.setState((int)AnConst.CAN_FIGHT, true);
+            state.setState((int)AnConst.CAN_RUSH, true);
+            state.setState((int)AnConst.CAN_JOY_MOVE, true);
 
             states.Add(state);
         }
@@ -29,13 +39,13 @@ public class ActionControl {
     }
 
     public bool isDoingAction(int act) {
-        return states[act].getState((int)AC_ACT.CAN_DO_STATE);
+        return states[act].getState((int)AnConst.CUR);
     }
 
     /// <summary>
     /// 能不能 做 can_act 这个动作
     /// </summary>
-    /// <param name="can_act"> AC_ACT.CAN_*</param>
+    /// <param name="can_act"> AnConst.CAN_*</param>
     /// <returns></returns>
     public bool getCanDoAction(int can_act) {
         if (this.owner.data.isDead) {
@@ -47,7 +57,7 @@ public class ActionControl {
             // An endTime of -1 means no expiry; an expired slot stops blocking without being
             // deactivated.
             if ((state.endTime == -1 || state.endTime > Time.time)) {
-                if (state.getState((int)AC_ACT.CAN_DO_STATE) && !state.getState(can_act)) {
+                if (state.getState((int)AnConst.CUR) && !state.getState(can_act)) {
                     return false;
                 }
             }
@@ -56,21 +66,21 @@ public class ActionControl {
         return true;
     }
 
-    public void setActionState(int act, bool canMove, bool canFight, bool canRush, bool canJump,  bool canChangeAction, bool canJoyMove, bool noMoveSpeed, float liftTime = -1) {
+    public void setActionState(int act, bool canMove = false, bool canFight = false, bool canRush = false, bool canJump = false,  bool canChangeAction = false, bool canJoyMove = false, bool noMoveSpeed = false, float liftTime = -1) {
         // liftTime -1 keeps the state until disableActionState; for example, liftTime 2 at
         // Time.time 10 gives an endTime of 12.
         states[act].endTime = liftTime == -1 ? -1 : Time.time + liftTime;
-        states[act].setState((int)AC_ACT.CAN_DO_STATE, true);
-        states[act].setState((int)AC_ACT.CAN_MOVE, canMove);
-        states[act].setState((int)AC_ACT.CAN_FIGHT, canFight);
-        states[act].setState((int)AC_ACT.CAN_RUSH, canRush);
-        states[act].setState((int)AC_ACT.CAN_JUM, canJump);
-        states[act].setState((int)AC_ACT.CAN_CHANGE_ACTION, canChangeAction);
-        states[act].setState((int)AC_ACT.CAN_JOY_MOVE, canJoyMove);
-        states[act].setState((int)AC_ACT.NO_MOVE_SPPED, noMoveSpeed);
+        states[act].setState((int)AnConst.CUR, true);
+        states[act].setState((int)AnConst.CAN_MOVE, canMove);
+        states[act].setState((int)AnConst.CAN_FIGHT, canFight);
+        states[act].setState((int)AnConst.CAN_RUSH, canRush);
+        states[act].setState((int)AnConst.CAN_JUMP, canJump);
+        states[act].setState((int)AnConst.CAN_ACTION_CHANGE, canChangeAction);
+        states[act].setState((int)AnConst.CAN_JOY_MOVE, canJoyMove);
+        states[act].setState((int)AnConst.CAN_NORMAL_MOVE_SPEED, noMoveSpeed);
     }
 
     public void disableActionState(int act) {
-        this.states[act].setState((int)AC_ACT.CAN_DO_STATE, false);
+        this.states[act].setState((int)AnConst.CUR, false);
     }
 }

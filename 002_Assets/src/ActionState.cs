@@ -7,6 +7,22 @@ public class ActionState
     {
     }
 
+    /// <summary>
+    /// Action slots of ActionControl (AnConst.STATE_*): the player's skill, the jump that keeps a
+    /// skill's timer running, and the lock on the player's own control.
+    /// </summary>
+    public const int ATTACK = AnConst.STATE_FIGHT;
+    public const int OTHER = AnConst.STATE_JUMP;
+    public const int IS_CTRL_LOCK = AnConst.STATE_KONGJU;
+
+    /// <summary>
+    /// Bits of MpData.curState (bit 0 fight, bit 3 transformed, bit 4 riding); getRideState
+    /// returns STATE_BIANXING and STATE_MOUNT as ride states.
+    /// </summary>
+    public const int STATE_FIGHT = 0;
+    public const int STATE_BIANXING = 3;
+    public const int STATE_MOUNT = FightConst.RIDE_STATE_MOUNT;
+
     public int value;
     public float endTime = -1;
 

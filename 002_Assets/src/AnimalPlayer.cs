@@ -9,6 +9,14 @@ using LuaInterface;
 public class AnimalPlayer : ThingPlayer
 {
 	public const float RUSH_SPEED = 1000;
+	public const int ACTION_IDLE = AnConst.STAND;
+	public const int ACTION_WALK = AnConst.WALK;
+	public const int HANGER_NAME_BUST = PlayerEffect.NPC_TASK_HEAD_EFFECT;
+	public const int RIDE_STATE_FLY = FightConst.RIDE_STATE_FEIPAN;
+	public const int RIDE_STATE_FLAT = FightConst.RIDE_STATE_MOUNT;
+	/// <summary>Follower move states: standing, or following at run speed.</summary>
+	public const int PLAYER_STATE_STAND = 0;
+	public const int PLAYER_STATE_NORUN = 1;
 	protected int arriveStop =1;
 
 	public ActionControl ac;

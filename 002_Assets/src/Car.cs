@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Proto;
 
 /// <summary>
 /// 坐骑
@@ -96,10 +97,10 @@ public class Car : Follower
 
         if (_attackEndTime != -1 && Time.time >= _attackEndTime)
         {
-            ac.disableActionState(AnimationControl.ATTACK);
+            ac.disableActionState(AnConst.STATE_FIGHT);
             _attackEndTime = -1;
         }
-        if (ac.getCanDoAction(AnimationControl.RUN))
+        if (ac.getCanDoAction(AnConst.CAN_MOVE))
         {
             // Repathing happens at most every FIND_PATH_INTERVAL seconds so a distant target does
             // not trigger a search every frame.
@@ -137,7 +138,7 @@ public class Car : Follower
     {
         base.forceUpdate(action, isForce, playTime, endAction, resetAct, actHash,actTime); 
 
-        if (action == AnimationControl.WALK)
+        if (action == AnConst.WALK)
         {
             _standStateTime = Time.time + UnityEngine.Random.Range(3f, 6f);
         }
@@ -160,7 +161,7 @@ public class Car : Follower
         }
         else
         {
-            stopMove();
+            stopMove(true);
             _lastFindPathTime = 0;
         }
     }

@@ -74,7 +74,7 @@ public class ExitPlayer : ThingPlayer
         RolePlayer hero = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
         // Only a walking or running hero can trigger the exit, so standing still inside it does
         // nothing.
-        if (hero.curAction != AnimationControl.WALK && hero.curAction != AnimationControl.RUN)
+        if (hero.curAction != AnConst.WALK && hero.curAction != AnConst.RUSH)
         {
             return false;
         }
@@ -117,7 +117,7 @@ public class ExitPlayer : ThingPlayer
         RolePlayer hero = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
         // The hero is stopped and shown teleporting before the request is sent.
         hero.stopMove(true);
-        hero.ac.setActionState(AnimationControl.TRANSPORT, false, false, false, false, false, false, false, 0.2f);
+        hero.ac.setActionState(AnConst.STATE_CHANGE_MAP, false, false, false, false, false, false, false, 0.2f);
 
         //发送传送请求
         Proto10400111 msg = new Proto10400111();

@@ -48,7 +48,7 @@ public class FaQiObject : Follower
             float distance = (float)MathUtil.getDistanceByTwoPoint(mopPlayer.currentPoint.x, mopPlayer.currentPoint.z, currentPoint.x, currentPoint.z);
             // Beyond 1.1 times the radius, or while the target walks, the object heads back to the
             // circle edge nearest to it instead of circling.
-            if (distance > _radius * 1.1f || (mopPlayer as MountPlayer).ac.isDoingAction(AnimationControl.WALK) || (mopPlayer as MountPlayer).ac.isDoingAction(AnimationControl.P1))
+            if (distance > _radius * 1.1f || (mopPlayer as MountPlayer).ac.isDoingAction(AnConst.STATE_MOVE) || (mopPlayer as MountPlayer).ac.isDoingAction(AnConst.STATE_JOY_MOVE))
             {
                 //计算应该到达的位置
                 Vector2 pv = new Vector2(currentPoint.x - mopPlayer.currentPoint.x, currentPoint.z - mopPlayer.currentPoint.z);
@@ -92,12 +92,12 @@ public class FaQiObject : Follower
 
         delProtion *= RATE;
         setPosPoint((currentPoint.x + delProtion.x), (currentPoint.y + delProtion.y), (currentPoint.z + delProtion.z));
-        forceUpdate(AnimationControl.RUN);
+        forceUpdate(AnConst.WALK);
     }
 
     protected override float getGroundY()
     {
-        return MapUtil.GetGroundY(_currentPoint * PathNode.PIXEL_TO_METER, RATE, 10000f, 3);
+        return MapUtil.GetGroundY(_currentPoint * Direction2D.MAP_RATE, RATE, 10000f, 3);
     }
 
     /// <summary>
@@ -107,6 +107,6 @@ public class FaQiObject : Follower
     public override void attack(AttackVO vo)
     {
         base.attack(vo);
-        ac.setActionState(AnimationControl.ATTACK, true);
+        ac.setActionState(AnConst.STATE_FIGHT, true);
     }
 }

@@ -85,11 +85,11 @@ public class FightControl  {
 			LuaUtil.log("! canUseSkill");
 			return;
 		}
-		if (!_player.anData.getBuffCanDo(AnAction.CAN_FIGHT)) {
+		if (!_player.anData.getBuffCanDo(AnConst.CAN_FIGHT)) {
 			LuaUtil.log("! getBuffCanDo CAN_FIGHT");
 			return;
 		}
-		if (!_player.ac.getCanDoAction(AnAction.CAN_FIGHT)) {
+		if (!_player.ac.getCanDoAction(AnConst.CAN_FIGHT)) {
 			LuaUtil.log("! getCanDoAction CAN_FIGHT");
 			return;
 		}
@@ -415,7 +415,7 @@ public class FightControl  {
      
      public void cancelFight() {
          // The fight can be cancelled only while jumping, standing or walking, not mid-attack.
-         if (_player.curAction == Action.JUMP || _player.curAction == Action.STAND || _player.curAction == Action.WALK) {
+         if (_player.curAction == AnConst.JUMP || _player.curAction == AnConst.STAND || _player.curAction == AnConst.WALK) {
              _player.forceUpdate();
              _nextSkill = 0;
              _player.ac.disableActionState(ActionState.ATTACK);
@@ -568,8 +568,8 @@ public class FightControl  {
 			FrameTimerManager.getInstance().add("onAttackTimer", 0.01f, onAttackTimer, -1, null,10);
 		}
 		
-		if (!_player.usData.curState.getState(PlayerState.STATE_BATTLE)) {
-			_player.usData.curState.setState(PlayerState.STATE_BATTLE, true);
+		if (!_player.usData.curState.getState(ActionState.STATE_FIGHT)) {
+			_player.usData.curState.setState(ActionState.STATE_FIGHT, true);
 			_player.setState(_player.usData.curState);
 		}
 	}
@@ -606,7 +606,7 @@ public class FightControl  {
     public bool canJump() {
         if(_jumpCount < CommonConfig.getMaxJumpTime()) {
             if (_player.ac.getCanDoAction(2)) {
-                if (_player.anData.getBuffCanDo(AnAction.CAN_JUMPTO)) {
+                if (_player.anData.getBuffCanDo(AnConst.CAN_JUMP)) {
                     if (_player.anData.kongjuState != ParalyticState.KONGJU_MOVE) {
                         return true;
                     }

@@ -37,7 +37,7 @@ public class Follower : MountPlayer
         base.attack(vo);
         {
             _attackEndTime = Time.time + vo.skillData.data.getActionTime(vo.skillData.attack_step);
-            ac.setActionState(AnimationControl.ATTACK, false);
+            ac.setActionState(AnConst.STATE_FIGHT, false);
         }
     }
 

@@ -29,7 +29,7 @@ public class JumpPlayer : ThingPlayer {
 		
 		// Skipped while the player cannot take to the sky, so the area state is left unchanged
 		// until a check where flight is allowed.
-		if (!thePlayer.ac.getCanDoAction(AnimalActionState.IS_SKY)) {
+		if (!thePlayer.ac.getCanDoAction(AnConst.CAN_JUMP)) {
 			return;
 		}
 

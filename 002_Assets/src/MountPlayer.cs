@@ -19,7 +19,7 @@ public class MountPlayer : AnimalPlayer
     /// </summary>
     public bool stateCanChange = true;
     /// <summary>
-    /// Keyed by WingConfig put-on type (1..6); each entry is disposed and removed by clearPutOn
+    /// Keyed by MpData put-on type (1..6); each entry is disposed and removed by clearPutOn
     /// before a new one is created for that type.
     /// </summary>
     protected Dictionary<int, Wing> putOnDic = new Dictionary<int, Wing>();
@@ -55,18 +55,18 @@ public class MountPlayer : AnimalPlayer
     /// </summary>
     private void checkShowSpoor()
     {
-        if (curAction == AnimationControl.RUN || ac.isDoingAction(AnimationControl.RUN) || ac.isDoingAction(AnimationControl.WALK))
+        if (curAction == AnConst.RUSH || ac.isDoingAction(AnConst.STATE_RUSH) || ac.isDoingAction(AnConst.STATE_MOVE))
         {
-            if (putOnDic.ContainsKey(WingConfig.TYPE_SPOOR) && putOnDic[WingConfig.TYPE_SPOOR].gameObject != null)
+            if (putOnDic.ContainsKey(MpData.SPOOR) && putOnDic[MpData.SPOOR].gameObject != null)
             {//跑的时候不显示脚印
-                putOnDic[WingConfig.TYPE_SPOOR].gameObject.SetActive(false);
+                putOnDic[MpData.SPOOR].gameObject.SetActive(false);
             }
         }
         else
         {
-            if (putOnDic.ContainsKey(WingConfig.TYPE_SPOOR) && putOnDic[WingConfig.TYPE_SPOOR].gameObject != null)
+            if (putOnDic.ContainsKey(MpData.SPOOR) && putOnDic[MpData.SPOOR].gameObject != null)
             {
-                putOnDic[WingConfig.TYPE_SPOOR].gameObject.SetActive(true);
+                putOnDic[MpData.SPOOR].gameObject.SetActive(true);
             }
         }
     }
@@ -81,7 +81,7 @@ public class MountPlayer : AnimalPlayer
     {
         base.frameScript(deltaTime);
         //走路或者跑步状态显示鞋印
-        if ((ac.isDoingAction(AnimationControl.WALK) || ac.isDoingAction(AnimationControl.P1)) && !ac.isDoingAction(AnimationControl.RUN) && putOnDic.ContainsKey(WingConfig.TYPE_SPOOR))
+        if ((ac.isDoingAction(AnConst.STATE_MOVE) || ac.isDoingAction(AnConst.STATE_JOY_MOVE)) && !ac.isDoingAction(AnConst.STATE_RUSH) && putOnDic.ContainsKey(MpData.SPOOR))
         {
             if (Time.realtimeSinceStartup - lastSpoorTime > CommonConfig.getSpoorTime())
             {
@@ -423,22 +423,22 @@ public class MountPlayer : AnimalPlayer
 
         switch (pt)
         {
-            case WingConfig.TYPE_WING:
+            case MpData.WING:
                 data = mpData.wingData;
                 break;
-            case WingConfig.TYPE_FAIRY:
+            case MpData.FAIRY:
                 data = mpData.fairyData;
                 break;
-            case WingConfig.TYPE_FAQI:
+            case MpData.FAQI:
                 data = mpData.faqiData;
                 break;
-            case WingConfig.TYPE_SPOOR:
+            case MpData.SPOOR:
                 data = mpData.spoorData;
                 break;
-            case WingConfig.TYPE_FASHION_HEAD:
+            case MpData.FASHIN_HEAD:
                 data = mpData.fashionHeadData;
                 break;
-            case WingConfig.TYPE_LONGMAI:
+            case MpData.LONGMAI:
                 data = mpData.longmaiData;
                 break;
         }
@@ -492,7 +492,7 @@ public class MountPlayer : AnimalPlayer
 
         checkLoadBodyComplete();
 
-        if (pt == WingConfig.TYPE_SPOOR)//脚印特殊处理
+        if (pt == MpData.SPOOR)//脚印特殊处理
         {
             checkShowSpoor();
         }
@@ -537,7 +537,7 @@ public class MountPlayer : AnimalPlayer
         // fashion head is kept.
         for (int i = 1; i <= 6; i++)
         {
-            if (hideMyEffect && i == WingConfig.TYPE_FASHION_HEAD)
+            if (hideMyEffect && i == MpData.FASHIN_HEAD)
             {
                 continue;
             }
@@ -616,7 +616,7 @@ public class MountPlayer : AnimalPlayer
         }
         else if (mpData.curState.getState(4))
         {
-            if (ac.isDoingAction(AnimationControl.RUN) || mpData.curState.getState(ActionState.STATE_FIGHT) || GlobalVar.isActing)
+            if (ac.isDoingAction(AnConst.STATE_RUSH) || mpData.curState.getState(ActionState.STATE_FIGHT) || GlobalVar.isActing)
             {
                 return 0;
             }

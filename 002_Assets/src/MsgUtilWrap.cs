@@ -93,7 +93,7 @@ public class MsgUtilWrap
 				else
 				{
 					LuaFunction func = ToLua.ToLuaFunction(L, 2);
-					arg1 = DelegateTraits<MsgUtil.funcDelegate>.Create(func);
+					arg1 = (MsgUtil.funcDelegate)DelegateTraits<MsgUtil.funcDelegate>.Create(func);
 				}
 
 				MsgUtil.removeEventListener(arg0, arg1);

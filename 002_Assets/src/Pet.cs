@@ -44,14 +44,14 @@ public class Pet : Follower {
             return;
         }
         switch (info.type) {
-            case (int)ThingFightValueType.THING_FIGHT_SPEED:
+            case FightConst.SPEED:
                 anData.spd = (int)info.value;
                 norSpeed = anData.spd;
                 accSpeed = (int)(2*anData.spd);
                 curSpeed = norSpeed;
                 break;
-            case (int)ThingFightValueType.THING_FIGHT_GHOST:
-                mpData.curState.setState(ThingState.STATE_FIGHT, info.value != 0);
+            case FightConst.FIGHT_STATE:
+                mpData.curState.setState(ActionState.STATE_FIGHT, info.value != 0);
                 setState(mpData.curState);
                 break;
         }
@@ -63,11 +63,11 @@ public class Pet : Follower {
         // Ends the attack state once its end time has passed; -1 means no attack is running.
         if (_attackEndTime!=-1&&Time.time >= _attackEndTime)
         {
-            ac.disableActionState(AnimalActionState.ACTION_ATTACK);
+            ac.disableActionState(AnConst.STATE_FIGHT);
             _attackEndTime = -1;
         }
 
-        if (!ac.getCanDoAction(AnimalActionState.IS_RUN)) {
+        if (!ac.getCanDoAction(AnConst.CAN_MOVE)) {
             setStandState = false;
             return;
         }
@@ -116,7 +116,7 @@ public class Pet : Follower {
                 targetPoint.z = (preDis ) * (float)Math.Cos(angel) + followTarget.currentPoint.z;
             }
             else {
-                this.forceUpdate((int)ActionId.Stand);
+                this.forceUpdate(AnConst.STAND);
                 this.curState = PLAYER_STATE_STAND;
                 setStandState = true;
             }
@@ -144,7 +144,7 @@ public class Pet : Follower {
             this.setPosPoint(cell.pos.x, cell.pos.y, cell.pos.z,true);
         }
 
-        this.forceUpdate((int)ActionId.Run);
+        this.forceUpdate(AnConst.WALK);
         this.curState = PLAYER_STATE_NORUN;
         setStandState = false;
     }

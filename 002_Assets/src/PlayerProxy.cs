@@ -120,9 +120,9 @@ public class PlayerProxy : BaseProxy
         {
             // Order matters: the jump state and jump count are cleared before the rush target is
             // read and the player is placed there.
-            if (player.ac.isDoingAction(RoleAction.JUMP_MOVE))
+            if (player.ac.isDoingAction(AnConst.STATE_JUMP))
             {              
-                player.ac.disableActionState(RoleAction.JUMP_MOVE);
+                player.ac.disableActionState(AnConst.STATE_JUMP);
                 player.fightControl.clearJumpCount();
                 Vector3 targetPoint = player.getRushTargetPoint();
                 player.OnCompleteJumping();
@@ -232,7 +232,7 @@ public class PlayerProxy : BaseProxy
 		if(player != null){
 			if(!player.fightControl.canJump()){return;}
 			Vector3 jumpPoint = player.getJumpTargetPoint(CommonConfig.getPlayerJumpDis());
-			CrossPlaneData cellData = Scene3DControl.getInstance().getRoundCellByPos(jumpPoint, RoleAction.ATTACK_HEIGHT);
+			CrossPlaneData cellData = Scene3DControl.getInstance().getRoundCellByPos(jumpPoint, Direction2D.OFFSET_HEIGHT);
 			JumpVO vo = new JumpVO();
 			vo.roleId = player.data.roleId;
 			vo.targetPoint = jumpPoint;
@@ -325,7 +325,7 @@ public class PlayerProxy : BaseProxy
 				// The coordinate is added before it is filled; it is the same object, so the later
 				// writes still reach it.
 				data.step_list.Add(stepCoord);
-				CrossPlaneData cellData = Scene3DControl.getInstance().getRoundCellByPos(pos, RoleAction.ATTACK_HEIGHT);
+				CrossPlaneData cellData = Scene3DControl.getInstance().getRoundCellByPos(pos, Direction2D.OFFSET_HEIGHT);
 				// If any step has no ground cell, the whole move is dropped and nothing is sent.
 				if(cellData == null) {
                     UnityEngine.Debug.Log("getCellByPos:" + pos.ToString());
@@ -459,7 +459,7 @@ public class PlayerProxy : BaseProxy
 			player.anData.scene_id = pto.scene_id;
 			player.stopMove(true);
             UnityEngine.Debug.Log("rPlayerMove x:" + pto.coord.pixel_x + " , y:" + pto.coord.pixel_y + " , z:" + pto.coord.pixel_z + "  err:" + pto.error_coord.pixel_x + "  " + pto.error_coord.pixel_y + "  " + pto.error_coord.pixel_z);
-            CrossPlaneData errorCell = Scene3DControl.getInstance().getCellByPos(new Vector3(pto.error_coord.pixel_x, pto.error_coord.pixel_y, pto.error_coord.pixel_z), RoleAction.ATTACK_HEIGHT);
+            CrossPlaneData errorCell = Scene3DControl.getInstance().getCellByPos(new Vector3(pto.error_coord.pixel_x, pto.error_coord.pixel_y, pto.error_coord.pixel_z), Direction2D.OFFSET_HEIGHT);
 
             UnityEngine.Debug.Log("client can move:" + (errorCell != null));
 			player.setPosPoint(pto.coord.pixel_x,pto.coord.pixel_y,pto.coord.pixel_z, true);

@@ -283,7 +283,7 @@ public class ThingProxy : BaseProxy
 		RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
 		role.clearAction();
 		HookControl.getInstance().resetControlTime(CommonConfig.getTempHookTime());
-		role.fightControl.useSkill(skillId, targetId);
+		role.fightControl.useSkill(skillId, targetId, false);
     }
 
     void onUpdateFightInfo(object obj)

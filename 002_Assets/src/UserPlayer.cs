@@ -60,10 +60,10 @@ public class UserPlayer : MountPlayer {
     public void setFaQiActionStandState() {
         this.bStandStateByFaQiAction = true;
         // The flag stays set so the stand pose is applied again once the body finishes loading.
-        if (!this.putOnDic.ContainsKey(PutOnType.FAQI)) {
+        if (!this.putOnDic.ContainsKey(MpData.FAQI)) {
             return;
         }
-        Wing wing = this.putOnDic[PutOnType.FAQI];
+        Wing wing = this.putOnDic[MpData.FAQI];
         if (wing != null && wing.gameObject != null) {
             Animator wingAnimator = wing.gameObject.GetComponent<Animator>();
             if (wingAnimator != null) {
@@ -82,7 +82,7 @@ public class UserPlayer : MountPlayer {
 
     protected override void updateFightState(int value) {
         base.updateFightState(value);
-        usData.curState.setState(ThingState.STATE_FIGHT,value!=0);
+        usData.curState.setState(ActionState.STATE_FIGHT,value!=0);
 		
 		if(!this.jumpingToMap){
 	        setState(usData.curState, false);
@@ -122,7 +122,7 @@ public class UserPlayer : MountPlayer {
 
 
     protected override void setSwimState(bool value) {
-        bool isRun = ac.isDoingAction(AnimalActionState.ACTION_RUN);
+        bool isRun = ac.isDoingAction(AnConst.STATE_MOVE);
         // Swimming shows only while running; standing in water clears it.
         usData.curState.setState(ThingState.STATE_SWIMING, value ? isRun : false);
 		if(!this.jumpingToMap){
@@ -157,8 +157,8 @@ public class UserPlayer : MountPlayer {
 
     //采集状态
     public void startCollectState() {
-        ac.setActionState(AnimalActionState.ACTION_GATHER);
-        forceUpdate((int)ActionId.Gather);
+        ac.setActionState(AnConst.STATE_COLLECT);
+        forceUpdate(AnConst.COLLECT);
     }
 
 
@@ -167,7 +167,7 @@ public class UserPlayer : MountPlayer {
         bool jumping = false;
         // The jumping flag is cleared afterwards only if a run action was going on before the
         // cancel.
-        if (ac.isDoingAction(AnimalActionState.ACTION_RUN)) {
+        if (ac.isDoingAction(AnConst.STATE_MOVE)) {
             jumping = true;
         }
 
@@ -183,10 +183,10 @@ public class UserPlayer : MountPlayer {
     }
 
     public void cancelCollectState() {
-        ac.disableActionState(AnimalActionState.ACTION_GATHER);
+        ac.disableActionState(AnConst.STATE_COLLECT);
         // The stand pose is forced only when the gather pose is still playing.
-        if (curAction == (int)ActionId.Gather) {
-			forceUpdate((int)ActionId.Stand);
+        if (curAction == AnConst.COLLECT) {
+			forceUpdate(AnConst.STAND);
         }
     }
     public override void dispose() {
@@ -195,7 +195,7 @@ public class UserPlayer : MountPlayer {
     }
 	
 	public override void fightUpdate(ProtoFightInfo info) {
-        if (info.type == (int)ThingFightValueType.THING_FIGHT_HP) {
+        if (info.type == FightConst.HP) {
             // 原地使用鬼任务死亡后飘回来了
             if (this.anData.hp == 0 && info.tips1 != 0) {
                 this.anData.hp = 1;

@@ -29,9 +29,9 @@ namespace LuaInterface
         LUA_GCSETSTEPMUL = 7,
     }
 
-    public enum LuaIndexes
+    public static class LuaIndexes
     {
         // LUA_REGISTRYINDEX of Lua 5.4: -LUAI_MAXSTACK - 1000.
-        LUA_REGISTRYINDEX = -1001000,
+        public const int LUA_REGISTRYINDEX = -1001000;
     }
 }

@@ -601,7 +601,7 @@ return rt
         // Pushes the userdata of a C# object: the one Lua already holds for it, or a new one.
         internal void PushUserObject(Lua l, object obj)
         {
-            int id;
+            int id = 0;
             bool cached = !obj.GetType().IsValueType && translator.TryGetId(obj, out id);
             if (cached)
             {
@@ -656,7 +656,8 @@ return rt
         private void PopTarget()
         {
             int reference = regStack.Pop();
-            if (regOwned.Pop() && regStack.Count == 0 && false)
+            // A static lib or package.preload stays reachable from the globals.
+            if (regOwned.Pop())
             {
                 Unref(reference);
             }

@@ -1,5 +1,5 @@
 // Stand-in for the game engine's animation, sound and effects (Animator, AnimatorStateInfo, AudioClip,
-// AudioListener, ParticleSystem, WrapMode): they keep the state their callers set and read; nothing plays.
+// AudioListener, AudioSource, ParticleSystem, WrapMode): they keep the state their callers set and read; nothing plays.
 using System;
 
 namespace UnityEngine
@@ -20,6 +20,7 @@ namespace UnityEngine
 
     public enum AudioRolloffMode
     {
+        Logarithmic = 0,
         Linear = 1,
     }
 
@@ -84,6 +85,12 @@ namespace UnityEngine
             return new AudioClip { name = name, m_Data = new float[lengthSamples * channels], m_Channels = channels, m_Frequency = frequency };
         }
 
+        // Seconds of sound held (none for a blank placeholder clip).
+        internal float length
+        {
+            get { return m_Data == null || m_Channels <= 0 || m_Frequency <= 0 ? 0f : (float)m_Data.Length / m_Channels / m_Frequency; }
+        }
+
         // Copies the samples in from the offset (in samples of all channels), as far as the clip holds.
         public bool SetData(float[] data, int offsetSamples)
         {
@@ -98,11 +105,56 @@ namespace UnityEngine
 
     public class AudioListener : Behaviour { }
 
+    // Plays nothing; it is playing from Play until Stop, or until its clip's length has passed (unless looping).
+    public class AudioSource : Behaviour
+    {
+        bool m_Playing;
+        float m_StartedAt;
+
+        public AudioClip clip;
+        public bool loop;
+        public bool mute;
+        public float volume = 1f;
+        public float minDistance = 1f;
+        public float maxDistance = 500f;
+        public AudioRolloffMode rolloffMode = AudioRolloffMode.Logarithmic;
+
+        public bool isPlaying
+        {
+            get
+            {
+                if (!m_Playing || clip == null) return false;
+                if (!loop && Time.realtimeSinceStartup - m_StartedAt >= clip.length) m_Playing = false;
+                return m_Playing;
+            }
+        }
+
+        public void Play()
+        {
+            m_Playing = true;
+            m_StartedAt = Time.realtimeSinceStartup;
+        }
+
+        public void Stop() { m_Playing = false; }
+    }
+
+    public enum ParticleSystemScalingMode
+    {
+        Hierarchy = 0,
+        Local = 1,
+    }
+
     public class ParticleSystem : Component
     {
         internal bool m_Loop = true;
+        internal ParticleSystemScalingMode m_ScalingMode = ParticleSystemScalingMode.Local;
+        internal bool m_IsPlaying;
 
         public MainModule main { get { return new MainModule(this); } }
+
+        public void Play() { m_IsPlaying = true; }
+
+        public void Stop() { m_IsPlaying = false; }
 
         public struct MainModule
         {
@@ -114,6 +166,12 @@ namespace UnityEngine
             {
                 get { return m_System.m_Loop; }
                 set { m_System.m_Loop = value; }
+            }
+
+            public ParticleSystemScalingMode scalingMode
+            {
+                get { return m_System.m_ScalingMode; }
+                set { m_System.m_ScalingMode = value; }
             }
         }
     }

@@ -6,13 +6,13 @@ namespace UnityEngine
 {
     public class Debug
     {
-        // Where the log goes (standard output unless the player sends it elsewhere).
-        internal static TextWriter output = Console.Out;
+        // Where the log goes (standard output at the time of the call unless set).
+        internal static TextWriter output;
 
         static void Write(string prefix, object message)
         {
             string text = message == null ? "Null" : message.ToString();
-            TextWriter w = output;
+            TextWriter w = output ?? Console.Out;
             lock (w) w.WriteLine(prefix + text);
         }
 

@@ -178,6 +178,16 @@ namespace UnityEngine
                 if (!mb.m_Destroyed && mb.m_Awoken) Send(mb, "OnApplicationQuit");
         }
 
+        // The end of the run: OnApplicationQuit, then every object of the scene destroyed, the queues emptied.
+        internal static void Shutdown()
+        {
+            Quit();
+            foreach (GameObject root in s_Roots.ToArray()) DestroyNow(root);
+            s_PendingDestroy.Clear();
+            lock (s_Pending) s_Pending.Clear();
+            Input.EndFrame();
+        }
+
         static void Send(MonoBehaviour mb, string message)
         {
             MethodInfo m = FindMessage(mb.GetType(), message);

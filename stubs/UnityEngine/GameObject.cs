@@ -120,6 +120,14 @@ namespace UnityEngine
             return null;
         }
 
+        internal T[] GetComponents<T>()
+        {
+            List<T> list = new List<T>();
+            foreach (Component c in m_Components)
+                if (c is T item && !c.m_Destroyed) list.Add(item);
+            return list.ToArray();
+        }
+
         public T[] GetComponentsInChildren<T>()
         {
             return GetComponentsInChildren<T>(false);

@@ -17,10 +17,10 @@ namespace UnityEngine
             m_XMin = x; m_YMin = y; m_Width = width; m_Height = height;
         }
 
-        public float x { get { return m_XMin; } set { m_XMin = value; } }
-        public float y { get { return m_YMin; } set { m_YMin = value; } }
-        public float width { get { return m_Width; } set { m_Width = value; } }
-        public float height { get { return m_Height; } set { m_Height = value; } }
+        internal float x { get { return m_XMin; } }
+        internal float y { get { return m_YMin; } }
+        internal float width { get { return m_Width; } }
+        internal float height { get { return m_Height; } }
 
         public override string ToString()
         {
@@ -39,20 +39,8 @@ namespace UnityEngine
             m_Extents = size * 0.5f;
         }
 
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
         public Vector3 min { get { return m_Center - m_Extents; } }
         public Vector3 max { get { return m_Center + m_Extents; } }
-
-        // Grows the box to hold the point.
-        public void Encapsulate(Vector3 point)
-        {
-            Vector3 lo = min, hi = max;
-            lo = new Vector3(System.Math.Min(lo.x, point.x), System.Math.Min(lo.y, point.y), System.Math.Min(lo.z, point.z));
-            hi = new Vector3(System.Math.Max(hi.x, point.x), System.Math.Max(hi.y, point.y), System.Math.Max(hi.z, point.z));
-            m_Center = (lo + hi) * 0.5f;
-            m_Extents = (hi - lo) * 0.5f;
-        }
     }
 
     public struct Ray
@@ -60,26 +48,20 @@ namespace UnityEngine
         Vector3 m_Origin;
         Vector3 m_Direction;
 
-        public Ray(Vector3 origin, Vector3 direction)
+        internal Ray(Vector3 origin, Vector3 direction)
         {
             m_Origin = origin;
             m_Direction = direction.normalized;
         }
 
-        public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
-        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
-
-        public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
+        internal Vector3 origin { get { return m_Origin; } }
+        internal Vector3 direction { get { return m_Direction; } }
     }
 
     public struct RaycastHit
     {
         internal Collider m_Collider;
-        internal Vector3 m_Point;
-        internal float m_Distance;
 
         public Collider collider { get { return m_Collider; } }
-        public Vector3 point { get { return m_Point; } }
-        public float distance { get { return m_Distance; } }
     }
 }

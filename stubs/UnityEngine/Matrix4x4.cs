@@ -5,10 +5,10 @@ namespace UnityEngine
 {
     public struct Matrix4x4
     {
-        public float m00, m10, m20, m30;
-        public float m01, m11, m21, m31;
-        public float m02, m12, m22, m32;
-        public float m03, m13, m23, m33;
+        internal float m00, m10, m20, m30;
+        internal float m01, m11, m21, m31;
+        internal float m02, m12, m22, m32;
+        internal float m03, m13, m23, m33;
 
         internal static Matrix4x4 identity
         {
@@ -89,9 +89,9 @@ namespace UnityEngine
         // Translation, rotation, scale.
         internal static Matrix4x4 TRS(Vector3 t, Quaternion q, Vector3 s)
         {
-            Vector3 c0 = q * new Vector3(s.x, 0f, 0f);
-            Vector3 c1 = q * new Vector3(0f, s.y, 0f);
-            Vector3 c2 = q * new Vector3(0f, 0f, s.z);
+            Vector3 c0 = Quaternion.Rotate(q, new Vector3(s.x, 0f, 0f));
+            Vector3 c1 = Quaternion.Rotate(q, new Vector3(0f, s.y, 0f));
+            Vector3 c2 = Quaternion.Rotate(q, new Vector3(0f, 0f, s.z));
             Matrix4x4 m = new Matrix4x4();
             m.m00 = c0.x; m.m10 = c0.y; m.m20 = c0.z;
             m.m01 = c1.x; m.m11 = c1.y; m.m21 = c1.z;

@@ -21,7 +21,7 @@ namespace UnityEngine
             Quaternion qx = new Quaternion((float)Math.Sin(x * d), 0f, 0f, (float)Math.Cos(x * d));
             Quaternion qy = new Quaternion(0f, (float)Math.Sin(y * d), 0f, (float)Math.Cos(y * d));
             Quaternion qz = new Quaternion(0f, 0f, (float)Math.Sin(z * d), (float)Math.Cos(z * d));
-            return qy * qx * qz;
+            return Mul(Mul(qy, qx), qz);
         }
 
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
@@ -61,7 +61,7 @@ namespace UnityEngine
             a %= 360f;
             if (a < 0f) a += 360f;
             if (a >= 360f) a -= 360f;
-            return a;
+            return a + 0f; // no negative zero
         }
 
         public static Quaternion LookRotation(Vector3 forward)
@@ -69,7 +69,7 @@ namespace UnityEngine
             return LookRotation(forward, new Vector3(0f, 1f, 0f));
         }
 
-        public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
+        internal static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
         {
             Vector3 f = forward.normalized;
             if (f.sqrMagnitude < 1E-10f) return identity;
@@ -131,7 +131,7 @@ namespace UnityEngine
 
         internal static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
-        public static Quaternion operator *(Quaternion a, Quaternion b)
+        internal static Quaternion Mul(Quaternion a, Quaternion b)
         {
             return new Quaternion(
                 a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -140,7 +140,7 @@ namespace UnityEngine
                 a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
         }
 
-        public static Vector3 operator *(Quaternion q, Vector3 v)
+        internal static Vector3 Rotate(Quaternion q, Vector3 v)
         {
             float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
             float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;

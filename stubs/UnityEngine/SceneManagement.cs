@@ -18,7 +18,7 @@ namespace UnityEngine.SceneManagement
 
         internal Scene(int handle) { m_Handle = handle; }
 
-        public string name { get { return SceneManager.NameOf(m_Handle); } }
+        internal string name { get { return SceneManager.NameOf(m_Handle); } }
 
         // The scene's root objects in order; the scene must be loaded.
         public GameObject[] GetRootGameObjects()

@@ -111,8 +111,8 @@ namespace UnityEngine
 
         public Quaternion rotation
         {
-            get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
-            set { m_LocalRotation = (m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value).Normalized(); }
+            get { return m_Parent == null ? m_LocalRotation : Quaternion.Mul(m_Parent.rotation, m_LocalRotation); }
+            set { m_LocalRotation = (m_Parent == null ? value : Quaternion.Mul(Quaternion.Inverse(m_Parent.rotation), value)).Normalized(); }
         }
 
         public Vector3 eulerAngles
@@ -141,8 +141,6 @@ namespace UnityEngine
 
         public Vector3 InverseTransformPoint(Vector3 p) { return worldToLocalMatrix.MultiplyPoint3x4(p); }
 
-        internal Vector3 forward { get { return rotation * new Vector3(0f, 0f, 1f); } }
-
         public void LookAt(Transform target)
         {
             if (target != null) LookAt(target.position);
@@ -157,7 +155,7 @@ namespace UnityEngine
         // Turns by the Euler angles about the object's own axes.
         public void Rotate(Vector3 eulers)
         {
-            localRotation = m_LocalRotation * Quaternion.Euler(eulers);
+            localRotation = Quaternion.Mul(m_LocalRotation, Quaternion.Euler(eulers));
         }
     }
 }

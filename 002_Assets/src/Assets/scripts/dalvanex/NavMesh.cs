@@ -99,8 +99,8 @@ namespace Assets.scripts.dalvanex
             // one.
             pathSessionId++;
              
-            CrossPlaneData startCell = Assets.scripts.game.scene3D.Scene3DControl.getInstance().getRoundCellByPos(startPointPx, 500);
-            CrossPlaneData endCell = Assets.scripts.game.scene3D.Scene3DControl.getInstance().getRoundCellByPos(endPointPx, 500);
+            CrossPlaneData startCell = Scene3DControl.getInstance().getRoundCellByPos(startPointPx, 500);
+            CrossPlaneData endCell = Scene3DControl.getInstance().getRoundCellByPos(endPointPx, 500);
             if (startCell == null || endCell == null)
             {
                 Debug.Log("没有路径。st:" + startPointPx + "  cpd:" + startCell + "    et:" + endPointPx + "   ecpd:" + endCell);
