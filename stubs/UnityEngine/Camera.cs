@@ -37,15 +37,24 @@ namespace UnityEngine
         public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
         public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
 
-        // The enabled camera tagged "MainCamera" that comes first in the scene.
+        static Camera s_Main;
+
+        // The enabled camera tagged "MainCamera" that comes first in the scene (kept while it stays so).
         public static Camera main
         {
             get
             {
+                if (IsMain(s_Main)) return s_Main;
+                s_Main = null;
                 foreach (Camera c in Active())
-                    if (c.gameObject.tag == "MainCamera") return c;
+                    if (IsMain(c)) return s_Main = c;
                 return null;
             }
+        }
+
+        static bool IsMain(Camera c)
+        {
+            return c != null && c.enabled && c.gameObject.inScene && c.gameObject.activeInHierarchy && c.gameObject.tag == "MainCamera";
         }
 
         // The enabled cameras of the active objects, in scene order.
