@@ -312,7 +312,7 @@ public class UrlManager
         {
             path = getLocalResourcePath();
         }
-        else if (Application.platform == RuntimePlatform.WindowsEditor)
+        else if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer)
         {
             path = getLocalResourcePath();
         }
