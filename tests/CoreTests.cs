@@ -12,8 +12,16 @@ namespace Tests
 	/// The client's core classes as the rest of the client uses them: the event bus, the window
 	/// requests it carries, texts by id, the role-name check, and the socket packet splitter.
 	/// </summary>
+	[Collection("Client")]
 	public class CoreTests
 	{
+		readonly GamePlayer player;
+
+		public CoreTests(StartedClient client)
+		{
+			player = client.player;
+		}
+
 		[Fact]
 		public void EventReachesListenersUntilRemoved()
 		{
@@ -70,14 +78,8 @@ namespace Tests
 		[Fact]
 		public void WindowShowsAndHidesThroughWinShowHide()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "coretests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			GamePlayer player = new GamePlayer(dir);
-			try
+			// GameStart has built the scene and set WindowMananger listening to WIN_SHOW_HIDE.
 			{
-				// GameStart builds the scene and sets WindowMananger listening to WIN_SHOW_HIDE.
-				player.Start();
-				player.Step(2);
 				TipsData tips = new TipsData();
 				tips.des = "core test tips";
 				tips.type = 2;
@@ -91,10 +93,6 @@ namespace Tests
 				player.Step(2);
 				Assert.False(WindowMananger.getInstance().isWindowShowing("TipsWindow"));
 				Assert.DoesNotContain("core test tips", player.Run("screen"));
-			}
-			finally
-			{
-				player.Stop();
 			}
 		}
 

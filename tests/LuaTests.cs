@@ -1,13 +1,13 @@
-using System.Text;
 using LuaInterface;
-using UnityEngine;
 using Xunit;
 
-// The client's Lua bindings, bound as LuaManager.buildLua binds them (LuaState, LuaBinder.Bind) and
-// run through LuaBinder.firstBind, which requires the main script from LuaManager's Lua files.
+// The client's Lua bindings, as the started client bound them (LuaManager.buildLua: LuaState,
+// LuaBinder.Bind, firstBind), running a chunk in the client's own Lua state.
+[Collection("Client")]
 public class LuaTests
 {
-    const string MainScript = @"
+    const string Script = @"
+MsgUtil.removeEventListener('LUA_TEST')
 param = ConstParam.New()
 param.value = 2.5
 seen = { value = param.value, rs = param:getRsValue({}), log = LogManager.getInstance() ~= nil }
@@ -28,73 +28,49 @@ function setWrongValue()
 end
 ";
 
-    static LuaManager StartLua(out GameObject camera)
-    {
-        LuaManager manager = LuaManager.getInstance();
-        manager.dispose();
-        camera = new GameObject("Main Camera");
-        manager.onDecompress("main.lua", Encoding.UTF8.GetBytes(MainScript));
-        manager.buildLua();
-        Assert.True(LuaBinder.firstBind(manager.lua));
-        return manager;
-    }
+    readonly LuaManager manager;
 
-    static void StopLua(LuaManager manager, GameObject camera)
+    public LuaTests(Tests.StartedClient client)
     {
-        manager.dispose();
-        // The closed state's Lua listeners now compare equal to null: checkDispose drops them.
-        MsgUtil.checkDispose();
-        Object.DestroyImmediate(camera);
+        manager = LuaManager.getInstance();
+        Assert.True(manager.isBind);
+        LuaFunction load = manager.getFuntion("load");
+        LuaFunction chunk = load.Invoke<string, LuaFunction>(Script);
+        chunk.Call();
+        chunk.Dispose();
+        load.Dispose();
     }
 
     [Fact]
     public void BoundClassesAndMsgUtilListenerWorkFromLua()
     {
-        GameObject camera;
-        LuaManager manager = StartLua(out camera);
-        try
-        {
-            LuaTable seen = manager.getTable("seen");
-            Assert.Equal(2.5, seen["value"]);
-            Assert.Equal(2.5, seen["rs"]);
-            Assert.Equal(true, seen["log"]);
-            seen.Dispose();
+        LuaTable seen = manager.getTable("seen");
+        Assert.Equal(2.5, seen["value"]);
+        Assert.Equal(2.5, seen["rs"]);
+        Assert.Equal(true, seen["log"]);
+        seen.Dispose();
 
-            // The Lua listener gets the payload as the same C# object and reads its variable.
-            ConstParam payload = new ConstParam();
-            payload.value = 7;
-            MsgUtil.callFunc("LUA_TEST", payload);
-            LuaTable listener = manager.getTable("listener");
-            Assert.Same(payload, listener["got"]);
-            Assert.Equal(7.0, listener["gotValue"]);
-            listener.Dispose();
-        }
-        finally
-        {
-            StopLua(manager, camera);
-        }
+        // The Lua listener gets the payload as the same C# object and reads its variable.
+        ConstParam payload = new ConstParam();
+        payload.value = 7;
+        MsgUtil.callFunc("LUA_TEST", payload);
+        LuaTable listener = manager.getTable("listener");
+        Assert.Same(payload, listener["got"]);
+        Assert.Equal(7.0, listener["gotValue"]);
+        listener.Dispose();
     }
 
     [Fact]
     public void WrongArgumentsRaiseTheWrapErrorsInLua()
     {
-        GameObject camera;
-        LuaManager manager = StartLua(out camera);
-        try
-        {
-            LuaFunction ctor = manager.getFuntion("newWithArgument");
-            LuaException e = Assert.Throws<LuaException>(() => ctor.Call());
-            Assert.Contains("invalid arguments to ctor method: ConstParam.New", e.Message);
-            ctor.Dispose();
+        LuaFunction ctor = manager.getFuntion("newWithArgument");
+        LuaException e = Assert.Throws<LuaException>(() => ctor.Call());
+        Assert.Contains("invalid arguments to ctor method: ConstParam.New", e.Message);
+        ctor.Dispose();
 
-            LuaFunction setter = manager.getFuntion("setWrongValue");
-            e = Assert.Throws<LuaException>(() => setter.Call());
-            Assert.Contains("number expected, got string", e.Message);
-            setter.Dispose();
-        }
-        finally
-        {
-            StopLua(manager, camera);
-        }
+        LuaFunction setter = manager.getFuntion("setWrongValue");
+        e = Assert.Throws<LuaException>(() => setter.Call());
+        Assert.Contains("number expected, got string", e.Message);
+        setter.Dispose();
     }
 }

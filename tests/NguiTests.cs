@@ -12,8 +12,16 @@ namespace Tests
 	/// download handed to JsonLoadParam, its jsonObj given to ServerListData, and the default
 	/// server picked from it, as ServerSelectWindow.loadServerComplete and setServerListData do.
 	/// </summary>
+	[Collection("Client")]
 	public class NguiTests
 	{
+		readonly GamePlayer player;
+
+		public NguiTests(StartedClient client)
+		{
+			player = client.player;
+		}
+
 		const string Reply = @"{
   ""zone"": {""2"": ""Zone Two"", ""1"": ""Zone One""},
   ""server"": [
@@ -36,16 +44,14 @@ namespace Tests
 
 		// Downloads the text through WWW from a file and reads it with JsonLoadParam, frames run by
 		// the player.
-		static Dictionary<string, object> load(string json)
+		Dictionary<string, object> load(string json)
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "ngui-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			string file = Path.Combine(dir, "server_list.json");
 			File.WriteAllText(file, json);
-			GamePlayer player = new GamePlayer(dir);
 			try
 			{
-				player.Start();
 				WWW www = new WWW("file://" + file);
 				Assert.True(player.StepUntil(() => www.isDone, 10));
 				JsonLoadParam param = new JsonLoadParam();
@@ -55,7 +61,7 @@ namespace Tests
 			}
 			finally
 			{
-				player.Stop();
+				Directory.Delete(dir, true);
 			}
 		}
 

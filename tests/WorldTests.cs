@@ -12,8 +12,16 @@ namespace Tests
 	/// The local player walking a path found on a map's walk mesh, the map maths its callers use,
 	/// and the voice codecs.
 	/// </summary>
+	[Collection("Client")]
 	public class WorldTests
 	{
+		readonly GamePlayer player;
+
+		public WorldTests(StartedClient client)
+		{
+			player = client.player;
+		}
+
 		// An L of three 10 m squares (map units, 100 a metre) far off the camera's view: the way
 		// from the top of the first square to the top of the third turns at the inner corner.
 		const float X0 = 100000;
@@ -81,16 +89,14 @@ namespace Tests
 		{
 			readonly GamePlayer player;
 			readonly string dir;
-			readonly bool ownLua;
 			public readonly List<List<Vector3>> sent = new List<List<Vector3>>();
 			public readonly RolePlayer role;
 
-			public World()
+			public World(GamePlayer player)
 			{
+				this.player = player;
 				dir = Path.Combine(Path.GetTempPath(), "worldtests-" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(dir);
-				player = new GamePlayer(dir);
-				player.Start();
 				if (ContainerUtil.getConainer("camRoot") == null) new GameObject("camRoot");
 
 				string mpt = Path.Combine(dir, "l.mpt");
@@ -101,12 +107,6 @@ namespace Tests
 				map.decodeFromWww(www);
 				Scene3DControl.getInstance().mptRes = map;
 
-				if (LuaManager.getInstance().lua == null)
-				{
-					ownLua = true;
-					LuaManager.getInstance().lua = new LuaState();
-					LuaManager.getInstance().lua.Start();
-				}
 				LuaFunction load = LuaManager.getInstance().getFuntion("load");
 				LuaFunction chunk = load.Invoke<string, LuaFunction>(
 					"Lua_ThingTableGen = { genPlayerTable = function(name) " +
@@ -147,8 +147,6 @@ namespace Tests
 				role.stop();
 				MsgUtil.removeEventListener(EventsDefine.PLAYER_MOVE, onMove);
 				Scene3DControl.getInstance().mptRes = null;
-				if (ownLua) LuaManager.getInstance().dispose();
-				player.Stop();
 				Directory.Delete(dir, true);
 			}
 		}
@@ -161,7 +159,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerWalksThePathFoundOnTheMap()
 		{
-			using (World w = new World())
+			using (World w = new World(player))
 			{
 				Vector3 goal = new Vector3(X0 + 1500, 0, 1800);
 				Arrive arrive = new Arrive();
@@ -187,7 +185,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerStopsWithinTheActionsRangeAndSaysWhere()
 		{
-			using (World w = new World())
+			using (World w = new World(player))
 			{
 				Vector3 goal = new Vector3(X0 + 1500, 0, 1800);
 				Arrive arrive = new Arrive();
@@ -209,7 +207,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerMoveOffTheMapFindsNoPath()
 		{
-			using (World w = new World())
+			using (World w = new World(player))
 			{
 				Arrive arrive = new Arrive();
 
