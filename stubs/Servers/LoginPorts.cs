@@ -76,7 +76,7 @@ namespace Servers
 	/// (10600101), random names (10600105), role creation (10600102) and entering the game
 	/// (10600103, or 10600101 with a role chosen): 50600103 and 80400101 with the role's data.
 	/// </summary>
-	public class GamePort : SocketPort
+	public partial class GamePort : SocketPort
 	{
 		private ServerSettings settings;
 
@@ -110,7 +110,7 @@ namespace Servers
 				case MsgId.HEART:
 					break;	// the client waits for no answer
 				default:
-					unknown(msgId, body);
+					if (!handleWorld(con, msgId, body)) unknown(msgId, body);
 					break;
 			}
 		}

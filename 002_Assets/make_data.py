@@ -1,0 +1,108 @@
+# Writes the client's data under 002_Assets/Data/StreamingAssets/hmlResources, in the formats its
+# decoders read (ByteArray's little-endian binary for the C# configs, zips for the Lua packs).
+# Run it after changing a table here: python3 002_Assets/make_data.py
+import struct, zipfile, io, os
+root = os.path.join(os.path.dirname(os.path.abspath(__file__)), 'Data', 'StreamingAssets', 'hmlResources')
+
+def s(text):
+    b = text.encode('utf-8')
+    return struct.pack('<h', len(b)) + b
+
+def write(rel, data):
+    p = os.path.join(root, rel)
+    os.makedirs(os.path.dirname(p), exist_ok=True)
+    with open(p, 'wb') as f:
+        f.write(data)
+
+# first: header, Int32 count, rows of name, Int16 sort (1 = before the start window), Int16 type (1 = C#)
+first = ['moduleRe', 'lang', 'error', 'sound']
+data = s('first') + struct.pack('<i', len(first))
+for n in first:
+    data += s(n) + struct.pack('<hh', 1, 1)
+write('configs/first.lua', data)
+
+# moduleRe: header, Int32 count of modules (none: no Lua window at start)
+write('configs/moduleRe.lua', s('moduleRe') + struct.pack('<i', 0))
+
+lang = {
+    38: 'Tap to start',
+    105030: 'Loading configs {0}%',
+    123600: 'Account',
+    123601: 'Password',
+    123602: 'Log in',
+    107484: 'Enter an account name',
+    123603: 'Enter game',
+    123607: 'Change server',
+    123608: 'My servers',
+    123609: 'Zones',
+    123610: '\u3001New\u3001Hot',
+    123611: 'Choose a server first',
+    123612: 'Full',
+    123613: 'Busy',
+    123622: 'Open',
+    123614: 'Maintenance',
+    123615: 'Career 1',
+    123616: 'Career 2',
+    123617: 'Career 3',
+    123618: 'Enter a name',
+    123619: 'The name is empty',
+    123620: 'The name is too long',
+    123621: 'The name holds words that are not allowed',
+    123623: '\u3001'.join('server_status_%d' % i for i in range(-1, 5)),
+    10007: 'The server is under maintenance',
+    10009: 'The server is full',
+    10028: 'Still loading, try again in a moment',
+    10008: 'OK',
+    105029: 'OK',
+    10016: 'Cancel',
+    107108: 'Do not show again',
+    10001: 'Could not connect to the server',
+    10003: 'The connection to the server was lost',
+}
+data = s('lang') + struct.pack('<i', len(lang))
+for k, v in lang.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/lang.lua', data)
+
+# error: header, Int32 count, rows of Int32 code (the errno without its sign), text
+errors = {
+    1: 'The session is not valid: log in again',
+    2: 'That name is taken',
+    3: 'No such role',
+    4: 'Enter a name',
+}
+data = s('error') + struct.pack('<i', len(errors))
+for k, v in errors.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/error.lua', data)
+
+# sound: header, Int16 count of sounds (none)
+write('configs/sound.lua', s('sound') + struct.pack('<h', 0))
+
+# blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
+write('uiatlas/heiti_font.web', b'UnityFS')
+write('uiatlas/login.web', b'UnityFS')
+write('uiatlas/autoUpdate.web', b'UnityFS')
+write('uiatlas/iconantlas1.web', b'UnityFS')
+write('shader/shader.web', b'UnityFS')
+# blank login background, 2:1 as FullSizeWindow sizes it: a baseline JPEG of one grey block
+# (one DC and one AC Huffman code, both "0": DC difference 0, then end of block)
+def seg(marker, body):
+    return bytes([0xFF, marker]) + struct.pack('>H', len(body) + 2) + body
+jpg = b'\xff\xd8'
+jpg += seg(0xDB, b'\x00' + b'\x01' * 64)
+jpg += seg(0xC0, b'\x08' + struct.pack('>HH', 1, 2) + b'\x01\x01\x11\x00')
+jpg += seg(0xC4, b'\x00' + b'\x01' + b'\x00' * 15 + b'\x00')
+jpg += seg(0xC4, b'\x10' + b'\x01' + b'\x00' * 15 + b'\x00')
+jpg += seg(0xDA, b'\x01\x01\x00\x00\x3f\x00')
+jpg += b'\x3f\xff\xd9'
+write('images/loading/login_bg.jpg', jpg)
+
+main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindings are in.
+function addLuaWindow()
+end
+'''
+buf = io.BytesIO()
+with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
+write('lua/main.data', buf.getvalue())
