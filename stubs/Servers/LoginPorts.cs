@@ -269,7 +269,7 @@ namespace Servers
 	}
 
 	/// <summary>The chat port: 10200001 {role_id, account, session} -> 50200002.</summary>
-	public class ChatPort : SocketPort
+	public partial class ChatPort : SocketPort
 	{
 		public ChatPort(ServerSettings settings, GameData data) : base("chat", settings.chat_port, data)
 		{
@@ -300,7 +300,7 @@ namespace Servers
 				case MsgId.HEART:
 					break;	// the client waits for no answer
 				default:
-					unknown(msgId, body);
+					if (!handleChat(con, msgId, body)) unknown(msgId, body);
 					break;
 			}
 		}
