@@ -102,6 +102,136 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
+# ---- login (issue 9: sign in, server choice, roles, entering the game) ----
+lang.update({
+    105032: 'Loading the scene {0}%',
+})
+data = s('lang') + struct.pack('<i', len(lang))
+for k, v in lang.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/lang.lua', data)
+
+# moduleRe: header, Int32 count, rows of module name, Int16 count of its windows, the window names.
+# The notice (ServerSelectWindow opens it with the center's text) is a Lua window of the main module.
+modules = {'main': ['AnnouncementWindow']}
+data = s('moduleRe') + struct.pack('<i', len(modules))
+for m, wins in modules.items():
+    data += s(m) + struct.pack('<h', len(wins)) + b''.join(s(w) for w in wins)
+write('configs/moduleRe.lua', data)
+
+# The server list's background; blank, as the 1x1 grey PNG.
+import zlib
+def chunk(kind, body):
+    return struct.pack('>I', len(body)) + kind + body + struct.pack('>I', zlib.crc32(kind + body))
+png = b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', 1, 1, 8, 0, 0, 0, 0))
+png += chunk(b'IDAT', zlib.compress(b'\x00\x80')) + chunk(b'IEND', b'')
+write('images/loading/selectServerWindowBg.png', png)
+
+# The login atlas: blank sprites under the names the login windows draw; the plate under a role's
+# name and level in the select window has the size that takes a click on them.
+login_sprites = ('loginTxtBg loginInputBg loginBtn start_btn backBtn announcementBtn announcementBlackBg '
+    'announcementSureBtn selectServerBg serverListCloseBg serverListCloseBtn serverList_itemNormalBg '
+    'serverList_itemSelectedBg serverList_signBg serverList_tabNormal serverList_tabSelected '
+    'createRoleLeftBg createRoleNameBg createRoleDescBg createStartBtn randomBtn createRoleBtn_normal '
+    'createRoleBtn_selected createRole_addBtn createRole_selectbg:200x60').split()
+login_sprites += ['server_status_%d' % i for i in range(-1, 5)]
+for c in (1, 2, 3):
+    login_sprites += ['createRoleName_%d' % c, 'createRoleDesc_%d' % c, 'createRole_normal_%d' % c, 'createRole_selected_%d' % c]
+write('uiatlas/login.web', b'UnityFS\nlogin: UIAtlas ' + ' '.join(login_sprites).encode() + b'\n')
+
+# The create-role scene (CreateRoleSceneController, with the ripple SelectRoleWindow asks for) and its
+# models (CreateRoleModel): blank bundles;
+# cj_all holds what CreateRoleModel looks up in it for each career (ZS, FS, QS).
+write('images/loading/res/chuangjue.web', b'UnityFS')
+write('images/loading/res/cj_scene_efx_all.web', b'UnityFS')
+write('images/loading/res/xj_lianyi.web', b'UnityFS')
+cj_all = [b'UnityFS']
+for c, cam in (('ZS', 2), ('FS', 1), ('QS', 3)):
+    low = c.lower().encode()
+    cj_all += [b'cj_all/' + c.encode() + b'/' + low + b'_camAction/Camera001/Camera (%d): Camera' % cam,
+               b'cj_all/' + c.encode() + b'/' + low + b'_Action: Animator',
+               b'cj_all/' + c.encode() + b'/effect']
+write('images/loading/res/cj_all.web', b'\n'.join(cj_all) + b'\n')
+
+main += b'''
+-- Lua windows. A window that no C# class registers opens as a Lua window of the module moduleRe
+-- names: c_addWinData(name, data) hands over its data, setWindowTable(name) gives WindowMananger the
+-- window's table, openWin(name, table, container) builds it, closeWin(table) is told when it goes.
+-- The table holds what LuaWindow reads: layer, offsetDepth, the flags, setDepth and content (the
+-- GameObject that goes back to the pool and is destroyed on hide).
+LuaWin = {layer = 5000, offsetDepth = 10, isModel = false, showBlackMask = false, setHasBlackMask = false, isFullSizeWin = false}
+function LuaWin:setDepth(depth)
+    self.depth = depth
+end
+
+local winData = {}
+function c_addWinData(name, data)
+    winData[name] = data
+end
+
+function setWindowTable(name)
+    WindowMananger.getInstance():setWinTable(name, setmetatable({}, {__index = _G[name]}))
+end
+
+function openWin(name, win, container)
+    win:build(container, winData[name])
+end
+
+function closeWin(win)
+end
+
+-- What the login path reaches beyond its windows, each kept as the other blocks give it when they
+-- define it too: the config getters (the loading screen's tips, LuaConfigUtil: nil, 0 or false
+-- for a config or key that isn't there), the Lua half of a thing (ThingPlayer: the role models of
+-- the select window), clearLua (ConnectionManager.reLogin, on the way back to the start) and
+-- LuaGC (LuaManager.luaGC, called then; the collection itself follows in C#).
+if not getConfigInLua then
+    local function configIn(name, ...)
+        local ok, t = pcall(require, name)
+        if not ok then return nil end
+        for _, k in ipairs({...}) do
+            if type(t) ~= "table" then return nil end
+            t = t[k]
+        end
+        return t
+    end
+    function getConfigInLua(...) local v = configIn(...) if v ~= nil then return tostring(v) end end
+    function getConfigInLuaInt(...) return tonumber(configIn(...)) or 0 end
+    function getConfigInLuaLen(...) local t = configIn(...) return type(t) == "table" and #t or 0 end
+    function getConfigInLuaContain(...) return configIn(...) ~= nil end
+end
+
+if not Lua_ThingTableGen then
+    Lua_ThingTableGen = {}
+    function Lua_ThingTableGen.genPlayerTable(name)
+        local t = {kind = name}
+        function t:setPlayer(player) self.player = player end
+        function t:initData() end
+        function t:loadBodyComplete() end
+        function t:dispose() self.player = nil end
+        return t
+    end
+end
+
+if not clearLua then
+    function clearLua()
+    end
+end
+
+if not LuaGC then
+    function LuaGC()
+    end
+end
+
+-- The notice: the center's text (kept for when it opens again without one), as a label on the UI.
+AnnouncementWindow = setmetatable({}, {__index = LuaWin})
+function AnnouncementWindow:build(container, text)
+    self.txt = TextField.New(container)
+    self.txt.text = text or ""
+    self.content = LuaUtil.getUIItem("TextField")
+end
+'''
+# ---- end login
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)

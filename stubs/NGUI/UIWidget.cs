@@ -24,7 +24,7 @@ public class UIWidget : UIRect
 	Texture mTexture;
 	Shader mShader;
 
-	/// <summary>Resize the collider with the widget (kept; there is no collider fitting here).</summary>
+	/// <summary>When set, SetDimensions fits the object's BoxCollider to the widget's rectangle.</summary>
 	public bool autoResizeBoxCollider = false;
 
 	/// <summary>The draw call that renders the widget: none, since nothing is drawn.</summary>
@@ -88,7 +88,18 @@ public class UIWidget : UIRect
 		if (mWidth == w && mHeight == h) return;
 		mWidth = w;
 		mHeight = h;
+		if (autoResizeBoxCollider) ResizeCollider();
 		MarkAsChanged();
+	}
+
+	/// <summary>Fits the object's BoxCollider, if any, to the widget's rectangle.</summary>
+	public void ResizeCollider()
+	{
+		BoxCollider box = GetComponent<BoxCollider>();
+		if (box == null) return;
+		Bounds b = CalculateBounds();
+		box.center = (b.min + b.max) * 0.5f;
+		box.size = new Vector3(mWidth, mHeight, 0f);
 	}
 
 	/// <summary>Tells the widget that its settings changed; the base widget has nothing to redo.</summary>

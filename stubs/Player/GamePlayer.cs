@@ -137,18 +137,66 @@ namespace Player
 
         // Presses and releases the object, then clicks it, as the UI kit does for a click: onPress(true),
         // onPress(false), onClick of its UIEventListener. An object whose colliders are all off takes no clicks.
+        // When no object of that name takes clicks, NAME is what `screen` shows: a label's text or a sprite's
+        // name; the click lands where a person would press it: on that widget when it takes clicks, else on
+        // the last object in scene order whose box holds its middle (the last such widget is tried first).
         static void ClickCommand(string name, StringBuilder output)
         {
             foreach (GameObject go in ActiveNamed(name))
             {
                 UIEventListener listener = go.GetComponent<UIEventListener>();
                 if (listener == null || !Clickable(go)) continue;
-                listener.onPress?.Invoke(go, true);
-                listener.onPress?.Invoke(go, false);
-                listener.onClick?.Invoke(go);
+                Press(go);
+                return;
+            }
+            GameObject under = Shown(name);
+            if (under != null)
+            {
+                Press(under);
                 return;
             }
             output.Append("no active object named ").Append(name).Append(" takes clicks\n");
+        }
+
+        static void Press(GameObject go)
+        {
+            UIEventListener listener = go.GetComponent<UIEventListener>();
+            listener.onPress?.Invoke(go, true);
+            listener.onPress?.Invoke(go, false);
+            listener.onClick?.Invoke(go);
+        }
+
+        static bool TakesClicks(GameObject go)
+        {
+            return go.activeInHierarchy && go.GetComponent<UIEventListener>() != null && Clickable(go);
+        }
+
+        // The object that takes a click on the active label or sprite showing that text, or null.
+        static GameObject Shown(string text)
+        {
+            List<GameObject> scene = EngineLoop.SceneObjects();
+            for (int i = scene.Count - 1; i >= 0; i--)
+            {
+                GameObject wgo = scene[i];
+                if (!wgo.activeInHierarchy) continue;
+                UIWidget shown = null;
+                foreach (UIWidget w in wgo.GetComponents<UIWidget>())
+                    if (w.enabled && ((w is UILabel l && OneLine(l.text).Trim() == text) || (w is UISprite sp && sp.spriteName == text))) shown = w;
+                if (shown == null) continue;
+                if (TakesClicks(wgo)) return wgo;
+                Bounds b = shown.CalculateBounds();
+                Vector3 middle = wgo.transform.TransformPoint((b.min + b.max) * 0.5f);
+                GameObject hit = null;
+                foreach (GameObject go in scene)
+                {
+                    BoxCollider box = TakesClicks(go) ? go.GetComponent<BoxCollider>() : null;
+                    if (box == null || !box.enabled) continue;
+                    Vector3 p = go.transform.InverseTransformPoint(middle);
+                    if (Math.Abs(p.x - box.center.x) <= box.size.x / 2 && Math.Abs(p.y - box.center.y) <= box.size.y / 2) hit = go;
+                }
+                if (hit != null) return hit;
+            }
+            return null;
         }
 
         static bool Clickable(GameObject go)

@@ -1,6 +1,10 @@
 // Stand-in for the game engine's UnityEngine.AssetBundle, AssetBundleRequest and AsyncOperation. Data that
 // starts with an asset bundle signature opens as a bundle whose assets are blank placeholders: the main
 // asset is an empty GameObject named after the bundle, and LoadAsset gives a blank asset of the asked type.
+// On the lines after the signature a placeholder may list, one a line, what its GameObject assets hold:
+// "asset/child/grandchild: Component, Component" (components by class name, such as Camera or Animator,
+// on the asset itself when the path is the asset's name alone); "UIAtlas name name:WxH ..." is an atlas
+// holding blank sprites of those names (of that size, else none).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,6 +62,7 @@ namespace UnityEngine
 
         readonly List<Object> m_Assets = new List<Object>();
         readonly Dictionary<(string, Type), Object> m_Loaded = new Dictionary<(string, Type), Object>();
+        readonly List<string> m_Children = new List<string>();
 
         AssetBundle() { }
 
@@ -73,8 +78,58 @@ namespace UnityEngine
             if (q >= 0) file = file.Substring(0, q);
             string name = Path.GetFileNameWithoutExtension(file.Replace('\\', '/'));
             AssetBundle bundle = new AssetBundle { name = name };
-            bundle.m_Assets.Add(new GameObject(name, true));
+            string[] lines = Encoding.UTF8.GetString(data).Split('\n');
+            for (int i = 1; i < lines.Length; i++)
+                if (lines[i].Trim().Length > 0) bundle.m_Children.Add(lines[i].Trim());
+            bundle.m_Assets.Add(bundle.Blank(name));
             return bundle;
+        }
+
+        // A blank GameObject asset with the children the placeholder lists for that name.
+        GameObject Blank(string name)
+        {
+            GameObject asset = new GameObject(name, true);
+            foreach (string line in m_Children)
+            {
+                int colon = line.IndexOf(':');
+                string[] path = (colon < 0 ? line : line.Substring(0, colon)).Split('/');
+                if (path[0] != name) continue;
+                Transform t = asset.transform;
+                for (int i = 1; i < path.Length; i++)
+                {
+                    Transform child = t.Find(path[i]);
+                    if (child == null)
+                    {
+                        child = new GameObject(path[i], true).transform;
+                        child.SetParent(t, false);
+                    }
+                    t = child;
+                }
+                if (colon < 0) continue;
+                foreach (string c in line.Substring(colon + 1).Split(','))
+                {
+                    string[] words = c.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    Type type = words.Length == 0 ? null : Type.GetType("UnityEngine." + words[0]) ?? Type.GetType(words[0]);
+                    if (type == null || t.gameObject.GetComponent(type) != null) continue;
+                    Component added = t.gameObject.AddComponent(type);
+                    if (added is UIAtlas atlas)
+                        for (int i = 1; i < words.Length; i++) atlas.spriteList.Add(BlankSprite(words[i]));
+                }
+            }
+            return asset;
+        }
+
+        static UISpriteData BlankSprite(string word)
+        {
+            int colon = word.IndexOf(':');
+            UISpriteData sprite = new UISpriteData { name = colon < 0 ? word : word.Substring(0, colon) };
+            string[] size = colon < 0 ? new string[0] : word.Substring(colon + 1).Split('x');
+            if (size.Length == 2 && int.TryParse(size[0], out int w) && int.TryParse(size[1], out int h))
+            {
+                sprite.width = w;
+                sprite.height = h;
+            }
+            return sprite;
         }
 
         public Object[] LoadAllAssets()
@@ -94,7 +149,7 @@ namespace UnityEngine
             if (name == null || type == null) return null;
             if (m_Loaded.TryGetValue((name, type), out Object found) && !found.m_Destroyed) return found;
             Object asset;
-            if (type == typeof(GameObject)) asset = new GameObject(name, true);
+            if (type == typeof(GameObject)) asset = Blank(name);
             else if (typeof(Texture2D).IsAssignableFrom(type)) asset = new Texture2D(8, 8);
             else if (type == typeof(TextAsset)) asset = new TextAsset(new byte[0]);
             else if (type == typeof(Material)) asset = new Material();
