@@ -76,9 +76,6 @@ for k, v in errors.items():
     data += struct.pack('<i', k) + s(v)
 write('configs/error.lua', data)
 
-# sound: header, Int16 count of sounds (none)
-write('configs/sound.lua', s('sound') + struct.pack('<h', 0))
-
 # blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
 write('uiatlas/heiti_font.web', b'UnityFS')
 write('uiatlas/login.web', b'UnityFS')
@@ -106,3 +103,25 @@ buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
+
+# ---- misc block (audio, effects, UI kit): the sound table, its audio placeholders, the notice atlas ----
+# sound: header, Int16 count, rows of id, Int16 play_rate, kind, loop, player_id, unique, px, py,
+# delay_time, maxDistance, minDistance, then the file name under /audio (SoundConfigData).
+# player_id: 1 background music, 2 a sound placed in the scene (AudioDefine); kind 4 plays in the
+# login pool (AudioManager.play).
+sounds = [
+    ('denglubgm', 100, 4, 1, 1, 0, 0, 0, 0, 0, 0, 'denglubgm'),
+    ('scene_music', 100, 1, 1, 1, 0, 0, 0, 0, 0, 0, 'scene_music'),
+    ('scene_water', 100, 2, 1, 2, 0, 1200, 800, 0, 30, 2, 'scene_water'),
+]
+data = s('sound') + struct.pack('<h', len(sounds))
+for row in sounds:
+    data += s(row[0]) + struct.pack('<10h', *row[1:11]) + s(row[11])
+write('configs/sound.lua', data)
+# blank audio bundles: the engine stand-in opens " AudioClip" after the signature as a blank clip
+for row in sounds:
+    write('audio/%s.web' % row[11], b'UnityFS AudioClip')
+# the atlas of the notices (OperateAlertWindow, BulletinBoardWindow, LaBaWindow)
+write('uiatlas/iconantlas2.web', b'UnityFS')
+# the loading ring (LoadingScreenWindow's UIEffect on Apple devices): a blank model bundle
+write('effects/scsEffects/gui_loadingring.web', b'UnityFS')

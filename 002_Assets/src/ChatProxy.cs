@@ -17,6 +17,9 @@ public class ChatProxy : BaseProxy
 
         MsgUtil.addEventListener("50200006", returnVoiceMsg);
         MsgUtil.addEventListener("50200002", onChatPortBack);
+        MsgUtil.addEventListener("80200006", returnAutoBroadcasting);
+        MsgUtil.addEventListener("80200007", onBroadcasting);
+        MsgUtil.addEventListener("80200002", onLaba);
 
         MsgUtil.addEventListener("CONNECT_SUCCESS", onCennectSuccess);
 

@@ -45,7 +45,7 @@ public class LaBaWindow : Window
 	{
 		base.buildShowItem();
 
-		gameObject.name = "BulletinBoardWindow";
+		gameObject.name = "LaBaWindow";
 
 		bgSp = UICreate.createUIAtlasImage(content, "iconantlas2", "laba_bg", 0, 0, 0, 0);
 		bgSp.setDepth(1);

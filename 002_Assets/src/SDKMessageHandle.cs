@@ -26,6 +26,7 @@ public class SDKMessageHandle
                         data.des = LangDefine.getValue(6);
                         data.subName = LangDefine.getValue(5);
                         data.onSubClick = reLogin;
+                        MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("TipsWindow", 1, data));
                     }
                     return true;
                 case SDKMessageType.ON_LOGIN:        //自己平台登录

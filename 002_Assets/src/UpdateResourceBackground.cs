@@ -357,8 +357,8 @@ public class UpdateResourceBackground
                 AutoUpdateManager.getInstance().saveFileToLocalAfterBgLoaded();
                 AutoUpdateManager.getInstance().saveLocalResVersion();
                 MsgUtil.callFunc("BACKGROUND_DOWNLOAD_END");
-                thread.Abort();
                 thread = null;
+                return;
             }
             
             Thread.Sleep(30);

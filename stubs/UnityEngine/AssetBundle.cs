@@ -1,6 +1,7 @@
 // Stand-in for the game engine's UnityEngine.AssetBundle, AssetBundleRequest and AsyncOperation. Data that
 // starts with an asset bundle signature opens as a bundle whose assets are blank placeholders: the main
-// asset is an empty GameObject named after the bundle, and LoadAsset gives a blank asset of the asked type.
+// asset is an empty GameObject named after the bundle (a blank AudioClip when the signature is followed by
+// " AudioClip", as the audio placeholders are), and LoadAsset gives a blank asset of the asked type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,16 +65,19 @@ namespace UnityEngine
         internal static AssetBundle FromBytes(byte[] data, string url)
         {
             if (data == null) return null;
-            bool signed = false;
+            string signature = null;
             foreach (string sig in s_Signatures)
-                if (data.Length >= sig.Length && Encoding.ASCII.GetString(data, 0, sig.Length) == sig) signed = true;
-            if (!signed) return null;
+                if (data.Length >= sig.Length && Encoding.ASCII.GetString(data, 0, sig.Length) == sig) signature = sig;
+            if (signature == null) return null;
             string file = url ?? "";
             int q = file.IndexOf('?');
             if (q >= 0) file = file.Substring(0, q);
             string name = Path.GetFileNameWithoutExtension(file.Replace('\\', '/'));
             AssetBundle bundle = new AssetBundle { name = name };
-            bundle.m_Assets.Add(new GameObject(name, true));
+            if (Encoding.ASCII.GetString(data, signature.Length, data.Length - signature.Length).Trim() == "AudioClip")
+                bundle.m_Assets.Add(new AudioClip { name = name });
+            else
+                bundle.m_Assets.Add(new GameObject(name, true));
             return bundle;
         }
 

@@ -1,0 +1,412 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Player;
+using Proto;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Sounds and effects, the notices, the voice messages and the device-only paths (update
+	/// download, SDK callbacks, pay) of the started client. The world is not entered: where a part
+	/// starts in the world, the test makes the world's own calls.
+	/// </summary>
+	[Collection("Client")]
+	public class MiscTests
+	{
+		readonly StartedClient client;
+		readonly GamePlayer player;
+
+		public MiscTests(StartedClient client)
+		{
+			this.client = client;
+			player = client.player;
+		}
+
+		// A server message as Connection.handler hands it on: the [msgId][errno] head and the body.
+		static void arrive(int msgId, ProtoMessage msg, int errno = 0)
+		{
+			byte[] head = new byte[8];
+			BitConverter.GetBytes(msgId).CopyTo(head, 0);
+			BitConverter.GetBytes(errno).CopyTo(head, 4);
+			ByteCode bc = new ByteCode(0);
+			bc.setHead(head);
+			bc.setBody(ProtobufNet.Serialize(msg));
+			MsgUtil.callFunc(msgId.ToString(), bc);
+		}
+
+		// The sound players on the main camera (AudioManager puts all but the placed ones there).
+		static AudioItem cameraSound(Func<AudioItem, bool> match)
+		{
+			return Camera.main.GetComponentsInChildren<AudioItem>().FirstOrDefault(match);
+		}
+
+		// AudioManager's players of one type (its placed sounds are on objects of their own).
+		static List<AudioItem> playersOfType(int playerType)
+		{
+			Dictionary<int, List<AudioItem>> dic = typeof(AudioManager).GetField("dic", BindingFlags.NonPublic | BindingFlags.Static)
+				.GetValue(null) as Dictionary<int, List<AudioItem>>;
+			return dic[playerType];
+		}
+
+		static bool showing(string window)
+		{
+			return WindowMananger.getInstance().isWindowShowing(window);
+		}
+
+		[Fact]
+		public void LoginMusicPlaysUntilTheWorldThenTheMapsSoundsComeAndGo()
+		{
+			// As ConfigManager does once the first configs are in (and ConnectionManager on the way
+			// back to the start window): the login pool's background player on the main camera.
+			AudioManager.play("denglubgm");
+			// (An item counts as playing while its clip loads.)
+			Assert.True(player.StepUntil(() => cameraSound(a => a.id == "denglubgm" && a.clip != null && a.isPlaying) != null, 10));
+			AudioItem login = cameraSound(a => a.id == "denglubgm");
+			Assert.Equal("denglubgm", login.clip.name);
+			// A looping sound plays on after its (blank) clip's length.
+			player.Step(3);
+			Assert.True(login.isPlaying);
+			// Logging in stops it (NetProxy).
+			AudioManager.stopLogin("denglubgm");
+			Assert.False(login.isPlaying);
+
+			// Entering the world (GameWorld) sets the players up afresh and lets the login ones go.
+			AudioManager.init();
+			player.Step(1);
+			Assert.Null(cameraSound(a => a.id == "denglubgm"));
+
+			// The map's music (ThingUtil.genrateSound): the background player, silenced, then faded in.
+			AudioManager.play("scene_music");
+			AudioManager.allMusicDownTo(0f, 1, false, false);
+			AudioManager.allMusicDownTo(1f, 1, false, true);
+			AudioItem music = playersOfType(AudioDefine.BG_PLAYER).Single(a => a.id == "scene_music");
+			Assert.Equal(0f, music.volume);
+			Assert.True(player.StepUntil(() => music.clip != null && music.isPlaying && music.volume == 1f, 10));
+
+			// A sound placed on the map: its own object at its spot, heard within its distances.
+			AudioManager.play("scene_water");
+			AudioItem water = playersOfType(AudioDefine.SCENE_PLAYER).Single(a => a.id == "scene_water");
+			GameObject spot = water.gameObject;
+			Assert.Equal(new Vector3(1200, 0, 800), spot.transform.position);
+			Assert.Equal(2f, water.minDistance);
+			Assert.Equal(30f, water.maxDistance);
+			Assert.Equal(AudioRolloffMode.Linear, water.rollOff);
+			Assert.True(player.StepUntil(() => water.clip != null && water.isPlaying, 10));
+
+			// Before the next map loads (AudioUtil), the placed sounds go with their objects.
+			AudioUtil.resetBeforeLoadMap();
+			player.Step(1);
+			Assert.True(spot == null);
+			Assert.True(music.isPlaying);
+			// An id the sound table lacks plays nothing.
+			AudioManager.play("no_such_sound");
+			Assert.Null(cameraSound(a => a.id == "no_such_sound"));
+		}
+
+		// A 16-bit mono WAV as the speech SDK records it.
+		static byte[] wavFile(short[] samples, int frequency)
+		{
+			MemoryStream ms = new MemoryStream();
+			BinaryWriter w = new BinaryWriter(ms);
+			w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * 2); w.Write("WAVE".ToCharArray());
+			w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
+			w.Write(frequency); w.Write(frequency * 2); w.Write((short)2); w.Write((short)16);
+			w.Write("data".ToCharArray()); w.Write(samples.Length * 2);
+			foreach (short v in samples) w.Write(v);
+			return ms.ToArray();
+		}
+
+		// The voice content the chat server keeps and hands back (ChatProxy.returnVoiceMsg reads it):
+		// the compression type, then the bytes.
+		static byte[] voiceContent(int compressType, byte[] bytes)
+		{
+			WriteByteArray w = new WriteByteArray();
+			w.writeInt32(compressType);
+			w.writeByteList(bytes);
+			return w.getBytes();
+		}
+
+		[Fact]
+		public void VoiceMessageOnTheChatConnectionPlaysTheRecordingOverTheHushedMusic()
+		{
+			// The recording the speech SDK leaves, zipped for sending by SDKInterface: 0.3 s at 16 kHz.
+			short[] samples = new short[4800];
+			for (int i = 0; i < samples.Length; i++) samples[i] = (short)(8000 * Math.Sin(i * 0.05));
+			string msc = Path.Combine(Application.persistentDataPath, "msc");
+			Directory.CreateDirectory(msc);
+			File.WriteAllBytes(Path.Combine(msc, "iat.wav"), wavFile(samples, 16000));
+			byte[] zipped = SDKInterface.GetAudioByte();
+			Assert.NotNull(zipped);
+
+			// In the world (GameWorld set the players up), the map's music plays.
+			AudioManager.init();
+			AudioManager.play("scene_music");
+			AudioItem music = playersOfType(AudioDefine.BG_PLAYER).Single(a => a.id == "scene_music");
+			Assert.True(player.StepUntil(() => music.clip != null, 10));
+			List<object> played = new List<object>();
+			MsgUtil.funcDelegate onPlay = o => played.Add(o);
+			MsgUtil.addEventListener("CHAT_PLAY_SOUND", onPlay);
+			try
+			{
+				Proto50200006 msg = new Proto50200006();
+				msg.voice_id = 4242;
+				msg.voice_length = 1;
+				msg.content = voiceContent(0, zipped);
+
+				// A refused request plays nothing.
+				arrive(50200006, msg, -3);
+				Assert.Empty(played);
+
+				arrive(50200006, msg);
+				Assert.Equal(new object[] { 4242L }, played);
+				AudioItem voice = cameraSound(a => a.clip != null && a.clip.name == "chatSound");
+				Assert.True(voice.isPlaying);
+				Assert.True(AudioManager.isPlayingVioce);
+				Assert.True(music.mute);
+				// It stops when its 0.3 s of sound are over.
+				Assert.True(player.StepUntil(() => !voice.isPlaying, 3));
+			}
+			finally
+			{
+				MsgUtil.removeEventListener("CHAT_PLAY_SOUND", onPlay);
+				// What the timer does voice_length + 3 s later: the music comes back.
+				AudioManager.msgHandler();
+			}
+			Assert.False(music.mute);
+		}
+
+		[Fact]
+		public void BandCompressedVoiceIsReadAsMuLawSamples()
+		{
+			// Compression type 1: zipped mu-law, one byte a sample at the narrow band's 8 kHz.
+			short[] pcm = new short[2400];
+			for (int i = 0; i < pcm.Length; i++) pcm[i] = (short)(i * 10);
+			Proto50200006 msg = new Proto50200006();
+			msg.voice_id = 7;
+			msg.voice_length = 1;
+			msg.content = voiceContent(1, AudioClipCompressor.zip(new MuLawCodec().Encode(pcm)));
+			AudioManager.init();
+			try
+			{
+				arrive(50200006, msg);
+
+				AudioItem voice = cameraSound(a => a.clip != null && a.clip.name == "clip");
+				Assert.True(voice.isPlaying);
+				// 2400 samples at 8 kHz: 0.3 s.
+				Assert.True(player.StepUntil(() => !voice.isPlaying, 3));
+			}
+			finally
+			{
+				AudioManager.msgHandler();
+			}
+		}
+
+		[Fact]
+		public void NoticeShowsItsTextWhenTheLoginHasNoAccount()
+		{
+			if (!showing("LoginWindow"))
+			{
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", 1));
+			}
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains("Log in"), 10));
+			// The account input is the first one; its login button the first image that takes clicks.
+			Assert.Equal("", player.Run("type TextInput"));
+			Assert.Equal("", player.Run("click AtlasImage"));
+
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains("label TextField: Enter an account name"), 5));
+			string screen = player.Run("screen");
+			Assert.Contains("sprite txtBG", screen);
+			Assert.True(showing("LoginWindow"));
+			// A notice is gone after 1.5 s.
+			Assert.True(player.StepUntil(() => !player.Run("screen").Contains("Enter an account name"), 3));
+		}
+
+		[Fact]
+		public void BroadcastAndHornFromTheChatServerScrollAcrossTheirBanners()
+		{
+			ProtoChatInfo horn = new ProtoChatInfo();
+			horn.content = "Selling a fine sword";
+			Proto80200002 hornMsg = new Proto80200002();
+			hornMsg.content.Add(horn);
+			arrive(80200002, hornMsg);
+			player.Step(3);
+			Proto80200007 broadcast = new Proto80200007();
+			broadcast.content = "The server restarts at noon";
+			arrive(80200007, broadcast);
+			player.Step(1);
+
+			Assert.True(showing("LaBaWindow"));
+			Assert.True(showing("BulletinBoardWindow"));
+			string screen = player.Run("screen");
+			Assert.Contains("Selling a fine sword", screen);
+			Assert.Contains("The server restarts at noon", screen);
+
+			// The horn, sent first, is through first and closes its own banner only.
+			Assert.True(player.StepUntil(() => !showing("LaBaWindow"), 15));
+			Assert.True(showing("BulletinBoardWindow"));
+			Assert.True(player.StepUntil(() => !showing("BulletinBoardWindow"), 3));
+			Assert.DoesNotContain("The server restarts at noon", player.Run("screen"));
+		}
+
+		[Fact]
+		public void InterfaceEffectAndCameraEffectsComeAndGo()
+		{
+			// UIEffect, as the loading window builds its ring: its model under the effect's content.
+			GameObject panel = UICreate.createGameObject(ContainerUtil.getConainer("uiContainer"));
+			UIEffect ring = UICreate.createUIEffect(panel);
+			ring.checkAddEffect = 0;
+			ring.setUrl("/effects/scsEffects/gui_loadingring", "gui_loadingring");
+			Assert.True(player.StepUntil(() => ring.mainContent.transform.childCount > 0, 10));
+			GameObject model = ring.mainContent.transform.GetChild(0).gameObject;
+			Assert.Equal("gui_loadingring", model.name);
+			ring.dispose();
+			player.Step(1);
+			Assert.True(model == null);
+			Assert.True(ring.mainContent == null);
+
+			// PostEffectManager: the UI camera's blur and ripple, switched on and off by message.
+			GameObject uiCam = ContainerUtil.getConainer("Camera");
+			MsgUtil.callFunc("ADD_POST_EFFECT", 1);
+			MsgUtil.callFunc("ADD_POST_EFFECT", "2");
+			Assert.True(uiCam.GetComponent<RadialBlurEffect>().enabled);
+			Assert.True(uiCam.GetComponent<WaterWaveEffect>().enabled);
+			MsgUtil.callFunc("REMOVE_POST_EFFECT", 1);
+			Assert.False(uiCam.GetComponent<RadialBlurEffect>().enabled);
+			Assert.True(uiCam.GetComponent<WaterWaveEffect>().enabled);
+			MsgUtil.callFunc("REMOVE_POST_EFFECT", 2);
+			Assert.False(uiCam.GetComponent<WaterWaveEffect>().enabled);
+
+			// ShadowMananger: shadows on build the depth camera under the camera root, looking at it.
+			int changes = 0;
+			MsgUtil.funcDelegate onChange = o => changes++;
+			MsgUtil.addEventListener("SHADOW_STATE_CHANGE", onChange);
+			try
+			{
+				ShadowMananger.instance.shadowState = true;
+				Transform camRoot = ContainerUtil.getConainer("camRoot").transform;
+				Camera shadowCam = camRoot.Find("shadowCam").GetComponent<Camera>();
+				Assert.True(shadowCam.enabled);
+				Assert.Same(ShadowMananger.instance.rTexture, shadowCam.targetTexture);
+				Assert.Equal(1 << 10, shadowCam.cullingMask);
+				player.Step(2);
+				Assert.NotEqual(default(Matrix4x4), ShadowMananger.instance.matVP);
+				ShadowMananger.instance.shadowState = false;
+				Assert.False(shadowCam.enabled);
+				Assert.Equal(2, changes);
+			}
+			finally
+			{
+				MsgUtil.removeEventListener("SHADOW_STATE_CHANGE", onChange);
+			}
+		}
+
+		[Fact]
+		public void SdkCallbacksArriveAsOnMessageStrings()
+		{
+			SDKInterface sdk = SDKInterface.Instance;
+			Assert.Equal("SDKInterface", sdk.gameObject.name);
+
+			// The phone's details.
+			sdk.OnMessage("3;mac=02:00:00:00:00:01&model=Stand-in phone&version=14&ipv6=0");
+			Assert.Equal("02:00:00:00:00:01", SDKInfo.MACAddress);
+			Assert.Equal("Stand-in phone", SDKInfo.PhoneModel);
+			Assert.True(SDKInfo.isIPv4);
+
+			// The network is lost: the sockets close and a tip offers to connect again.
+			try
+			{
+				sdk.OnMessage("1;null");
+				Assert.False(SDKInfo.isWifi());
+				Assert.True(player.StepUntil(() => player.Run("screen").Contains(LangDefine.getValue(6)), 5));
+				Assert.Contains("label TextField: " + LangDefine.getValue(5), player.Run("screen"));
+			}
+			finally
+			{
+				sdk.OnMessage("1;wifi");
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("TipsWindow", 2));
+			}
+			Assert.True(SDKInfo.isWifi());
+
+			// Signing in through an SDK platform: its answer is the session check's query.
+			SDKPlatformType platform = SDKPlatform.CUR_PLATFORM;
+			string user = ServerConfig.userID;
+			SDKPlatform.CUR_PLATFORM = SDKPlatformType.D9377;
+			ServerConfig.userID = "";
+			try
+			{
+				sdk.OnMessage("2;openid=sdk_user_1&pid=7&gid=9");
+				Assert.Equal(7, PlayerData.getInstance().pid);
+				Assert.Equal(9, PlayerData.getInstance().gid);
+				Assert.StartsWith("http://" + ServerConfig.center_server + "/hhsy/api/check_session.php?openid=sdk_user_1&pid=7&gid=9&package=", ServerConfig.serverURL);
+				// The server list comes for that account.
+				Assert.True(player.StepUntil(() => showing("ServerSelectWindow") && ServerConfig.userID == "sdk_user_1", 10));
+
+				// Signed in already: a second answer only takes its pid and gid.
+				string url = ServerConfig.serverURL;
+				sdk.OnMessage("2;openid=sdk_user_2&pid=8");
+				Assert.Equal(8, PlayerData.getInstance().pid);
+				Assert.Equal(0, PlayerData.getInstance().gid);
+				Assert.Equal(url, ServerConfig.serverURL);
+				// A message of another shape is not the SDK's.
+				Assert.False(SDKMessageHandle.HandleMessage("2;a;b"));
+			}
+			finally
+			{
+				SDKPlatform.CUR_PLATFORM = platform;
+				ServerConfig.userID = user;
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("ServerSelectWindow", 2));
+			}
+		}
+
+		[Fact]
+		public void BackgroundUpdateDownloadsTheListedFilesAndSaysWhenDone()
+		{
+			// Files a newer resource version lists (AutoUpdateManager hands them over on a device).
+			string root = UrlManager.ResourcesRootPath();
+			List<AutoUpdateVo> list = new List<AutoUpdateVo>();
+			int total = 0;
+			foreach (string path in new[] { "/configs/lang.lua", "/uiatlas/heiti_font.web" })
+			{
+				// A file the client still holds would come from memory: let go of it first, as
+				// LoadingScreenWindow does when the version list arrives.
+				LoadParam held = LoadManager.getInstance().getResource(path, "MiscTests");
+				if (held != null) LoadManager.getInstance().returnResource(held, "MiscTests", true);
+				AutoUpdateVo vo = new AutoUpdateVo();
+				vo.path = path;
+				vo.md5 = "new";
+				vo.size = (int)new FileInfo(Application.dataPath + "/StreamingAssets/hmlResources" + path).Length;
+				total += vo.size;
+				list.Add(vo);
+				if (File.Exists(root + path)) File.Delete(root + path);
+			}
+			bool ended = false;
+			MsgUtil.funcDelegate onEnd = o => ended = true;
+			MsgUtil.addEventListener("BACKGROUND_DOWNLOAD_END", onEnd);
+			try
+			{
+				UpdateResourceBackground bg = UpdateResourceBackground.getInstance();
+				bg.init(list, total);
+				// On Wi-Fi, as GameWorld starts it.
+				bg.initDefaultState();
+				Assert.True(player.StepUntil(() => ended, 10));
+
+				Assert.False(bg.isLoading);
+				Assert.Equal(100f, bg.currentProgress);
+				foreach (AutoUpdateVo vo in list)
+				{
+					Assert.Equal(File.ReadAllBytes(Application.dataPath + "/StreamingAssets/hmlResources" + vo.path), File.ReadAllBytes(root + vo.path));
+				}
+				Assert.Equal(AutoUpdateManager.getInstance().localResVersion.ToString(), File.ReadAllText(AutoUpdateDefine.localeResFile).Trim());
+			}
+			finally
+			{
+				MsgUtil.removeEventListener("BACKGROUND_DOWNLOAD_END", onEnd);
+			}
+		}
+	}
+}
