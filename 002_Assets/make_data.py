@@ -125,3 +125,5 @@ for row in sounds:
 write('uiatlas/iconantlas2.web', b'UnityFS')
 # the loading ring (LoadingScreenWindow's UIEffect on Apple devices): a blank model bundle
 write('effects/scsEffects/gui_loadingring.web', b'UnityFS')
+# the effect a role's jump plays (AnimalPlayer: "u1_jump"), a blank model bundle
+write('effects/u1_jump.web', b'UnityFS')

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using LuaInterface;
 using Player;
 using Proto;
 using UnityEngine;
@@ -406,6 +407,94 @@ namespace Tests
 			finally
 			{
 				MsgUtil.removeEventListener("BACKGROUND_DOWNLOAD_END", onEnd);
+			}
+		}
+
+		[Fact]
+		public void PayOnAnSdkPlatformAsksTheCenterForAnOrderBeforeTheSdkPays()
+		{
+			SDKPlatformType platform = SDKPlatform.CUR_PLATFORM;
+			RoleData role = PlayerData.getInstance().data;
+			long roleId = role.roleId;
+			string nickname = role.nickname;
+			StringWriter log = new StringWriter();
+			TextWriter stdout = Console.Out;
+			Console.SetOut(log);
+			try
+			{
+				SDKPlatform.CUR_PLATFORM = SDKPlatformType.D9377;
+				role.roleId = 5150;
+				role.nickname = "S1 Payer";
+				SDKInterface.Instance.Pay(1000, 100);
+				// The order id the center gave goes to the SDK's pay screen with the amounts.
+				string detail = "detail=100 1000 " + ServerConfig.sign + "|" + ServerConfig.market + " 9377_5150_";
+				Assert.True(player.StepUntil(() => log.ToString().Contains(detail), 10));
+				Assert.Contains("/hhsy/api/pay_callback.php?r=9377&getOrderId=1&", log.ToString());
+				Assert.Contains("&roleID=5150&roleName=S1", log.ToString());
+			}
+			finally
+			{
+				Console.SetOut(stdout);
+				SDKPlatform.CUR_PLATFORM = platform;
+				role.roleId = roleId;
+				role.nickname = nickname;
+			}
+		}
+
+		[Fact]
+		public void SkillEffectPlaysAtTheRoleForItsLifeThenGoesBackToThePool()
+		{
+			// What the world's main script gives the things and the config getters; this worktree's
+			// main lacks them, so they stand in here only where missing. The "effect" config (a Lua
+			// config of the world's second list) gets the jump's row: played once at the role, in the
+			// scene's "Thing" container, for 15 frames of 1/30 s, the model /effects/u1_jump.
+			LuaFunction load = LuaManager.getInstance().getFuntion("load");
+			LuaFunction chunk = load.Invoke<string, LuaFunction>(
+				"if getConfigInLuaContain == nil then " +
+				"  local function value(name, ...) local ok, t = pcall(require, name) if not ok then return nil end " +
+				"    for i = 1, select('#', ...) do if type(t) ~= 'table' then return nil end t = t[(select(i, ...))] end return t end " +
+				"  function getConfigInLua(...) return value(...) end " +
+				"  function getConfigInLuaInt(...) return value(...) or 0 end " +
+				"  function getConfigInLuaContain(...) return value(...) ~= nil end " +
+				"end " +
+				"Lua_ThingTableGen = Lua_ThingTableGen or { genPlayerTable = function(name) " +
+				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
+				"local ok, effect = pcall(require, 'effect') " +
+				"if not ok then effect = {} package.loaded.effect = effect end " +
+				"effect.u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0, " +
+				"  mirror_y = 0, time = 15, limit_num = -1, path = 'u1_jump', floder = 'effects' }");
+			chunk.Call();
+			chunk.Dispose();
+			load.Dispose();
+
+			RoleData data = new RoleData();
+			data.kind = AnKind.PLAYER;
+			data.roleId = 9101;
+			data.showShadow = false;
+			data.px = 300;
+			data.pz = 500;
+			RolePlayer role = new RolePlayer();
+			role.data = data;
+			GameObject things = ContainerUtil.getConainer("Thing");
+			int before = things.transform.childCount;
+			try
+			{
+				// As a role's jump (AnimalPlayer) asks; played with the frame's collected effects.
+				EffectManager.getInstance().playActionEffect(role, "u1_jump", 0, 0, 0, role);
+				Assert.True(player.StepUntil(() => things.transform.childCount > before, 10));
+				Transform effect = things.transform.GetChild(things.transform.childCount - 1);
+				Assert.Equal("u1_jump", effect.name);
+				Assert.True(effect.gameObject.activeSelf);
+				Assert.Equal(role.currentShowPoint, effect.localPosition);
+
+				// Its life is 15 frames of 1/30 s; then it is put away in the pool for the next one.
+				Assert.True(player.StepUntil(() => !effect.gameObject.activeSelf, 3));
+				Assert.Same(ContainerUtil.getConainer("pool").transform, effect.parent);
+				Assert.Null(EffectConfigData.getEffectConfig("no_such_effect"));
+			}
+			finally
+			{
+				role.stop();
 			}
 		}
 	}

@@ -12,6 +12,8 @@ public class GameStart : MonoBehaviour
 	void Start()
 	{
 		BuildSceneUtil.buildScene();
+		// Where U3dLoadParam parks the models given back (effects, things) until they are used again.
+		new GameObject("pool");
 		SDKPlatform.Init();
 		AutoUpdateManager.getInstance().init();
 		WindowMananger.getInstance().init();

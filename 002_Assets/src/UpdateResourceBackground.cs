@@ -54,6 +54,7 @@ public class UpdateResourceBackground
             if (threadSave && thread == null)
             {
                 thread = new Thread(threadWriteFile);
+                thread.IsBackground = true;
                 thread.Priority = System.Threading.ThreadPriority.Lowest;
                 thread.Start();
             }

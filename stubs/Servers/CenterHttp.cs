@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the center server over HTTP (session check with the server
-// list, notice, install report) and the file server for the client's data folder.
+// list, notice, install report, payment orders) and the file server for the client's data folder.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -13,7 +13,8 @@ namespace Servers
 {
 	/// <summary>
 	/// Answers on 127.0.0.1 at the center_server port (and the cdn_server port when it differs):
-	/// /hhsy/api/check_session.php, /hhsy/center/api.php?r=notice|regstat, and any other path as a
+	/// /hhsy/api/check_session.php, /hhsy/api/pay_callback.php (PayOrders),
+	/// /hhsy/center/api.php?r=notice|regstat, and any other path as a
 	/// file under 002_Assets/Data/StreamingAssets (404 when missing).
 	/// </summary>
 	public class CenterHttp
@@ -22,6 +23,7 @@ namespace Servers
 		private GameData data;
 		private string file_root;
 		private HttpListener listener;
+		private PayOrders pay = new PayOrders();
 
 		public CenterHttp(ServerSettings settings, GameData data, string file_root)
 		{
@@ -83,6 +85,10 @@ namespace Servers
 				else if (path == "/hhsy/center/api.php" && query["r"] == "notice")
 				{
 					status = notice(res, query);
+				}
+				else if (path == "/hhsy/api/pay_callback.php")
+				{
+					write(res, 200, "application/json", Encoding.UTF8.GetBytes(pay.answer(query).ToJsonString()));
 				}
 				else if (path == "/hhsy/center/api.php" && query["r"] == "regstat")
 				{
