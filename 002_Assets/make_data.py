@@ -127,3 +127,6 @@ write('uiatlas/iconantlas2.web', b'UnityFS')
 write('effects/scsEffects/gui_loadingring.web', b'UnityFS')
 # the effect a role's jump plays (AnimalPlayer: "u1_jump"), a blank model bundle
 write('effects/u1_jump.web', b'UnityFS')
+# a map's standing effect (SceneEffect: /effects/scsEffects/<effectFile>, the scene config's
+# sceneEffects), a blank model bundle
+write('effects/scsEffects/scene_fall.web', b'UnityFS')

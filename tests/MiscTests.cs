@@ -442,7 +442,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SkillEffectPlaysAtTheRoleForItsLifeThenGoesBackToThePool()
+		public void SkillAndMapEffectsComeAndGoThroughTheWorldsCalls()
 		{
 			// What the world's main script gives the things and the config getters; this worktree's
 			// main lacks them, so they stand in here only where missing. The "effect" config (a Lua
@@ -458,7 +458,8 @@ namespace Tests
 				"  function getConfigInLuaContain(...) return value(...) ~= nil end " +
 				"end " +
 				"Lua_ThingTableGen = Lua_ThingTableGen or { genPlayerTable = function(name) " +
-				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
+				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end, " +
+				"    loadBodyComplete = function(self) end, dispose = function(self) self.player = nil end } end } " +
 				"local ok, effect = pcall(require, 'effect') " +
 				"if not ok then effect = {} package.loaded.effect = effect end " +
 				"effect.u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0, " +
@@ -496,6 +497,27 @@ namespace Tests
 			{
 				role.stop();
 			}
+
+			// A map's standing effect, as ThingUtil.initSceneEffect adds each of the scene config's.
+			SceneEffectData fall = new SceneEffectData();
+			fall.kind = AnKind.SCENE_EFFECT;
+			fall.roleId = 70000;
+			fall.px = 150;
+			fall.pz = 250;
+			fall.canBeClick = false;
+			fall.showShadow = false;
+			fall.effectFile = "scene_fall";
+			fall.effectName = "scene_fall";
+			ThingPlayer standing = ThingUtil.instance.addSceneEffect(fall);
+			Assert.True(player.StepUntil(() => standing.avatar != null, 10));
+			Assert.Same(standing.root.transform, standing.avatar.transform.parent);
+			Assert.Equal(new Vector3(1.5f, 0, 2.5f), standing.root.transform.position);
+			// Leaving the map takes it away with its object.
+			GameObject root = standing.root;
+			ThingUtil.instance.removeThing(70000);
+			player.Step(1);
+			Assert.True(root == null);
+			Assert.Null(ThingUtil.instance.getThingById(70000));
 		}
 	}
 }
