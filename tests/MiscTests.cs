@@ -458,8 +458,11 @@ namespace Tests
 				"  function getConfigInLuaContain(...) return value(...) ~= nil end " +
 				"end " +
 				"Lua_ThingTableGen = Lua_ThingTableGen or { genPlayerTable = function(name) " +
-				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end, " +
-				"    loadBodyComplete = function(self) end, dispose = function(self) self.player = nil end } end } " +
+				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
+				"local gen = Lua_ThingTableGen.genPlayerTable " +
+				"Lua_ThingTableGen.genPlayerTable = function(name) local t = gen(name) " +
+				"  t.loadBodyComplete = t.loadBodyComplete or function(self) end " +
+				"  t.dispose = t.dispose or function(self) self.player = nil end return t end " +
 				"local ok, effect = pcall(require, 'effect') " +
 				"if not ok then effect = {} package.loaded.effect = effect end " +
 				"effect.u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0, " +
