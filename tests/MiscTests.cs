@@ -19,12 +19,10 @@ namespace Tests
 	[Collection("Client")]
 	public class MiscTests
 	{
-		readonly StartedClient client;
 		readonly GamePlayer player;
 
 		public MiscTests(StartedClient client)
 		{
-			this.client = client;
 			player = client.player;
 		}
 
@@ -135,12 +133,23 @@ namespace Tests
 		[Fact]
 		public void VoiceMessageOnTheChatConnectionPlaysTheRecordingOverTheHushedMusic()
 		{
-			// The recording the speech SDK leaves, zipped for sending by SDKInterface: 0.3 s at 16 kHz.
+			// A recording through the speech SDK: begun and stopped by number, it leaves the sound
+			// (0.3 s at 16 kHz) where SDKInterface reads it, and calls back with the words it heard.
+			List<VoiceToTxt> words = new List<VoiceToTxt>();
+			MsgUtil.funcDelegate onWords = o => words.Add(o as VoiceToTxt);
+			MsgUtil.addEventListener("CHAT_VOICE_WORD", onWords);
+			SDKInterface.onBeginSpeaking(3);
+			SDKInterface.onStopSpeaking();
 			short[] samples = new short[4800];
 			for (int i = 0; i < samples.Length; i++) samples[i] = (short)(8000 * Math.Sin(i * 0.05));
 			string msc = Path.Combine(Application.persistentDataPath, "msc");
 			Directory.CreateDirectory(msc);
 			File.WriteAllBytes(Path.Combine(msc, "iat.wav"), wavFile(samples, 16000));
+			SDKInterface.Instance.SpeechRecognition("see you at the gate");
+			MsgUtil.removeEventListener("CHAT_VOICE_WORD", onWords);
+			Assert.Equal(3, words.Single().index);
+			Assert.Equal("see you at the gate", words.Single().text);
+			// The recording zipped for sending.
 			byte[] zipped = SDKInterface.GetAudioByte();
 			Assert.NotNull(zipped);
 
