@@ -345,6 +345,7 @@ namespace Tests
 			// Signing in through an SDK platform: its answer is the session check's query.
 			SDKPlatformType platform = SDKPlatform.CUR_PLATFORM;
 			string user = ServerConfig.userID;
+			int pid = PlayerData.getInstance().pid, gid = PlayerData.getInstance().gid;
 			SDKPlatform.CUR_PLATFORM = SDKPlatformType.D9377;
 			ServerConfig.userID = "";
 			try
@@ -369,6 +370,8 @@ namespace Tests
 			{
 				SDKPlatform.CUR_PLATFORM = platform;
 				ServerConfig.userID = user;
+				PlayerData.getInstance().pid = pid;
+				PlayerData.getInstance().gid = gid;
 				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("ServerSelectWindow", 2));
 			}
 		}
