@@ -59,6 +59,15 @@ lang = {
     10001: 'Could not connect to the server',
     10003: 'The connection to the server was lost',
 }
+# ---- net (issue 11: chat text, disconnect and reconnect): the texts of the kick and the reconnect
+lang.update({
+    10026: 'The server closed the connection',
+    10027: 'Your role is banned: {0}',
+    10020: 'login ban',
+    107496: 'Reconnecting to the server...',
+})
+# ---- end net
+
 data = s('lang') + struct.pack('<i', len(lang))
 for k, v in lang.items():
     data += struct.pack('<i', k) + s(v)
@@ -102,6 +111,39 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
+# ---- net (issue 11: disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
+# on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime; once the role has entered the map, GlobalVar.mapEnter is 1, so that a lost
+# connection reconnects (ConnectionManager.errorAlert) instead of going back to the start.
+main += b'''
+function clearLua()
+end
+
+-- CommonUtil.clearMemory (on the way back to the start) collects Lua's garbage too.
+function LuaGC()
+    collectgarbage("collect")
+end
+
+-- HookControl: a reconnect stops the auto-fight and restarts its idle count.
+function c_stop(val)
+    GlobalVar.hooking = false
+end
+
+function c_resetControlTime(val)
+end
+
+mapEnter = {}
+function mapEnter:onEnter()
+    GlobalVar.mapEnter = 1
+end
+
+local netAddLuaWindow = addLuaWindow
+function addLuaWindow()
+    netAddLuaWindow()
+    MsgUtil.addEventListener("FIRST_ENTER_GAME", mapEnter, mapEnter.onEnter)
+end
+'''
+# ---- end net
+
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)

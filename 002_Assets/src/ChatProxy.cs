@@ -23,6 +23,42 @@ public class ChatProxy : BaseProxy
         MsgUtil.addEventListener("CONNECT_CHAT_SERVER", onStartConnectChat);
 
         MsgUtil.addEventListener("ADD_CHECK_CHAT_SOCKET", onCheckChatSocket);
+
+        MsgUtil.addEventListener("S_SENDMSG_PUBLIC", onSendPublic);
+        MsgUtil.addEventListener("80200001", onChatMsg);
+    }
+
+    /// <summary>
+    /// A chat line from the chat window (a ChatSendVO) goes out as 10200002 on the chat connection.
+    /// </summary>
+    void onSendPublic(object o)
+    {
+        ChatSendVO vo = o as ChatSendVO;
+        Proto10200002 proto = new Proto10200002();
+        proto.channel = vo.channel;
+        proto.type = vo.chatType;
+        proto.voice_len = vo.voiceLen;
+        proto.wcontent = vo.wcontent;
+        proto.vcontent = vo.vcontent;
+        con.sendMsg<Proto10200002>(proto);
+    }
+
+    /// <summary>
+    /// Each line of 80200001 goes to the chat window as a ChatContentData on CHAT_MSG_NORMAL.
+    /// </summary>
+    void onChatMsg(object bc)
+    {
+        if ((bc as ByteCode).getErrorCode() != 0)
+        {
+            return;
+        }
+        Proto80200001 proto = MsgUtil.unSerialize((bc as ByteCode).getBody(), typeof(Proto80200001)) as Proto80200001;
+        for (int i = 0; i < proto.content.Count; i++)
+        {
+            ChatContentData data = new ChatContentData();
+            data.fromServer(proto.content[i]);
+            MsgUtil.callFunc("CHAT_MSG_NORMAL", data);
+        }
     }
     void onCheckChatSocket(object o)
     {

@@ -272,7 +272,7 @@ public class NetProxy : BaseProxy
 			}
 			// On reconnect the login command is re-sent right away so the session resumes without
 			// the select screen.
-			if(GlobalVar.reconnect == 1) 
+			if(GlobalVar.fromReConnect) 
 			{
 				BaseCmd login = new BaseCmd(10600103);
 				this.con.sendMsg<BaseCmd>(login);

@@ -93,8 +93,10 @@ namespace Servers
 			this.data = data;
 		}
 
+		/// <summary>Listens on the port; a port already listening stays as it is.</summary>
 		public void start()
 		{
+			if (listener != null) return;
 			listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
 			Task.Run(acceptLoop);
@@ -115,6 +117,32 @@ namespace Servers
 			{
 				con.socket.Close();
 			}
+		}
+
+		/// <summary>The connections open now (a copy).</summary>
+		protected List<PortConnection> openConnections()
+		{
+			lock (connections) return new List<PortConnection>(connections);
+		}
+
+		/// <summary>
+		/// Sends one message to every connection of the role, as the server pushes it (a test sends
+		/// the kick 50999999 this way); false when the role has no connection here.
+		/// </summary>
+		public bool sendTo(long role_id, int msgId, int errno, ProtoMessage msg)
+		{
+			bool any = false;
+			lock (data.sync)
+			{
+				byte[] body = Codec.encode(msg);
+				foreach (PortConnection con in openConnections())
+				{
+					if (con.role_id != role_id) continue;
+					con.send(msgId, errno, body);
+					any = true;
+				}
+			}
+			return any;
 		}
 
 		private async Task acceptLoop()

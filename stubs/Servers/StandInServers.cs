@@ -15,16 +15,19 @@ namespace Servers
 		public readonly ServerSettings settings;
 		public readonly GameData data = new GameData();
 		private CenterHttp center;
+		/// <summary>The game port, which a test stops, starts again and pushes messages through.</summary>
+		public readonly GamePort game;
 		private SocketPort[] ports;
 
 		public StandInServers(string repoRoot)
 		{
 			settings = ServerSettings.load(Path.Combine(repoRoot, ServerSettings.RELATIVE_PATH));
 			center = new CenterHttp(settings, data, Path.Combine(repoRoot, "002_Assets", "Data", "StreamingAssets"));
+			game = new GamePort(settings, data);
 			ports = new SocketPort[]
 			{
 				new GatewayPort(settings, data),
-				new GamePort(settings, data),
+				game,
 				new ChatPort(settings, data),
 			};
 		}
