@@ -112,8 +112,9 @@ function addLuaWindow()
 end
 '''
 # ---- net (issue 11: disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
-# on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime; once the role has entered the map, GlobalVar.mapEnter is 1, so that a lost
-# connection reconnects (ConnectionManager.errorAlert) instead of going back to the start.
+# on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime. Once
+# the role has entered the map, GlobalVar.mapEnter is 1, so that a lost connection reconnects
+# (ConnectionManager.errorAlert) instead of going back to the start.
 main += b'''
 function clearLua()
 end
