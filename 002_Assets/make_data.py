@@ -59,6 +59,15 @@ lang = {
     10001: 'Could not connect to the server',
     10003: 'The connection to the server was lost',
 }
+# ---- net (issue 11: chat text, disconnect and reconnect): the texts of the kick and the reconnect
+lang.update({
+    10026: 'The server closed the connection',
+    10027: 'Your role is banned: {0}',
+    10020: 'login ban',
+    107496: 'Reconnecting to the server...',
+})
+# ---- end net
+
 data = s('lang') + struct.pack('<i', len(lang))
 for k, v in lang.items():
     data += struct.pack('<i', k) + s(v)
@@ -75,9 +84,6 @@ data = s('error') + struct.pack('<i', len(errors))
 for k, v in errors.items():
     data += struct.pack('<i', k) + s(v)
 write('configs/error.lua', data)
-
-# sound: header, Int16 count of sounds (none)
-write('configs/sound.lua', s('sound') + struct.pack('<h', 0))
 
 # blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
 write('uiatlas/heiti_font.web', b'UnityFS')
@@ -102,6 +108,40 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
+# ---- net (issue 11: disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
+# on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime. Once
+# the role has entered the map, GlobalVar.mapEnter is 1, so that a lost connection reconnects
+# (ConnectionManager.errorAlert) instead of going back to the start.
+main += b'''
+function clearLua()
+end
+
+-- CommonUtil.clearMemory (on the way back to the start) collects Lua's garbage too.
+function LuaGC()
+    collectgarbage("collect")
+end
+
+-- HookControl: a reconnect stops the auto-fight and restarts its idle count.
+function c_stop(val)
+    GlobalVar.hooking = false
+end
+
+function c_resetControlTime(val)
+end
+
+mapEnter = {}
+function mapEnter:onEnter()
+    GlobalVar.mapEnter = 1
+end
+
+local netAddLuaWindow = addLuaWindow
+function addLuaWindow()
+    netAddLuaWindow()
+    MsgUtil.addEventListener("FIRST_ENTER_GAME", mapEnter, mapEnter.onEnter)
+end
+'''
+# ---- end net
+
 # ---- login (issue 9: sign in, server choice, roles, entering the game) ----
 lang.update({
     105032: 'Loading the scene {0}%',
@@ -180,27 +220,8 @@ end
 function closeWin(win)
 end
 
--- What the login path reaches beyond its windows, each kept as the other blocks give it when they
--- define it too: the config getters (the loading screen's tips, LuaConfigUtil: nil, 0 or false
--- for a config or key that isn't there), the Lua half of a thing (ThingPlayer: the role models of
--- the select window), clearLua (ConnectionManager.reLogin, on the way back to the start) and
--- LuaGC (LuaManager.luaGC, called then; the collection itself follows in C#).
-if not getConfigInLua then
-    local function configIn(name, ...)
-        local ok, t = pcall(require, name)
-        if not ok then return nil end
-        for _, k in ipairs({...}) do
-            if type(t) ~= "table" then return nil end
-            t = t[k]
-        end
-        return t
-    end
-    function getConfigInLua(...) local v = configIn(...) if v ~= nil then return tostring(v) end end
-    function getConfigInLuaInt(...) return tonumber(configIn(...)) or 0 end
-    function getConfigInLuaLen(...) local t = configIn(...) return type(t) == "table" and #t or 0 end
-    function getConfigInLuaContain(...) return configIn(...) ~= nil end
-end
-
+-- The Lua half of a thing (ThingPlayer), for the role models of the select window; the world's
+-- fuller one is kept when its block gives one too.
 if not Lua_ThingTableGen then
     Lua_ThingTableGen = {}
     function Lua_ThingTableGen.genPlayerTable(name)
@@ -210,16 +231,6 @@ if not Lua_ThingTableGen then
         function t:loadBodyComplete() end
         function t:dispose() self.player = nil end
         return t
-    end
-end
-
-if not clearLua then
-    function clearLua()
-    end
-end
-
-if not LuaGC then
-    function LuaGC()
     end
 end
 
@@ -236,3 +247,30 @@ buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
+
+# ---- misc block (audio, effects, UI kit): the sound table, its audio placeholders, the notice atlas ----
+# sound: header, Int16 count, rows of id, Int16 play_rate, kind, loop, player_id, unique, px, py,
+# delay_time, maxDistance, minDistance, then the file name under /audio (SoundConfigData).
+# player_id: 1 background music, 2 a sound placed in the scene (AudioDefine); kind 4 plays in the
+# login pool (AudioManager.play).
+sounds = [
+    ('denglubgm', 100, 4, 1, 1, 0, 0, 0, 0, 0, 0, 'denglubgm'),
+    ('scene_music', 100, 1, 1, 1, 0, 0, 0, 0, 0, 0, 'scene_music'),
+    ('scene_water', 100, 2, 1, 2, 0, 1200, 800, 0, 30, 2, 'scene_water'),
+]
+data = s('sound') + struct.pack('<h', len(sounds))
+for row in sounds:
+    data += s(row[0]) + struct.pack('<10h', *row[1:11]) + s(row[11])
+write('configs/sound.lua', data)
+# blank audio bundles: the engine stand-in opens " AudioClip" after the signature as a blank clip
+for row in sounds:
+    write('audio/%s.web' % row[11], b'UnityFS AudioClip')
+# the atlas of the notices (OperateAlertWindow, BulletinBoardWindow, LaBaWindow)
+write('uiatlas/iconantlas2.web', b'UnityFS')
+# the loading ring (LoadingScreenWindow's UIEffect on Apple devices): a blank model bundle
+write('effects/scsEffects/gui_loadingring.web', b'UnityFS')
+# the effect a role's jump plays (AnimalPlayer: "u1_jump"), a blank model bundle
+write('effects/u1_jump.web', b'UnityFS')
+# a map's standing effect (SceneEffect: /effects/scsEffects/<effectFile>, the scene config's
+# sceneEffects), a blank model bundle
+write('effects/scsEffects/scene_fall.web', b'UnityFS')

@@ -54,6 +54,7 @@ public class UpdateResourceBackground
             if (threadSave && thread == null)
             {
                 thread = new Thread(threadWriteFile);
+                thread.IsBackground = true;
                 thread.Priority = System.Threading.ThreadPriority.Lowest;
                 thread.Start();
             }
@@ -357,8 +358,8 @@ public class UpdateResourceBackground
                 AutoUpdateManager.getInstance().saveFileToLocalAfterBgLoaded();
                 AutoUpdateManager.getInstance().saveLocalResVersion();
                 MsgUtil.callFunc("BACKGROUND_DOWNLOAD_END");
-                thread.Abort();
                 thread = null;
+                return;
             }
             
             Thread.Sleep(30);

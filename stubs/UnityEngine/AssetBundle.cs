@@ -1,6 +1,7 @@
 // Stand-in for the game engine's UnityEngine.AssetBundle, AssetBundleRequest and AsyncOperation. Data that
 // starts with an asset bundle signature opens as a bundle whose assets are blank placeholders: the main
-// asset is an empty GameObject named after the bundle, and LoadAsset gives a blank asset of the asked type.
+// asset is an empty GameObject named after the bundle (a blank AudioClip when the signature is followed by
+// " AudioClip", as the audio placeholders are), and LoadAsset gives a blank asset of the asked type.
 // On the lines after the signature a placeholder may list, one a line, what its GameObject assets hold:
 // "asset/child/grandchild: Component, Component" (components by class name, such as Camera or Animator,
 // on the asset itself when the path is the asset's name alone); "UIAtlas name name:WxH ..." is an atlas
@@ -69,15 +70,20 @@ namespace UnityEngine
         internal static AssetBundle FromBytes(byte[] data, string url)
         {
             if (data == null) return null;
-            bool signed = false;
+            string signature = null;
             foreach (string sig in s_Signatures)
-                if (data.Length >= sig.Length && Encoding.ASCII.GetString(data, 0, sig.Length) == sig) signed = true;
-            if (!signed) return null;
+                if (data.Length >= sig.Length && Encoding.ASCII.GetString(data, 0, sig.Length) == sig) signature = sig;
+            if (signature == null) return null;
             string file = url ?? "";
             int q = file.IndexOf('?');
             if (q >= 0) file = file.Substring(0, q);
             string name = Path.GetFileNameWithoutExtension(file.Replace('\\', '/'));
             AssetBundle bundle = new AssetBundle { name = name };
+            if (Encoding.ASCII.GetString(data, signature.Length, data.Length - signature.Length).Trim() == "AudioClip")
+            {
+                bundle.m_Assets.Add(new AudioClip { name = name });
+                return bundle;
+            }
             string[] lines = Encoding.UTF8.GetString(data).Split('\n');
             for (int i = 1; i < lines.Length; i++)
                 if (lines[i].Trim().Length > 0) bundle.m_Children.Add(lines[i].Trim());
