@@ -102,7 +102,65 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
+# --- acting (cut-scenes): what the main script gives ActingManager ---
+main += b'''
+-- Config lookups for C# (LuaConfigUtil): getConfigInLua*(name, key, ...) walk the table that the
+-- Lua file `name` returns (an act of the acting_lua pack, a Lua config); nil when it has none.
+local function configIn(name, ...)
+	local ok, t = pcall(require, name)
+	if not ok then return nil end
+	for _, k in ipairs({...}) do
+		if type(t) ~= "table" then return nil end
+		t = t[k]
+	end
+	return t
+end
+function getConfigInLua(...) local v = configIn(...) if v ~= nil then return tostring(v) end end
+function getConfigInLuaInt(...) local v = configIn(...) return tonumber(v) end
+function getConfigInLuaLen(...) local t = configIn(...) if type(t) == "table" then return #t end return 0 end
+function getConfigInLuaContain(...) return configIn(...) ~= nil end
+
+-- ActingManager starts an act (ActingManager.getInstance():startAct(id)), then calls this once
+-- the act's resources are in; its timeline runs in C#.
+function c_startAct(actId)
+end
+'''
+# --- end acting ---
+
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
+
+# --- acting (cut-scenes): the acting_lua pack, one file an act ("act_<id>", as ActingManager names
+# it) returning its table: endPos {scene id, x, y, z} (the map exit sent at the end), preLoad
+# {type 1 = downloaded, resName}, timeList rows {actType (TimeLineData's constants), startTime in ms,
+# targetId (-1 = the local role), then the step's own fields} ---
+act_1 = b'''-- Act 1: the role walks, a camera effect and the role's effect play, a window opens and a Lua
+-- event goes out, the role jumps and takes an action, the effects go, and the act ends.
+return {
+	endPos = {1001, 500, 0, 500},
+	preLoad = {
+		{type = 1, resName = "/effects/act_cam"},
+	},
+	timeList = {
+		{actType = 5, startTime = 0, targetId = -1, pos = {300, 0, 300}, speed = 0},
+		{actType = 11, startTime = 200, targetId = 1, path = "/effects/act_cam", modelName = "act_cam", pos = {0, 0, 5}, rot = {0, 0, 0}},
+		{actType = 16, startTime = 200, targetId = -1, effectName = "act_1"},
+		{actType = 10, startTime = 400, winName = "Lua_ActTalkWindow", action = 1, tobjId = 0},
+		{actType = 9, startTime = 600, eventName = "ACT_TALK"},
+		{actType = 2, startTime = 800, targetId = -1, pos = {500, 0, 500}},
+		{actType = 8, startTime = 1000, targetId = -1, action = 1, actTime = 0, endAct = 0},
+		{actType = 14, startTime = 1200, targetId = -1, effectType = 1},
+		{actType = 12, startTime = 1200, targetId = 1},
+		{actType = 10, startTime = 1200, winName = "Lua_ActTalkWindow", action = 2, tobjId = 0},
+		{actType = 6, startTime = 1400},
+	},
+}
+'''
+buf = io.BytesIO()
+with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+    z.writestr(zipfile.ZipInfo('act_1.lua', (2020, 1, 1, 0, 0, 0)), act_1, zipfile.ZIP_DEFLATED)
+write('lua/acting_lua.data', buf.getvalue())
+write('effects/act_cam.web', b'UnityFS')
+# --- end acting ---

@@ -12,6 +12,7 @@ public class ActingManager
     private List<PreLoadData> preLoadList;
 	private List<long> createThingList = new List<long>();
 	private List<int> createCamEffectList = new List<int>();
+	private List<TimeLineData> timeList = new List<TimeLineData>();
 	private float startTime = 0;
 	private Dictionary<string,LoadParam> loadedDic;
 	private int endScene = 0;
@@ -76,6 +77,16 @@ public class ActingManager
 			}
 			preLoadList.Add(obj);
 		}
+
+		// The timeline rows: actType picks the step, startTime (ms from the act's start) when it runs.
+		timeList.Clear();
+		int timeLen = LuaConfigUtil.getConfigLen (actName,"timeList");
+		for(int i = 1; i<= timeLen; i++)
+		{
+			TimeLineData tld = TimeLineData.create(LuaConfigUtil.getConfigInt(actName,"timeList",i,"actType"));
+			tld.decodeConfig(actName,i);
+			timeList.Add(tld);
+		}
     }
 
 	private void doProload()
@@ -108,12 +119,34 @@ public class ActingManager
 			rImg.setState((rImg.data as UsData).curState,true);
 		}
 
+		startTime = Time.time;
+		FrameTimerManager.getInstance().add("acting",0f,onActTimer);
+
 		LuaFunction fun = LuaManager.getInstance().getFuntion("c_startAct");
 		if(fun != (LuaFunction)null)
 		{
 			fun.Call<int>(_curAct);
 			fun.Dispose ();
 		}		
+	}
+
+	/// <summary>
+	/// Each frame runs, in their order, the steps whose start time has come.
+	/// </summary>
+	private void onActTimer(float deltaTime = 0f)
+	{
+		float passTime = Time.time - startTime;
+		for(int i = 0; i < timeList.Count; i++)
+		{
+			TimeLineData tld = timeList[i];
+			if(tld.startTime <= passTime)
+			{
+				timeList.RemoveAt(i);
+				i--;
+				Debug.Log("act "+_curAct+" step "+tld.actType+" "+tld.GetType().Name+" at "+passTime.ToString("0.00")+"s");
+				tld.doAction();
+			}
+		}
 	}
 
 	private void checkAllLoadedStart()
@@ -158,6 +191,8 @@ public class ActingManager
 
 	public void dispose()
 	{
+		FrameTimerManager.getInstance().removeCallback(onActTimer);
+		timeList.Clear();
 		GlobalVar.isActing = false;
 		_curAct = 0;
 	}
@@ -169,6 +204,8 @@ public class ActingManager
 		{
 			doLastAction();
 		}
+		FrameTimerManager.getInstance().removeCallback(onActTimer);
+		timeList.Clear();
 		foreach(KeyValuePair<string,LoadParam> tar in loadedDic)
 		{
 			LoadManager.getInstance().returnResource(tar.Value,"acting");

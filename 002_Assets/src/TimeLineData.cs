@@ -28,6 +28,35 @@ public class TimeLineData
     public int actType;
 
 
+    /// <summary>
+    /// The step of that act type; a type without a step class does nothing.
+    /// </summary>
+    public static TimeLineData create(int actType)
+    {
+        TimeLineData tld;
+        switch (actType)
+        {
+            case JUMP_TO_TF: tld = new TimeLineJumpToTf(); break;
+            case JUMP_TO_POINT: tld = new TimeLineJumpPoint(); break;
+            case CREATE_OBJ: tld = new TimeLineCreateObject(); break;
+            case MOVE_TO: tld = new TimeLineMoveTo(); break;
+            case END: tld = new TimeLineEnd(); break;
+            case DISPOSE_OBJ: tld = new TimeLineDisposeObj(); break;
+            case SET_ACT: tld = new TimeLineSetAct(); break;
+            case LUA_EVENT: tld = new TimeLineLuaEvent(); break;
+            case OPEN_WIN: tld = new TimeLineOpenWin(); break;
+            case ADD_CAM_EFFECT: tld = new TimeLineAddCamEffect(); break;
+            case REMOVE_CAM_EFFECT: tld = new TimeLineRemoveCamEffect(); break;
+            case ADD_EFFECT: tld = new TimeLineAddEffect(); break;
+            case REMOVE_EFFECT: tld = new TimeLineRemoveEffect(); break;
+            case DO_COLLECT: tld = new TimeLineCollect(); break;
+            case PLAY_EFFECT: tld = new TimeLinePlayEffect(); break;
+            default: tld = new TimeLineData(); break;
+        }
+        tld.actType = actType;
+        return tld;
+    }
+
     public virtual void decodeConfig(string configStr, int index)
     {
         targetId = LuaConfigUtil.getConfigInt(configStr, "timeList", index, "targetId");
