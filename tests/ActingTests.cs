@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using LuaInterface;
 using Player;
 using UnityEngine;
@@ -50,33 +51,20 @@ namespace Tests
 			listener.onClick?.Invoke(go);
 		}
 
-		[Fact]
-		public void ActRunsItsStepsInTimeAndEndsWithTheMapExit()
+		// Starts the act as the Lua side does and steps the frames until it is over and its map exit
+		// has reached the game port; what was logged meanwhile (the servers write from their own
+		// threads, under the synchronized writer's lock).
+		string runAct(int actId)
 		{
-			enterWorld();
 			GamePlayer player = client.player;
-			List<string> heard = new List<string>();
-			MsgUtil.funcDelegate onTalk = o => heard.Add("ACT_TALK acting=" + GlobalVar.isActing);
-			MsgUtil.funcDelegate onWin = o =>
-			{
-				WinParam p = o as WinParam;
-				if (p != null && p.type == "Lua_ActTalkWindow") heard.Add("window " + p.action + " acting=" + GlobalVar.isActing);
-			};
-			MsgUtil.funcDelegate onFinish = o => heard.Add("FINISH_ACT " + o + " acting=" + GlobalVar.isActing);
-			MsgUtil.addEventListener("ACT_TALK", onTalk);
-			MsgUtil.addEventListener("WIN_SHOW_HIDE", onWin);
-			MsgUtil.addEventListener("FINISH_ACT", onFinish);
-			// The servers write from their own threads, under the synchronized writer's lock.
 			StringWriter log = new StringWriter();
 			TextWriter sync = TextWriter.Synchronized(log);
 			TextWriter stdout = Console.Out;
 			Console.SetOut(sync);
-			float start = Time.time;
 			try
 			{
-				// As the Lua side starts an act.
 				LuaFunction load = LuaManager.getInstance().getFuntion("load");
-				LuaFunction chunk = load.Invoke<string, LuaFunction>("ActingManager.getInstance():startAct(1)");
+				LuaFunction chunk = load.Invoke<string, LuaFunction>("ActingManager.getInstance():startAct(" + actId + ")");
 				chunk.Call();
 				chunk.Dispose();
 				load.Dispose();
@@ -88,17 +76,42 @@ namespace Tests
 			finally
 			{
 				Console.SetOut(stdout);
+			}
+			lock (sync) return log.ToString();
+		}
+
+		[Fact]
+		public void ActRunsItsStepsInTimeAndEndsWithTheMapExit()
+		{
+			enterWorld();
+			List<string> heard = new List<string>();
+			MsgUtil.funcDelegate onTalk = o => heard.Add("ACT_TALK acting=" + GlobalVar.isActing);
+			MsgUtil.funcDelegate onWin = o =>
+			{
+				WinParam p = o as WinParam;
+				if (p != null && p.type == "Lua_ActTalkWindow") heard.Add("window " + p.action + " acting=" + GlobalVar.isActing);
+			};
+			MsgUtil.funcDelegate onFinish = o => heard.Add("FINISH_ACT " + o + " acting=" + GlobalVar.isActing);
+			MsgUtil.addEventListener("ACT_TALK", onTalk);
+			MsgUtil.addEventListener("WIN_SHOW_HIDE", onWin);
+			MsgUtil.addEventListener("FINISH_ACT", onFinish);
+			float start = Time.time;
+			string text;
+			try
+			{
+				text = runAct(1);
+			}
+			finally
+			{
 				MsgUtil.removeEventListener("ACT_TALK", onTalk);
 				MsgUtil.removeEventListener("WIN_SHOW_HIDE", onWin);
 				MsgUtil.removeEventListener("FINISH_ACT", onFinish);
 			}
 
-			// Each row of act_1's timeList, in order, no sooner than its startTime; the act's end
-			// clears isActing before FINISH_ACT goes out.
-			string text;
-			lock (sync) text = log.ToString();
+			// Each row of act_1's timeList, in order, the last (the end) at its 1.4 s; the end clears
+			// isActing before FINISH_ACT goes out.
 			string[] steps = {
-				"step 5 TimeLineMoveTo", "step 11 TimeLineAddCamEffect", "step 16 TimeLinePlayEffect",
+				"starts", "step 5 TimeLineMoveTo", "step 11 TimeLineAddCamEffect", "step 16 TimeLinePlayEffect",
 				"step 10 TimeLineOpenWin", "step 9 TimeLineLuaEvent", "step 2 TimeLineJumpPoint",
 				"step 8 TimeLineSetAct", "step 14 TimeLineRemoveEffect", "step 12 TimeLineRemoveCamEffect",
 				"step 10 TimeLineOpenWin", "step 6 TimeLineEnd" };
@@ -113,6 +126,22 @@ namespace Tests
 			Assert.Equal(new[] { "window 1 acting=True", "ACT_TALK acting=True", "window 2 acting=True", "FINISH_ACT 1 acting=False" }, heard);
 			// The map exit to act_1's endPos reached the game port.
 			Assert.Contains("[game] unknown message 10400111", text);
+		}
+
+		[Fact]
+		public void ActWhosePreloadIsInStartsOnce()
+		{
+			enterWorld();
+			// act_1's preload already loaded, as an earlier act's camera effect leaves it: Load
+			// then completes inside the call.
+			string url = UrlManager.fixFileSuffix("/effects/act_cam");
+			bool loaded = false;
+			LoadManager.getInstance().LoadSceneUnity3d(url, (lr, o) => loaded = true);
+			Assert.True(client.player.StepUntil(() => loaded, 10));
+
+			string text = runAct(1);
+
+			Assert.Single(Regex.Matches(text, "act 1 starts"));
 		}
 	}
 }

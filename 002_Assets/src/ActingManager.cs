@@ -107,8 +107,6 @@ public class ActingManager
 					LoadManager.getInstance().Load(2,preLoadList[i].resName,onDownloaded);
 				}
 			}
-			// Covers downloads that finished synchronously inside Load.
-			checkAllLoadedStart();
 		}
 	}
 	private void doStart()
@@ -119,6 +117,7 @@ public class ActingManager
 			rImg.setState((rImg.data as UsData).curState,true);
 		}
 
+		Debug.Log("act "+_curAct+" starts");
 		startTime = Time.time;
 		FrameTimerManager.getInstance().add("acting",0f,onActTimer);
 
