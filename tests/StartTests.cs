@@ -18,12 +18,13 @@ namespace Tests
 	/// the fixture walks it into the game, as a person would (type, click, screen), before any test
 	/// runs (so that no test's changes to the client's state meet the walk half way), and keeps what
 	/// it saw on the way; the login tests check those records, later tests call enterWorld(), which
-	/// does nothing when the client is in the game and fails as the walk failed. The walk: ROLES_ACCOUNT (its roles put in the servers' memory before
-	/// the first login) signs in, looks at the server list, connects, chooses a role in the select
-	/// window and goes back to the start with the window's back button (LuaUtil.relogin); then
-	/// NEW_ACCOUNT signs in, gets the create window, asks for a random name, has a listed word and a
-	/// taken name refused, and creates ROLE_NAME, which enters the game (creating a role always
-	/// enters it, so that comes last).
+	/// does nothing when the client is in the game and fails as the walk failed.
+	///
+	/// The walk: ROLES_ACCOUNT (its roles put in the servers' memory before the first login) signs
+	/// in, looks at the server list, connects, chooses a role in the select window and goes back to
+	/// the start with the window's back button (LuaUtil.relogin); then NEW_ACCOUNT signs in, gets the
+	/// create window, asks for a random name, has a listed word and a taken name refused, and creates
+	/// ROLE_NAME, which enters the game (creating a role always enters it, so that comes last).
 	/// </summary>
 	public sealed class StartedClient : IDisposable
 	{
