@@ -106,3 +106,227 @@ buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
+
+# ---- world (issue 10): the second config list, the Lua config getters and thing tables, the
+# first map. Rewrites first.lua and lua/main.data with what the world adds.
+
+# Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
+# LuaManager; the getters in main require it by name). Sort 2 loads after entering the game.
+# loadingTips (LoadingScreenWindow) goes with the first list: the loading screen shows it from then on.
+second = ['scene', 'common', 'playerHanger', 'monster', 'item', 'wing', 'effect']
+data = s('first') + struct.pack('<i', len(first) + 2 + len(second))
+for n in first:
+    data += s(n) + struct.pack('<hh', 1, 1)
+data += s('loadingTips') + struct.pack('<hh', 1, 2)
+for n in second:
+    data += s(n) + struct.pack('<hh', 2, 2)
+data += s('bodily') + struct.pack('<hh', 2, 1)
+write('configs/first.lua', data)
+
+# bodily (C#, BodilyConfigData): click boxes per model; none, so every thing takes the default box.
+write('configs/bodily.lua', s('bodily') + struct.pack('<h', 0))
+
+write('configs/loadingTips.lua', b'''return {
+  tips = { "Click the ground to walk there", "Hold W, A, S or D to walk (F10 turns the keys on)", "Space jumps" },
+}
+''')
+
+# The world's texts: the map's loading line, its errors, the notices of walking and safe areas.
+lang.update({
+    105031: 'Loading the map {0}%',
+    105033: 'Loading the map {0}%',
+    105024: 'The map could not be loaded',
+    110652: 'Still walking: tap again to go there instead',
+    107494: 'You are in a safe area',
+    107495: 'You have left the safe area',
+    123316: 'Level {0} is needed for {1}',
+})
+data = s('lang') + struct.pack('<i', len(lang))
+for k, v in lang.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/lang.lua', data)
+
+# The errno of a gathering on a thing the server does not show the role (WorldPort).
+errors[5] = 'There is nothing there to gather'
+data = s('error') + struct.pack('<i', len(errors))
+for k, v in errors.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/error.lua', data)
+
+# scene: per map id (MapConfigData). Map units are centimetres (100 a metre).
+write('configs/scene.lua', b'''return {
+  [1001] = {
+    name = "Green Field", scene = "s1001", src_id = 1001,
+    camera = { default_pan_angle = -135, default_tilt_angle = 40, default_distance = 14, min_distance = 4, max_distance = 30 },
+    toward = { 0, 0, 1000 },
+    npc = { { id = 30001, name = "Old Li", posX = -800, posY = 0, posZ = 800, dir = 0 } },
+    exits = { { id = 1002, name = "East Field", posX = 800, posY = 0, posZ = 800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+  },
+  [1002] = {
+    name = "East Field", scene = "s1001", src_id = 1001,
+    camera = { default_pan_angle = 45, default_tilt_angle = 35, default_distance = 16, min_distance = 4, max_distance = 30 },
+    exits = { { id = 1001, name = "Green Field", posX = -800, posY = 0, posZ = -800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+  },
+}
+''')
+
+# common: the game's shared numbers (CommonConfig); value in map units or milliseconds.
+# Jumps: up to max_jump_time in the air, the map jump's speed and pull (map units a second),
+# jump_act_len animation sets of start, loop and landing actions (AnConst.JUMP), and per career
+# the seconds of the start and landing actions.
+write('configs/common.lua', b'''return {
+  player_jump_dis = { value = 600 },
+  max_jump_time = { value = 2 },
+  map_jump_speed = { value = 600 },
+  map_jump_acc = { value = 1200 },
+  jump_act_len = { value = 2 },
+  jump_acts = { arr = { 5, 5 } },
+  jump_loop = { arr = { 5, 5 } },
+  jump_down = { arr = { 5, 5 } },
+  jump_time = { arr = { { 0.2, 0.2 }, { 0.2, 0.2 }, { 0.2, 0.2 } } },
+  pick_range = { value = 150 },
+  map_click_interval = { value = 1000 },
+}
+''')
+
+# playerHanger: what hangs on a thing and where (PlayerHangerConfig): the hand effects of a jump
+# (AnimalPlayer.jumpTo) on its root; models not named here load from /model.
+write('configs/playerHanger.lua', b'''return {
+  u1_jump1_left = { floder = "/effects", fileName = "u1_jump1", modelName = "u1_jump1_left", hang = "base" },
+  u1_jump1_right = { floder = "/effects", fileName = "u1_jump1", modelName = "u1_jump1_right", hang = "base" },
+}
+''')
+write('effects/u1_jump1.web', b'UnityFS')
+
+# monster: monsters and NPCs by config id (MonsterData); jid names the model.
+write('configs/monster.lua', b'''return {
+  [20001] = { name = "Wild Boar", jid = "m20001" },
+  [30001] = { name = "Old Li", jid = "n30001" },
+}
+''')
+
+# item: items by id (ItemConfigData); the drop on the ground shows the default box model.
+write('configs/item.lua', b'''return {
+  [1001] = { name = "Herb", type = 1, color = 1 },
+}
+''')
+
+# wing: the model of each wing shape (WingHangerData).
+write('configs/wing.lua', b'''return {
+  [1] = "w1",
+}
+''')
+
+# effect: the effects things play by name (EffectConfigData); none are set up, so none play.
+write('configs/effect.lua', b'return {}\n')
+
+# Blank loading backgrounds (LoadingScreenWindow draws one of 1 to 6) and the atlas of the
+# thing shadows and the joystick.
+for i in range(1, 7):
+    write('images/loading/loading%d.jpg' % i, jpg)
+write('uiatlas/iconantlas2.web', b'UnityFS')
+
+# Blank models (/model/<srcCid>.web): the role of career 1, the monster, the NPC, the exit, the
+# drop, the mark where the ground was clicked.
+for m in ['u1', 'm20001', 'n30001', 'chuansong', 'drop_box', 'dimiantexiao']:
+    write('model/%s.web' % m, b'UnityFS')
+# Blank mounts, pets and wings (/mounts/<shape>.web): mount shape 1, pet 2, wing w1.
+for m in ['1', '2', 'w1']:
+    write('mounts/%s.web' % m, b'UnityFS')
+
+# s1001.mpt (MapData.read): version 1; a 32 m square of 4 m cells, two triangles each, round
+# the origin, without the cell north-east of it (a block the paths go round); one area; one
+# split-tree leaf holding every cell.
+step, n, hole = 400, 8, (5, 4)
+verts = [(-1600 + i * step, 0, -1600 + j * step) for j in range(n + 1) for i in range(n + 1)]
+cells = []
+for j in range(n):
+    for i in range(n):
+        if (i, j) == hole:
+            continue
+        a, b = j * (n + 1) + i, j * (n + 1) + i + 1
+        c, d = a + n + 1, b + n + 1
+        cells += [(a, d, b), (a, c, d)]
+def sub(p, q): return (p[0] - q[0], p[1] - q[1], p[2] - q[2])
+def dot(p, q): return p[0] * q[0] + p[1] * q[1] + p[2] * q[2]
+mpt = struct.pack('<bi', 1, len(verts))
+for v in verts:
+    mpt += struct.pack('<iii', *v)
+mpt += struct.pack('<i', len(cells))
+for ci, t in enumerate(cells):
+    mpt += struct.pack('<hhhh', 0, *t)
+    for k in range(3):
+        e = {t[k], t[(k + 1) % 3]}
+        link = next((o for o, u in enumerate(cells) if o != ci and e <= set(u)), -1)
+        mpt += struct.pack('<h', link)
+    v0, v1 = sub(verts[t[2]], verts[t[0]]), sub(verts[t[1]], verts[t[0]])
+    d00, d01, d11 = dot(v0, v0), dot(v0, v1), dot(v1, v1)
+    mpt += struct.pack('<ffff', d00, d01, d11, 1.0 / (d00 * d11 - d01 * d01))
+    centre = [sum(verts[x][k] for x in t) / 3 for k in range(3)]
+    for k in range(3):
+        mid = [(verts[t[k]][m] + verts[t[(k + 1) % 3]][m]) / 2 for m in range(3)]
+        mpt += struct.pack('<h', int(sum((centre[m] - mid[m]) ** 2 for m in range(3)) ** 0.5))
+mpt += struct.pack('<hbb', 0, 0, len(cells)) + b''.join(struct.pack('<h', c) for c in range(len(cells)))
+mpt += struct.pack('<bb', 0, 0)
+write('maps/s1001/s1001.mpt', mpt)
+write('maps/s1001/s1001.web', b'UnityFS')
+
+main += b'''
+-- Config getters (LuaConfigUtil, MapConfigData): the config named first is required once, then
+-- walked key by key; missing values give nil (strings), 0 (numbers), 0 (lengths) or false.
+local function configValue(name, ...)
+  local t = require(name)
+  for i = 1, select('#', ...) do
+    if type(t) ~= 'table' then return nil end
+    t = t[(select(i, ...))]
+  end
+  return t
+end
+
+function getConfigInLua(...)
+  return configValue(...)
+end
+
+function getConfigInLuaInt(...)
+  return configValue(...) or 0
+end
+
+function getConfigInLuaLen(...)
+  local t = configValue(...)
+  return type(t) == 'table' and #t or 0
+end
+
+function getConfigInLuaContain(...)
+  return configValue(...) ~= nil
+end
+
+-- The auto-fight hook (HookControl): when the player last took control, whether it hooks, and
+-- the monster it has chosen.
+Hook = { controlTime = 0, hooking = false, target = "0" }
+function c_resetControlTime(t) Hook.controlTime = t end
+function c_start(dailytask) Hook.hooking = true end
+function c_stop(keep) Hook.hooking = false end
+function c_hookCurMonsterTarget(id, selected) Hook.target = id end
+
+-- Extra pick-up range from a fairy (DropItemThing); the role has none.
+function c_getFairyPickUpRage(itemType) return 0 end
+
+-- Switches the C# side reads (ThingProxy, PlayerProxy).
+DataCenter = { moveTest = false, mapMesh = false }
+
+-- The Lua half of each thing (ThingPlayer.playerLuaTable).
+Lua_ThingTableGen = {}
+function Lua_ThingTableGen.genPlayerTable(name)
+  local t = { kind = name }
+  function t:setPlayer(player) self.player = player end
+  function t:initData() end
+  function t:loadBodyComplete() end
+  function t:dispose() self.player = nil end
+  return t
+end
+'''
+buf = io.BytesIO()
+with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
+write('lua/main.data', buf.getvalue())
+# ---- end of world

@@ -47,7 +47,19 @@ public class PlayerProxy : BaseProxy
 		MsgUtil.addEventListener("PLAY_MUSIC_CHANGE",pnPlayMusicChange);
 		MsgUtil.addEventListener("PLAY_MUSIC_VOLUME_CHANGE",onPlayMusicVolumeChange);
 		MsgUtil.addEventListener("PLAYER_STOP",onPlayerStop);
+		MsgUtil.addEventListener(EventsDefine.JOYSTICK_MOVE, onJoystickMove);
+		MsgUtil.addEventListener(EventsDefine.JOYSTICK_STOP_MOVE, onJoystickStopMove);
     }
+
+	private void onJoystickMove(object o){
+		RolePlayer player = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+		if(player != null) player.joyMove(((JoystickData)o).pos);
+	}
+
+	private void onJoystickStopMove(object o){
+		RolePlayer player = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+		if(player != null) player.joyStop();
+	}
 
 	private void pnPlayMusicChange(object o){
 		AudioManager.resetMosicVolumn();

@@ -6,8 +6,9 @@ using Proto;
 /// The local player. moveTo finds a path on the map's walk mesh (Scene3DControl.genWholePath),
 /// walks it frame by frame (AnimalPlayer.walking) and sends it to the server (PLAYER_MOVE); the
 /// arrive action (actionVo) runs once the player is within its range of the goal, or at the end
-/// of the path. rushTo and roleJumpTo run theirs when the rush or jump ends. While it moves, the
-/// player asks the exits and jump points whether it has entered them ("CheckEixt", "CheckJump").
+/// of the path. rushTo and roleJumpTo run theirs when the rush or jump ends. joyMove walks the way
+/// the stick points. While it moves, the player asks the exits and jump points whether it has
+/// entered them ("CheckEixt", "CheckJump").
 /// </summary>
 public class RolePlayer : UserPlayer
 {
@@ -28,6 +29,14 @@ public class RolePlayer : UserPlayer
     private bool rushing = false;
     private bool jumping = false;
     private Vector3 lastCheckPoint;
+
+    /// <summary>
+    /// Seconds of walking planned at a time for the stick (or the keys); a new stretch is planned
+    /// when half of it is left or the stick turns.
+    /// </summary>
+    public const float JOY_MOVE_TIME = 1f;
+    // The way the stick walks the player (on the map's x and z); zero when it is not walking it.
+    private Vector3 joyDir;
 
     public RolePlayer(GameObject p = null) : base(p)
     {
@@ -62,6 +71,7 @@ public class RolePlayer : UserPlayer
 
     private Vector3 walkTo(Vector3 pos, ArriveActionVo vo)
     {
+        joyDir = Vector3.zero;
         actionVo = vo;
         arrivedInRange = false;
         if (vo != null && vo.range > 0 && MathUtil.getDistanceByTwoPoint(currentPoint.x, currentPoint.z, pos.x, pos.z) <= vo.range)
@@ -195,6 +205,39 @@ public class RolePlayer : UserPlayer
         sendPath(here);
     }
 
+    /// <summary>
+    /// Walks the way the stick points (JOYSTICK_MOVE): its x across the map's x, its y along the
+    /// map's z, as Joystick turns it by the camera's yaw.
+    /// </summary>
+    public void joyMove(Vector3 stick)
+    {
+        Vector3 dir = new Vector3(stick.x, 0, stick.y).normalized;
+        if (dir == Vector3.zero || !ac.getCanDoAction(AnConst.CAN_JOY_MOVE))
+        {
+            return;
+        }
+        float stretch = data.spd * JOY_MOVE_TIME;
+        if (joyDir != Vector3.zero && Vector3.Dot(dir, joyDir) > 0.99f && getMoveingLength() > stretch / 2)
+        {
+            return;
+        }
+        moveTo(currentPoint + dir * stretch);
+        joyDir = dir;
+    }
+
+    /// <summary>
+    /// The stick is let go (JOYSTICK_STOP_MOVE): a walk it started stops where the player is.
+    /// </summary>
+    public void joyStop()
+    {
+        if (joyDir == Vector3.zero)
+        {
+            return;
+        }
+        joyDir = Vector3.zero;
+        stopMove();
+    }
+
     public override void frameScript(float deltaTime = 0)
     {
         base.frameScript(deltaTime);
@@ -288,6 +331,8 @@ public class RolePlayer : UserPlayer
     public override void OnCompleteJumping()
     {
         base.OnCompleteJumping();
+        // Landed: the jumps in the air (FightControl.canJump) count again from none.
+        fightControl.clearJumpCount();
         if (jumping)
         {
             jumping = false;

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -115,7 +116,7 @@ namespace Player
                     case "screen": ScreenCommand(output); break;
                     case "quit": Stop(); break;
                     default:
-                        output.Append("unknown command: ").Append(command).Append(" (click NAME, type NAME TEXT, key CODE, screen, quit)\n");
+                        output.Append("unknown command: ").Append(command).Append(" (click NAME [X Y], type NAME TEXT, key CODE, screen, quit)\n");
                         break;
                 }
             }
@@ -137,8 +138,16 @@ namespace Player
 
         // Presses and releases the object, then clicks it, as the UI kit does for a click: onPress(true),
         // onPress(false), onClick of its UIEventListener. An object whose colliders are all off takes no clicks.
+        // `click NAME X Y` clicks at that screen pixel (from the bottom left): the mouse is put there first.
         static void ClickCommand(string name, StringBuilder output)
         {
+            string[] words = name.Split(' ');
+            if (words.Length >= 3 && float.TryParse(words[words.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
+                && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y))
+            {
+                Input.mousePosition = new Vector3(x, y, 0f);
+                name = string.Join(" ", words, 0, words.Length - 2);
+            }
             foreach (GameObject go in ActiveNamed(name))
             {
                 UIEventListener listener = go.GetComponent<UIEventListener>();
