@@ -6,6 +6,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -115,7 +116,7 @@ namespace Player
                     case "screen": ScreenCommand(output); break;
                     case "quit": Stop(); break;
                     default:
-                        output.Append("unknown command: ").Append(command).Append(" (click NAME, type NAME TEXT, key CODE, screen, quit)\n");
+                        output.Append("unknown command: ").Append(command).Append(" (click NAME [X Y], type NAME TEXT, key CODE, screen, quit)\n");
                         break;
                 }
             }
@@ -140,8 +141,16 @@ namespace Player
         // When no object of that name takes clicks, NAME is what `screen` shows: a label's text or a sprite's
         // name; the click lands where a person would press it: on that widget when it takes clicks, else on
         // the last object in scene order whose box holds its middle (the last such widget is tried first).
+        // `click NAME X Y` clicks at that screen pixel (from the bottom left): the mouse is put there first.
         static void ClickCommand(string name, StringBuilder output)
         {
+            string[] words = name.Split(' ');
+            if (words.Length >= 3 && float.TryParse(words[words.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out float x)
+                && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y))
+            {
+                Input.mousePosition = new Vector3(x, y, 0f);
+                name = string.Join(" ", words, 0, words.Length - 2);
+            }
             foreach (GameObject go in ActiveNamed(name))
             {
                 UIEventListener listener = go.GetComponent<UIEventListener>();
