@@ -110,7 +110,7 @@ namespace Servers
 				case MsgId.HEART:
 					break;	// the client waits for no answer
 				default:
-					if (!handleWorld(con, msgId, body)) unknown(msgId, body);
+					if (!handleWorld(con, msgId, body) && !handleFight(con, msgId, body)) unknown(msgId, body);
 					break;
 			}
 		}
