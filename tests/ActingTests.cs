@@ -24,33 +24,6 @@ namespace Tests
 			this.client = client;
 		}
 
-		// Until the fixture's enterWorld(): log in as a person does, as far as the login windows go
-		// in this worktree (the role list, on the game connection).
-		void enterWorld()
-		{
-			GamePlayer player = client.player;
-			if (ConnectionManager.getInstace().getConnection(1).isConnect()) return;
-			Assert.True(player.StepUntil(() => player.Run("screen").Contains("Log in"), 30));
-			Assert.Equal("", player.Run("type TextInput actor" + Guid.NewGuid().ToString("N").Substring(0, 8)));
-			click("LoginWindow", "loginBtn");
-			Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("ServerSelectWindow") && ServerListData.selectServerData != null, 30));
-			click("ServerSelectWindow", "enterIcon");
-			Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("CreateRoleWindow"), 30));
-			Assert.True(ConnectionManager.getInstace().getConnection(1).isConnect());
-		}
-
-		// The player's click on a window's button: press, release, click.
-		void click(string winName, string field)
-		{
-			Window w = GameObject.Find(winName).GetComponent<Window>();
-			object button = w.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-			GameObject go = (button as SimpleComponent).mainContent;
-			UIEventListener listener = go.GetComponent<UIEventListener>();
-			listener.onPress?.Invoke(go, true);
-			listener.onPress?.Invoke(go, false);
-			listener.onClick?.Invoke(go);
-		}
-
 		// Starts the act as the Lua side does and steps the frames until it is over and its map exit
 		// has reached the game port; what was logged meanwhile (the servers write from their own
 		// threads, under the synchronized writer's lock).
@@ -71,7 +44,7 @@ namespace Tests
 				Assert.True(GlobalVar.isActing);
 
 				Assert.True(player.StepUntil(() => !GlobalVar.isActing, 10));
-				Assert.True(player.StepUntil(() => { lock (sync) return log.ToString().Contains("10400111"); }, 10));
+				Assert.True(player.StepUntil(() => { lock (sync) return log.ToString().Contains(" goes to scene "); }, 10));
 			}
 			finally
 			{
@@ -83,7 +56,7 @@ namespace Tests
 		[Fact]
 		public void ActRunsItsStepsInTimeAndEndsWithTheMapExit()
 		{
-			enterWorld();
+			client.enterWorld();
 			List<string> heard = new List<string>();
 			MsgUtil.funcDelegate onTalk = o => heard.Add("ACT_TALK acting=" + GlobalVar.isActing);
 			MsgUtil.funcDelegate onWin = o =>
@@ -124,14 +97,14 @@ namespace Tests
 			}
 			Assert.True(Time.time - start >= 1.4f);
 			Assert.Equal(new[] { "window 1 acting=True", "ACT_TALK acting=True", "window 2 acting=True", "FINISH_ACT 1 acting=False" }, heard);
-			// The map exit to act_1's endPos reached the game port.
-			Assert.Contains("[game] unknown message 10400111", text);
+			// The map exit (10400111) to act_1's endPos reached the game port's world.
+			Assert.Contains("[world] " + PlayerData.getInstance().data.roleId + " goes to scene 1001 at (500,0,500)", text);
 		}
 
 		[Fact]
 		public void ActWhosePreloadIsInStartsOnce()
 		{
-			enterWorld();
+			client.enterWorld();
 			// act_1's preload already loaded, as an earlier act's camera effect leaves it: Load
 			// then completes inside the call.
 			string url = UrlManager.fixFileSuffix("/effects/act_cam");

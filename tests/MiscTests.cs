@@ -13,16 +13,18 @@ namespace Tests
 {
 	/// <summary>
 	/// Sounds and effects, the notices, the voice messages and the device-only paths (update
-	/// download, SDK callbacks, pay) of the started client. The world is not entered: where a part
-	/// starts in the world, the test makes the world's own calls.
+	/// download, SDK callbacks, pay) of the started client. Where a part starts in the world, the
+	/// test makes the world's own calls.
 	/// </summary>
 	[Collection("Client")]
 	public class MiscTests
 	{
+		readonly StartedClient client;
 		readonly GamePlayer player;
 
 		public MiscTests(StartedClient client)
 		{
+			this.client = client;
 			player = client.player;
 		}
 
@@ -219,21 +221,30 @@ namespace Tests
 		[Fact]
 		public void NoticeShowsItsTextWhenTheLoginHasNoAccount()
 		{
-			if (!showing("LoginWindow"))
+			// The client is in the game: the login window opens over it, and goes again at the end.
+			bool opened = !showing("LoginWindow");
+			if (opened)
 			{
 				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", 1));
 			}
-			Assert.True(player.StepUntil(() => player.Run("screen").Contains("Log in"), 10));
-			// The account input is the first one; its login button the first image that takes clicks.
-			Assert.Equal("", player.Run("type TextInput"));
-			Assert.Equal("", player.Run("click AtlasImage"));
+			try
+			{
+				Assert.True(player.StepUntil(() => player.Run("screen").Contains("Log in"), 10));
+				// The account input is the first one; its login button is pressed where "Log in" shows.
+				Assert.Equal("", player.Run("type TextInput"));
+				Assert.Equal("", player.Run("click " + LanUtil.getValue(123602)));
 
-			Assert.True(player.StepUntil(() => player.Run("screen").Contains("label TextField: Enter an account name"), 5));
-			string screen = player.Run("screen");
-			Assert.Contains("sprite txtBG", screen);
-			Assert.True(showing("LoginWindow"));
-			// A notice is gone after 1.5 s.
-			Assert.True(player.StepUntil(() => !player.Run("screen").Contains("Enter an account name"), 3));
+				Assert.True(player.StepUntil(() => player.Run("screen").Contains("label TextField: Enter an account name"), 5));
+				string screen = player.Run("screen");
+				Assert.Contains("sprite txtBG", screen);
+				Assert.True(showing("LoginWindow"));
+				// A notice is gone after 1.5 s.
+				Assert.True(player.StepUntil(() => !player.Run("screen").Contains("Enter an account name"), 3));
+			}
+			finally
+			{
+				if (opened) MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", 2));
+			}
 		}
 
 		[Fact]
@@ -403,6 +414,9 @@ namespace Tests
 			try
 			{
 				UpdateResourceBackground bg = UpdateResourceBackground.getInstance();
+				// The world started it with no list (a desktop has no update list): stopped first, as
+				// initDefaultState stops it off Wi-Fi, so that the start below takes the list.
+				bg.stopLoad();
 				bg.init(list, total);
 				// On Wi-Fi, as GameWorld starts it.
 				bg.initDefaultState();
@@ -460,8 +474,13 @@ namespace Tests
 			// main lacks them, so they stand in here only where missing. The "effect" config (a Lua
 			// config of the world's second list) gets the jump's row: played once at the role, in the
 			// scene's "Thing" container, for 15 frames of 1/30 s, the model /effects/u1_jump.
+			// What the client had is kept in MiscTests_kept and put back at the end. The standing
+			// effect is set down on the world's map.
+			client.enterWorld();
 			LuaFunction load = LuaManager.getInstance().getFuntion("load");
 			LuaFunction chunk = load.Invoke<string, LuaFunction>(
+				"MiscTests_kept = { getters = getConfigInLuaContain == nil, gen = Lua_ThingTableGen, " +
+				"  genPlayerTable = Lua_ThingTableGen and Lua_ThingTableGen.genPlayerTable, effect = package.loaded.effect } " +
 				"if getConfigInLuaContain == nil then " +
 				"  local function value(name, ...) local ok, t = pcall(require, name) if not ok then return nil end " +
 				"    for i = 1, select('#', ...) do if type(t) ~= 'table' then return nil end t = t[(select(i, ...))] end return t end " +
@@ -477,11 +496,30 @@ namespace Tests
 				"  t.dispose = t.dispose or function(self) self.player = nil end return t end " +
 				"local ok, effect = pcall(require, 'effect') " +
 				"if not ok then effect = {} package.loaded.effect = effect end " +
+				"MiscTests_kept.u1_jump = effect.u1_jump " +
 				"effect.u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0, " +
 				"  mirror_y = 0, time = 15, limit_num = -1, path = 'u1_jump', floder = 'effects' }");
 			chunk.Call();
 			chunk.Dispose();
-			load.Dispose();
+			try
+			{
+				effectsComeAndGo();
+			}
+			finally
+			{
+				chunk = load.Invoke<string, LuaFunction>(
+					"local k = MiscTests_kept MiscTests_kept = nil " +
+					"if k.getters then getConfigInLua = nil getConfigInLuaInt = nil getConfigInLuaContain = nil end " +
+					"if k.gen then k.gen.genPlayerTable = k.genPlayerTable end Lua_ThingTableGen = k.gen " +
+					"if k.effect then k.effect.u1_jump = k.u1_jump else package.loaded.effect = nil end");
+				chunk.Call();
+				chunk.Dispose();
+				load.Dispose();
+			}
+		}
+
+		void effectsComeAndGo()
+		{
 
 			RoleData data = new RoleData();
 			data.kind = AnKind.PLAYER;
@@ -526,7 +564,9 @@ namespace Tests
 			ThingPlayer standing = ThingUtil.instance.addSceneEffect(fall);
 			Assert.True(player.StepUntil(() => standing.avatar != null, 10));
 			Assert.Same(standing.root.transform, standing.avatar.transform.parent);
-			Assert.Equal(new Vector3(1.5f, 0, 2.5f), standing.root.transform.position);
+			// On the ground of the world's map (s1001, flat at 0), things stand 0.1 above it
+			// (ThingPlayer.setPosPoint).
+			Assert.Equal(new Vector3(1.5f, 0.1f, 2.5f), standing.root.transform.position);
 			// Leaving the map takes it away with its object.
 			GameObject root = standing.root;
 			ThingUtil.instance.removeThing(70000);

@@ -25,44 +25,11 @@ namespace Tests
 			player = client.player;
 		}
 
-		// Until the fixture's enterWorld() is in: a new account logged in as a person does (the start
-		// and login windows, the server's enter button), the role created with what the create
-		// window's start button sends; done once the chat connection is logged in.
-		static int accounts;
 		bool chatIn;
 
 		void onChatIn(object bc)
 		{
 			chatIn = (bc as ByteCode).getErrorCode() == 0;
-		}
-
-		void enterWorld()
-		{
-			if (ConnectionManager.getInstace().getConnection(1).isConnect() && ConnectionManager.getInstace().getConnection(2).isConnect()) return;
-			chatIn = false;
-			MsgUtil.addEventListener("50200002", onChatIn);
-			try
-			{
-				button("LoginWindow", "loginBtn");
-				player.Run("type TextInput net" + (++accounts));
-				OneServerData before = ServerListData.selectServerData;
-				click("LoginWindow", "loginBtn");
-				Assert.True(player.StepUntil(() => ServerListData.selectServerData != before && WindowMananger.getInstance().isWindowShowing("ServerSelectWindow"), 10));
-				click("ServerSelectWindow", "enterIcon");
-				Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("CreateRoleWindow"), 10));
-				Proto10600102 create = new Proto10600102();
-				create.name = "Net" + accounts;
-				create.sex = 1;
-				create.career = 1;
-				create.account = ServerConfig.userID;
-				create.session = ServerConfig.flag;
-				ConnectionManager.getInstace().getConnection(1).sendMsg<Proto10600102>(create);
-				Assert.True(player.StepUntil(() => chatIn, 10));
-			}
-			finally
-			{
-				MsgUtil.removeEventListener("50200002", onChatIn);
-			}
 		}
 
 		DisplayObject button(string window, string field)
@@ -110,7 +77,7 @@ namespace Tests
 		[Fact]
 		public void ChatLineGoesOutAndComesBackToTheSender()
 		{
-			enterWorld();
+			client.enterWorld();
 			List<ChatContentData> lines = new List<ChatContentData>();
 			MsgUtil.funcDelegate onLine = o => lines.Add(o as ChatContentData);
 			MsgUtil.addEventListener("CHAT_MSG_NORMAL", onLine);
@@ -144,7 +111,7 @@ namespace Tests
 		[Fact]
 		public void LostServerIsRetriedUntilItReturnsThenTheRoleIsBackInTheWorld()
 		{
-			enterWorld();
+			client.enterWorld();
 			Assert.Equal(1, GlobalVar.mapEnter);
 			long me = PlayerData.getInstance().data.roleId;
 			chatIn = false;
@@ -185,7 +152,7 @@ namespace Tests
 		[Fact]
 		public void KickWithABanShowsTheBanAndGoesBackToTheStartWithoutReconnecting()
 		{
-			enterWorld();
+			client.enterWorld();
 			Assert.Equal(1, GlobalVar.mapEnter);
 			Proto50999999 kick = new Proto50999999();
 			kick.drop_reason = 3;

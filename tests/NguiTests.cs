@@ -13,13 +13,24 @@ namespace Tests
 	/// server picked from it, as ServerSelectWindow.loadServerComplete and setServerListData do.
 	/// </summary>
 	[Collection("Client")]
-	public class NguiTests
+	public class NguiTests : IDisposable
 	{
 		readonly GamePlayer player;
+		// What a reply's user part and the kept server change in the shared client, put back after each test.
+		readonly string userID = ServerConfig.userID, channel = ServerConfig.channel, selectServer = PlayerPrefs.GetString("selectServer");
+		readonly int market = ServerConfig.market;
 
 		public NguiTests(StartedClient client)
 		{
 			player = client.player;
+		}
+
+		public void Dispose()
+		{
+			ServerConfig.userID = userID;
+			ServerConfig.market = market;
+			ServerConfig.channel = channel;
+			PlayerPrefs.SetString("selectServer", selectServer);
 		}
 
 		const string Reply = @"{

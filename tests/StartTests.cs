@@ -18,7 +18,8 @@ namespace Tests
 	/// the fixture walks it into the game, as a person would (type, click, screen), before any test
 	/// runs (so that no test's changes to the client's state meet the walk half way), and keeps what
 	/// it saw on the way; the login tests check those records, later tests call enterWorld(), which
-	/// does nothing when the client is in the game and fails as the walk failed.
+	/// does nothing when the client is in the game, brings it back in when a test left it out (the
+	/// role ROLE_NAME, chosen in the select window), and fails as the walk failed.
 	///
 	/// The walk: ROLES_ACCOUNT (its roles put in the servers' memory before the first login) signs
 	/// in, looks at the server list, connects, chooses a role in the select window and goes back to
@@ -66,6 +67,7 @@ namespace Tests
 		public bool chatLoggedIn;
 
 		int walked;
+		int chatLogins;
 		Exception walkFailed;
 
 		public StartedClient()
@@ -116,7 +118,8 @@ namespace Tests
 
 		/// <summary>
 		/// Walks the client into the game (see the class comment) unless it has been; returns once
-		/// GameWorld is made and the chat server took the login. A failed walk fails every call.
+		/// GameWorld is made, its map loaded with the role on it, and the chat server took the login. A failed walk fails every call.
+		/// After the walk, a client that a test left out of the game is brought back (comeBack).
 		/// </summary>
 		public void enterWorld()
 		{
@@ -127,13 +130,14 @@ namespace Tests
 				if (walked < 2) { listServers(); walked = 2; }
 				if (walked < 3) { chooseRoleAndGoBack(); walked = 3; }
 				if (walked < 4) { signIn(NEW_ACCOUNT, false); walked = 4; }
-				if (walked < 5) { createRole(); walked = 5; }
+				if (walked < 5) { createRole(); walked = 5; return; }
 			}
 			catch (Exception e)
 			{
 				walkFailed = e;
 				throw;
 			}
+			if (!inGame()) comeBack();
 		}
 
 		// From the login window: (an empty account first, when asked) the account, then the server
@@ -147,10 +151,12 @@ namespace Tests
 				emptyAccountScreen = waitScreen(s => s.Contains(LanUtil.getValue(107484)), "the refusal of an empty account");
 			}
 			run("type TextInput " + account);
+			// The server choice opens with the list it had; the account's own list replaces it.
+			OneServerData before = ServerListData.selectServerData;
 			run("click " + LanUtil.getValue(123602));
 			// The notice (the window wraps it in a colour) is fetched once a run, after the first server list.
 			bool notice = !GlobalVar.bShowAnnouncement;
-			string screen = waitScreen(s => WindowMananger.getInstance().isWindowShowing("ServerSelectWindow") && s.Contains(GameData.SERVER_NAME)
+			string screen = waitScreen(s => WindowMananger.getInstance().isWindowShowing("ServerSelectWindow") && ServerListData.selectServerData != before && s.Contains(GameData.SERVER_NAME)
 				&& (!notice || s.Contains("[192e41]")), "the server choice");
 			if (serverScreen == null) serverScreen = screen;
 		}
@@ -191,8 +197,34 @@ namespace Tests
 			player.Step(3 * GamePlayer.FramesPerSecond + 5);
 			run("type TextInput " + ROLE_NAME);
 			run("click createStartBtn");
-			if (!player.StepUntil(() => GlobalVar.gameWorld != null && chatLoggedIn, 30))
-				throw new TimeoutException("the client did not enter the game and log in to chat");
+			if (!player.StepUntil(() => inGame() && chatLoggedIn, 30))
+				throw new TimeoutException("the client did not enter the game, load its map and log in to chat");
+		}
+
+		// In the game: the map entered and loaded with the role on it (GameWorld.onSceneLoaded), the
+		// game and chat connections up.
+		static bool inGame()
+		{
+			return GlobalVar.gameWorld != null && GlobalVar.mapEnter == 1 && GlobalVar.reconnect == 0 && !GlobalVar.isMapLoading
+				&& ThingUtil.instance.getThingById(GlobalVar.roleId) != null
+				&& ConnectionManager.getInstace().getConnection(1).isConnect() && ConnectionManager.getInstace().getConnection(2).isConnect();
+		}
+
+		// A test left the client out of the game: back to the start as the select window's back
+		// button goes (unless the login window is up), then NEW_ACCOUNT signs in again and enters
+		// with ROLE_NAME from the select window.
+		void comeBack()
+		{
+			if (!WindowMananger.getInstance().isWindowShowing("LoginWindow")) LuaUtil.relogin();
+			waitScreen(s => WindowMananger.getInstance().isWindowShowing("LoginWindow") && s.Contains(LanUtil.getValue(123602)), "the login window again");
+			signIn(NEW_ACCOUNT, false);
+			run("click " + LanUtil.getValue(123603));
+			waitScreen(s => WindowMananger.getInstance().isWindowShowing("SelectRoleWindow") && s.Contains(ROLE_NAME), "the role select window");
+			int logins = chatLogins;
+			run("click " + ROLE_NAME);
+			run("click createStartBtn");
+			if (!player.StepUntil(() => inGame() && chatLogins > logins, 30))
+				throw new TimeoutException("the client did not come back into the game; the screen:\n" + player.Run("screen"));
 		}
 
 		void run(string command)
@@ -224,6 +256,8 @@ namespace Tests
 
 		void onEnterReply(object obj)
 		{
+			// Only the walk's; coming back (comeBack) enters again.
+			if (walked >= 5) return;
 			ByteCode bc = obj as ByteCode;
 			enterReplies.Add(bc.getTypeId() + " " + bc.getErrorCode());
 		}
@@ -233,6 +267,7 @@ namespace Tests
 			if ((obj as ByteCode).getErrorCode() != 0) return;
 			chatRoleId = PlayerData.getInstance().data.roleId;
 			chatLoggedIn = true;
+			chatLogins++;
 		}
 
 		public void Dispose()

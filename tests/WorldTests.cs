@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using LuaInterface;
 using Player;
+using Servers;
 using UnityEngine;
 using Xunit;
 
@@ -15,10 +16,12 @@ namespace Tests
 	[Collection("Client")]
 	public class WorldTests
 	{
+		readonly StartedClient client;
 		readonly GamePlayer player;
 
 		public WorldTests(StartedClient client)
 		{
+			this.client = client;
 			player = client.player;
 		}
 
@@ -88,13 +91,25 @@ namespace Tests
 		sealed class World : IDisposable
 		{
 			readonly GamePlayer player;
+			readonly GameData servers;
 			readonly string dir;
 			public readonly List<List<Vector3>> sent = new List<List<Vector3>>();
 			public readonly RolePlayer role;
+			// The client's map and thing tables, and where the game port has the client's role (the
+			// moves the player sends go to it when the client is in the game), put back when the
+			// test is over.
+			readonly MptLoadParam clientMap;
+			readonly int[] serverPlace;
 
-			public World(GamePlayer player)
+			public World(StartedClient client)
 			{
-				this.player = player;
+				player = client.player;
+				servers = client.servers.data;
+				lock (servers.sync)
+				{
+					Role r = roleInServers();
+					if (r != null) serverPlace = new[] { r.pixel_x, r.pixel_y, r.pixel_z };
+				}
 				dir = Path.Combine(Path.GetTempPath(), "worldtests-" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(dir);
 				if (ContainerUtil.getConainer("camRoot") == null) new GameObject("camRoot");
@@ -105,16 +120,13 @@ namespace Tests
 				Assert.True(player.StepUntil(() => www.isDone, 10));
 				MptLoadParam map = new MptLoadParam();
 				map.decodeFromWww(www);
+				clientMap = Scene3DControl.getInstance().mptRes;
 				Scene3DControl.getInstance().mptRes = map;
 
-				LuaFunction load = LuaManager.getInstance().getFuntion("load");
-				LuaFunction chunk = load.Invoke<string, LuaFunction>(
+				lua("WorldTests_clientThingTables = Lua_ThingTableGen " +
 					"Lua_ThingTableGen = { genPlayerTable = function(name) " +
 					"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
 					"DataCenter = DataCenter or { moveTest = true }");
-				chunk.Call();
-				chunk.Dispose();
-				load.Dispose();
 
 				MsgUtil.addEventListener(EventsDefine.PLAYER_MOVE, onMove);
 
@@ -128,6 +140,20 @@ namespace Tests
 				data.pz = 800;
 				role = new RolePlayer();
 				role.data = data;
+			}
+
+			Role roleInServers()
+			{
+				return servers.getRole(servers.login(StartedClient.NEW_ACCOUNT), GlobalVar.roleId);
+			}
+
+			static void lua(string code)
+			{
+				LuaFunction load = LuaManager.getInstance().getFuntion("load");
+				LuaFunction chunk = load.Invoke<string, LuaFunction>(code);
+				chunk.Call();
+				chunk.Dispose();
+				load.Dispose();
 			}
 
 			void onMove(object o)
@@ -146,7 +172,24 @@ namespace Tests
 			{
 				role.stop();
 				MsgUtil.removeEventListener(EventsDefine.PLAYER_MOVE, onMove);
-				Scene3DControl.getInstance().mptRes = null;
+				Scene3DControl.getInstance().mptRes = clientMap;
+				lua("Lua_ThingTableGen = WorldTests_clientThingTables WorldTests_clientThingTables = nil");
+				// The last move reaches the port on its own thread.
+				if (serverPlace != null && sent.Count > 0)
+				{
+					Vector3 last = sent[sent.Count - 1][sent[sent.Count - 1].Count - 1];
+					player.StepUntil(() => { lock (servers.sync) { Role r = roleInServers(); return Math.Abs(r.pixel_x - last.x) < 2 && Math.Abs(r.pixel_z - last.z) < 2; } }, 5);
+				}
+				lock (servers.sync)
+				{
+					Role r = roleInServers();
+					if (r != null && serverPlace != null)
+					{
+						r.pixel_x = serverPlace[0];
+						r.pixel_y = serverPlace[1];
+						r.pixel_z = serverPlace[2];
+					}
+				}
 				Directory.Delete(dir, true);
 			}
 		}
@@ -159,7 +202,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerWalksThePathFoundOnTheMap()
 		{
-			using (World w = new World(player))
+			using (World w = new World(client))
 			{
 				Vector3 goal = new Vector3(X0 + 1500, 0, 1800);
 				Arrive arrive = new Arrive();
@@ -185,7 +228,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerStopsWithinTheActionsRangeAndSaysWhere()
 		{
-			using (World w = new World(player))
+			using (World w = new World(client))
 			{
 				Vector3 goal = new Vector3(X0 + 1500, 0, 1800);
 				Arrive arrive = new Arrive();
@@ -207,7 +250,7 @@ namespace Tests
 		[Fact]
 		public void RolePlayerMoveOffTheMapFindsNoPath()
 		{
-			using (World w = new World(player))
+			using (World w = new World(client))
 			{
 				Arrive arrive = new Arrive();
 

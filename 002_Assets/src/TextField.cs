@@ -257,7 +257,7 @@ public class TextField:SimpleComponent
 		if (mainContent != null) {
 			// Resets every field to its defaults and then reapplies them to the label so a reused
 			// label starts clean.
-			mainContent.name = "AtlasImage";
+			mainContent.name = "TextField";
 		}
 		_text = "";
 		_w = 100;

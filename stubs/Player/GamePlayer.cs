@@ -140,7 +140,8 @@ namespace Player
         // onPress(false), onClick of its UIEventListener. An object whose colliders are all off takes no clicks.
         // When no object of that name takes clicks, NAME is what `screen` shows: a label's text or a sprite's
         // name; the click lands where a person would press it: on that widget when it takes clicks, else on
-        // the last object in scene order whose box holds its middle (the last such widget is tried first).
+        // the deepest object (RaycastDepth; the last in scene order of those) whose box holds its middle
+        // (the last such widget is tried first).
         // `click NAME X Y` clicks at that screen pixel (from the bottom left): the mouse is put there first.
         static void ClickCommand(string name, StringBuilder output)
         {
@@ -196,16 +197,35 @@ namespace Player
                 Bounds b = shown.CalculateBounds();
                 Vector3 middle = wgo.transform.TransformPoint((b.min + b.max) * 0.5f);
                 GameObject hit = null;
+                int hitDepth = int.MinValue;
                 foreach (GameObject go in scene)
                 {
                     BoxCollider box = TakesClicks(go) ? go.GetComponent<BoxCollider>() : null;
                     if (box == null || !box.enabled) continue;
                     Vector3 p = go.transform.InverseTransformPoint(middle);
-                    if (Math.Abs(p.x - box.center.x) <= box.size.x / 2 && Math.Abs(p.y - box.center.y) <= box.size.y / 2) hit = go;
+                    if (Math.Abs(p.x - box.center.x) <= box.size.x / 2 && Math.Abs(p.y - box.center.y) <= box.size.y / 2 && RaycastDepth(go) >= hitDepth)
+                    {
+                        hit = go;
+                        hitDepth = RaycastDepth(go);
+                    }
                 }
                 if (hit != null) return hit;
             }
             return null;
+        }
+
+        // As the UI kit ranks the boxes under a press: its widget's depth within its panel's (a panel
+        // counts a thousand widget depths); a box with no widget of its own counts 0.
+        static int RaycastDepth(GameObject go)
+        {
+            UIWidget w = go.GetComponent<UIWidget>();
+            if (w == null) return 0;
+            for (Transform t = go.transform; t != null; t = t.parent)
+            {
+                UIPanel panel = t.GetComponent<UIPanel>();
+                if (panel != null) return panel.depth * 1000 + w.depth;
+            }
+            return w.depth;
         }
 
         static bool Clickable(GameObject go)
