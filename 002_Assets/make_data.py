@@ -160,20 +160,20 @@ write('configs/scene.lua', b'''return {
     camera = { default_pan_angle = -135, default_tilt_angle = 40, default_distance = 14, min_distance = 4, max_distance = 30 },
     toward = { 0, 0, 1000 },
     npc = { { id = 30001, name = "Old Li", posX = -800, posY = 0, posZ = 800, dir = 0 } },
-    exits = { { id = 1002, name = "East Field", posX = 800, posY = 0, posZ = 800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+    exits = { { id = 1002, name = "East Field", posX = -600, posY = 0, posZ = 0, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
   },
   [1002] = {
     name = "East Field", scene = "s1001", src_id = 1001,
     camera = { default_pan_angle = 45, default_tilt_angle = 35, default_distance = 16, min_distance = 4, max_distance = 30 },
-    exits = { { id = 1001, name = "Green Field", posX = -800, posY = 0, posZ = -800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+    exits = { { id = 1001, name = "Green Field", posX = -400, posY = 0, posZ = -400, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
   },
 }
 ''')
 
-# common: the game's shared numbers (CommonConfig); value in map units or milliseconds.
-# Jumps: up to max_jump_time in the air, the map jump's speed and pull (map units a second),
-# jump_act_len animation sets of start, loop and landing actions (AnConst.JUMP), and per career
-# the seconds of the start and landing actions.
+# common: the game's shared numbers (CommonConfig); value in map units or milliseconds. Wings
+# hang on the thing's root (wing_bone "base"). Jumps: up to max_jump_time in the air, the map
+# jump's speed and pull (map units a second), jump_act_len animation sets of start, loop and
+# landing actions (AnConst.JUMP), and per career the seconds of the start and landing actions.
 write('configs/common.lua', b'''return {
   player_jump_dis = { value = 600 },
   max_jump_time = { value = 2 },
@@ -186,6 +186,7 @@ write('configs/common.lua', b'''return {
   jump_time = { arr = { { 0.2, 0.2 }, { 0.2, 0.2 }, { 0.2, 0.2 } } },
   pick_range = { value = 150 },
   map_click_interval = { value = 1000 },
+  wing_bone = { strValue = "base" },
 }
 ''')
 

@@ -33,9 +33,9 @@ namespace Servers
 	public partial class GamePort
 	{
 		/// <summary>Things further than this (map units, 100 a metre) from the role are not shown to it.</summary>
-		public const int VIEW = 1000;
+		public const int VIEW = 300;
 		/// <summary>A monster that comes into view walks up to this far from the role.</summary>
-		public const int MONSTER_REACH = 200;
+		public const int MONSTER_REACH = 100;
 
 		/// <summary>One thing of a role's world: kind is the enter message that shows it.</summary>
 		private class Thing
@@ -205,10 +205,10 @@ namespace Servers
 			if (views.TryGetValue(con, out view) && view.scene_id == role.scene_id) return view;
 			view = new View();
 			view.scene_id = role.scene_id;
-			view.things.Add(thing(OTHER_ROLE, WorldMsgId.ROLE_ENTER, role, 300, -500));
-			view.things.Add(thing(PET, WorldMsgId.PET_ENTER, role, 450, -550));
-			view.things.Add(thing(MONSTER, WorldMsgId.MONSTER_ENTER, role, -600, 300));
-			view.things.Add(thing(DROP, WorldMsgId.DROP_ENTER, role, -300, -300));
+			view.things.Add(thing(OTHER_ROLE, WorldMsgId.ROLE_ENTER, role, 150, -150));
+			view.things.Add(thing(PET, WorldMsgId.PET_ENTER, role, 220, -180));
+			view.things.Add(thing(MONSTER, WorldMsgId.MONSTER_ENTER, role, -250, 150));
+			view.things.Add(thing(DROP, WorldMsgId.DROP_ENTER, role, 80, -250));
 			views.AddOrUpdate(con, view);
 			return view;
 		}

@@ -10,4 +10,5 @@ return {
   jump_time = { arr = { { 0.2, 0.2 }, { 0.2, 0.2 }, { 0.2, 0.2 } } },
   pick_range = { value = 150 },
   map_click_interval = { value = 1000 },
+  wing_bone = { strValue = "base" },
 }
