@@ -59,6 +59,15 @@ lang = {
     10001: 'Could not connect to the server',
     10003: 'The connection to the server was lost',
 }
+# ---- net (issue 11: chat text, disconnect and reconnect): the texts of the kick and the reconnect
+lang.update({
+    10026: 'The server closed the connection',
+    10027: 'Your role is banned: {0}',
+    10020: 'login ban',
+    107496: 'Reconnecting to the server...',
+})
+# ---- end net
+
 data = s('lang') + struct.pack('<i', len(lang))
 for k, v in lang.items():
     data += struct.pack('<i', k) + s(v)
@@ -75,9 +84,6 @@ data = s('error') + struct.pack('<i', len(errors))
 for k, v in errors.items():
     data += struct.pack('<i', k) + s(v)
 write('configs/error.lua', data)
-
-# sound: header, Int16 count of sounds (none)
-write('configs/sound.lua', s('sound') + struct.pack('<h', 0))
 
 # blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
 write('uiatlas/heiti_font.web', b'UnityFS')
@@ -102,10 +108,230 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
+# ---- net (issue 11: disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
+# on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime. Once
+# the role has entered the map, GlobalVar.mapEnter is 1, so that a lost connection reconnects
+# (ConnectionManager.errorAlert) instead of going back to the start.
+main += b'''
+function clearLua()
+end
+
+-- CommonUtil.clearMemory (on the way back to the start) collects Lua's garbage too.
+function LuaGC()
+    collectgarbage("collect")
+end
+
+-- HookControl: a reconnect stops the auto-fight and restarts its idle count.
+function c_stop(val)
+    GlobalVar.hooking = false
+end
+
+function c_resetControlTime(val)
+end
+
+mapEnter = {}
+function mapEnter:onEnter()
+    GlobalVar.mapEnter = 1
+end
+
+local netAddLuaWindow = addLuaWindow
+function addLuaWindow()
+    netAddLuaWindow()
+    MsgUtil.addEventListener("FIRST_ENTER_GAME", mapEnter, mapEnter.onEnter)
+end
+'''
+# ---- end net
+
+# --- acting (cut-scenes): what the main script gives ActingManager ---
+main += b'''
+-- Config lookups for C# (LuaConfigUtil): getConfigInLua*(name, key, ...) walk the table that the
+-- Lua file `name` returns (an act of the acting_lua pack, a Lua config); nil when it has none.
+local function configIn(name, ...)
+	local ok, t = pcall(require, name)
+	if not ok then return nil end
+	for _, k in ipairs({...}) do
+		if type(t) ~= "table" then return nil end
+		t = t[k]
+	end
+	return t
+end
+function getConfigInLua(...) local v = configIn(...) if v ~= nil then return tostring(v) end end
+function getConfigInLuaInt(...) local v = configIn(...) return tonumber(v) end
+function getConfigInLuaLen(...) local t = configIn(...) if type(t) == "table" then return #t end return 0 end
+function getConfigInLuaContain(...) return configIn(...) ~= nil end
+
+-- ActingManager starts an act (ActingManager.getInstance():startAct(id)), then calls this once
+-- the act's resources are in; its timeline runs in C#.
+function c_startAct(actId)
+end
+'''
+# --- end acting ---
+
+# ---- login (issue 9: sign in, server choice, roles, entering the game) ----
+lang.update({
+    105032: 'Loading the scene {0}%',
+})
+data = s('lang') + struct.pack('<i', len(lang))
+for k, v in lang.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/lang.lua', data)
+
+# moduleRe: header, Int32 count, rows of module name, Int16 count of its windows, the window names.
+# The notice (ServerSelectWindow opens it with the center's text) is a Lua window of the main module.
+modules = {'main': ['AnnouncementWindow']}
+data = s('moduleRe') + struct.pack('<i', len(modules))
+for m, wins in modules.items():
+    data += s(m) + struct.pack('<h', len(wins)) + b''.join(s(w) for w in wins)
+write('configs/moduleRe.lua', data)
+
+# The server list's background; blank, as the 1x1 grey PNG.
+import zlib
+def chunk(kind, body):
+    return struct.pack('>I', len(body)) + kind + body + struct.pack('>I', zlib.crc32(kind + body))
+png = b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', 1, 1, 8, 0, 0, 0, 0))
+png += chunk(b'IDAT', zlib.compress(b'\x00\x80')) + chunk(b'IEND', b'')
+write('images/loading/selectServerWindowBg.png', png)
+
+# The login atlas: blank sprites under the names the login windows draw; the plate under a role's
+# name and level in the select window has the size that takes a click on them.
+login_sprites = ('loginTxtBg loginInputBg loginBtn start_btn backBtn announcementBtn announcementBlackBg '
+    'announcementSureBtn selectServerBg serverListCloseBg serverListCloseBtn serverList_itemNormalBg '
+    'serverList_itemSelectedBg serverList_signBg serverList_tabNormal serverList_tabSelected '
+    'createRoleLeftBg createRoleNameBg createRoleDescBg createStartBtn randomBtn createRoleBtn_normal '
+    'createRoleBtn_selected createRole_addBtn createRole_selectbg:200x60').split()
+login_sprites += ['server_status_%d' % i for i in range(-1, 5)]
+for c in (1, 2, 3):
+    login_sprites += ['createRoleName_%d' % c, 'createRoleDesc_%d' % c, 'createRole_normal_%d' % c, 'createRole_selected_%d' % c]
+write('uiatlas/login.web', b'UnityFS\nlogin: UIAtlas ' + ' '.join(login_sprites).encode() + b'\n')
+
+# The create-role scene (CreateRoleSceneController, with the ripple SelectRoleWindow asks for) and its
+# models (CreateRoleModel): blank bundles;
+# cj_all holds what CreateRoleModel looks up in it for each career (ZS, FS, QS).
+write('images/loading/res/chuangjue.web', b'UnityFS')
+write('images/loading/res/cj_scene_efx_all.web', b'UnityFS')
+write('images/loading/res/xj_lianyi.web', b'UnityFS')
+cj_all = [b'UnityFS']
+for c, cam in (('ZS', 2), ('FS', 1), ('QS', 3)):
+    low = c.lower().encode()
+    cj_all += [b'cj_all/' + c.encode() + b'/' + low + b'_camAction/Camera001/Camera (%d): Camera' % cam,
+               b'cj_all/' + c.encode() + b'/' + low + b'_Action: Animator',
+               b'cj_all/' + c.encode() + b'/effect']
+write('images/loading/res/cj_all.web', b'\n'.join(cj_all) + b'\n')
+
+main += b'''
+-- Lua windows. A window that no C# class registers opens as a Lua window of the module moduleRe
+-- names: c_addWinData(name, data) hands over its data, setWindowTable(name) gives WindowMananger the
+-- window's table, openWin(name, table, container) builds it, closeWin(table) is told when it goes.
+-- The table holds what LuaWindow reads: layer, offsetDepth, the flags, setDepth and content (the
+-- GameObject that goes back to the pool and is destroyed on hide).
+LuaWin = {layer = 5000, offsetDepth = 10, isModel = false, showBlackMask = false, setHasBlackMask = false, isFullSizeWin = false}
+function LuaWin:setDepth(depth)
+    self.depth = depth
+end
+
+local winData = {}
+function c_addWinData(name, data)
+    winData[name] = data
+end
+
+function setWindowTable(name)
+    WindowMananger.getInstance():setWinTable(name, setmetatable({}, {__index = _G[name]}))
+end
+
+function openWin(name, win, container)
+    win:build(container, winData[name])
+end
+
+function closeWin(win)
+end
+
+-- The Lua half of a thing (ThingPlayer), for the role models of the select window; the world's
+-- fuller one is kept when its block gives one too.
+if not Lua_ThingTableGen then
+    Lua_ThingTableGen = {}
+    function Lua_ThingTableGen.genPlayerTable(name)
+        local t = {kind = name}
+        function t:setPlayer(player) self.player = player end
+        function t:initData() end
+        function t:loadBodyComplete() end
+        function t:dispose() self.player = nil end
+        return t
+    end
+end
+
+-- The notice: the center's text (kept for when it opens again without one), as a label on the UI.
+AnnouncementWindow = setmetatable({}, {__index = LuaWin})
+function AnnouncementWindow:build(container, text)
+    self.txt = TextField.New(container)
+    self.txt.text = text or ""
+    self.content = LuaUtil.getUIItem("TextField")
+end
+'''
+# ---- end login
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
+
+# ---- misc block (audio, effects, UI kit): the sound table, its audio placeholders, the notice atlas ----
+# sound: header, Int16 count, rows of id, Int16 play_rate, kind, loop, player_id, unique, px, py,
+# delay_time, maxDistance, minDistance, then the file name under /audio (SoundConfigData).
+# player_id: 1 background music, 2 a sound placed in the scene (AudioDefine); kind 4 plays in the
+# login pool (AudioManager.play).
+sounds = [
+    ('denglubgm', 100, 4, 1, 1, 0, 0, 0, 0, 0, 0, 'denglubgm'),
+    ('scene_music', 100, 1, 1, 1, 0, 0, 0, 0, 0, 0, 'scene_music'),
+    ('scene_water', 100, 2, 1, 2, 0, 1200, 800, 0, 30, 2, 'scene_water'),
+]
+data = s('sound') + struct.pack('<h', len(sounds))
+for row in sounds:
+    data += s(row[0]) + struct.pack('<10h', *row[1:11]) + s(row[11])
+write('configs/sound.lua', data)
+# blank audio bundles: the engine stand-in opens " AudioClip" after the signature as a blank clip
+for row in sounds:
+    write('audio/%s.web' % row[11], b'UnityFS AudioClip')
+# the atlas of the notices (OperateAlertWindow, BulletinBoardWindow, LaBaWindow)
+write('uiatlas/iconantlas2.web', b'UnityFS')
+# the loading ring (LoadingScreenWindow's UIEffect on Apple devices): a blank model bundle
+write('effects/scsEffects/gui_loadingring.web', b'UnityFS')
+# the effect a role's jump plays (AnimalPlayer: "u1_jump"), a blank model bundle
+write('effects/u1_jump.web', b'UnityFS')
+# a map's standing effect (SceneEffect: /effects/scsEffects/<effectFile>, the scene config's
+# sceneEffects), a blank model bundle
+write('effects/scsEffects/scene_fall.web', b'UnityFS')
+
+# --- acting (cut-scenes): the acting_lua pack, one file an act ("act_<id>", as ActingManager names
+# it) returning its table: endPos {scene id, x, y, z} (the map exit sent at the end), preLoad
+# {type 1 = downloaded, resName}, timeList rows {actType (TimeLineData's constants), startTime in ms,
+# targetId (-1 = the local role), then the step's own fields} ---
+act_1 = b'''-- Act 1: the role walks, a camera effect and the role's effect play, a window opens and a Lua
+-- event goes out, the role jumps and takes an action, the effects go, and the act ends.
+return {
+	endPos = {1001, 500, 0, 500},
+	preLoad = {
+		{type = 1, resName = "/effects/act_cam"},
+	},
+	timeList = {
+		{actType = 5, startTime = 0, targetId = -1, pos = {300, 0, 300}, speed = 0},
+		{actType = 11, startTime = 200, targetId = 1, path = "/effects/act_cam", modelName = "act_cam", pos = {0, 0, 5}, rot = {0, 0, 0}},
+		{actType = 16, startTime = 200, targetId = -1, effectName = "act_1"},
+		{actType = 10, startTime = 400, winName = "Lua_ActTalkWindow", action = 1, tobjId = 0},
+		{actType = 9, startTime = 600, eventName = "ACT_TALK"},
+		{actType = 2, startTime = 800, targetId = -1, pos = {500, 0, 500}},
+		{actType = 8, startTime = 1000, targetId = -1, action = 1, actTime = 0, endAct = 0},
+		{actType = 14, startTime = 1200, targetId = -1, effectType = 1},
+		{actType = 12, startTime = 1200, targetId = 1},
+		{actType = 10, startTime = 1200, winName = "Lua_ActTalkWindow", action = 2, tobjId = 0},
+		{actType = 6, startTime = 1400},
+	},
+}
+'''
+buf = io.BytesIO()
+with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+    z.writestr(zipfile.ZipInfo('act_1.lua', (2020, 1, 1, 0, 0, 0)), act_1, zipfile.ZIP_DEFLATED)
+write('lua/acting_lua.data', buf.getvalue())
+write('effects/act_cam.web', b'UnityFS')
+# --- end acting ---
 
 # ---- world (issue 10): the second config list, the Lua config getters and thing tables, the
 # first map. Rewrites first.lua and lua/main.data with what the world adds.
