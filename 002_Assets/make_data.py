@@ -333,8 +333,8 @@ write('lua/acting_lua.data', buf.getvalue())
 write('effects/act_cam.web', b'UnityFS')
 # --- end acting ---
 
-# ---- world (issue 10): the second config list, the Lua config getters and thing tables, the
-# first map. Rewrites first.lua and lua/main.data with what the world adds.
+# ---- world (issue 10): the second config list, its configs, the first map and its models, what
+# the Lua main script gives the world. Rewrites first.lua and lua/main.data with what the world adds.
 
 # Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
 # LuaManager; the getters in main require it by name). Sort 2 loads after entering the game.
@@ -498,59 +498,15 @@ mpt += struct.pack('<bb', 0, 0)
 write('maps/s1001/s1001.mpt', mpt)
 write('maps/s1001/s1001.web', b'UnityFS')
 
+# The Lua side the world calls besides the config getters (acting block) and the things' Lua
+# table (login block).
 main += b'''
--- Config getters (LuaConfigUtil, MapConfigData): the config named first is required once, then
--- walked key by key; missing values give nil (strings), 0 (numbers), 0 (lengths) or false.
-local function configValue(name, ...)
-  local t = require(name)
-  for i = 1, select('#', ...) do
-    if type(t) ~= 'table' then return nil end
-    t = t[(select(i, ...))]
-  end
-  return t
-end
-
-function getConfigInLua(...)
-  return configValue(...)
-end
-
-function getConfigInLuaInt(...)
-  return configValue(...) or 0
-end
-
-function getConfigInLuaLen(...)
-  local t = configValue(...)
-  return type(t) == 'table' and #t or 0
-end
-
-function getConfigInLuaContain(...)
-  return configValue(...) ~= nil
-end
-
--- The auto-fight hook (HookControl): when the player last took control, whether it hooks, and
--- the monster it has chosen.
-Hook = { controlTime = 0, hooking = false, target = "0" }
-function c_resetControlTime(t) Hook.controlTime = t end
-function c_start(dailytask) Hook.hooking = true end
-function c_stop(keep) Hook.hooking = false end
-function c_hookCurMonsterTarget(id, selected) Hook.target = id end
-
 -- Extra pick-up range from a fairy (DropItemThing); the role has none.
 function c_getFairyPickUpRage(itemType) return 0 end
 
--- Switches the C# side reads (ThingProxy, PlayerProxy).
+-- Switches the C# side reads: moveTest (PlayerProxy: walk without telling the server), mapMesh
+-- (ThingProxy: draw the walk mesh).
 DataCenter = { moveTest = false, mapMesh = false }
-
--- The Lua half of each thing (ThingPlayer.playerLuaTable).
-Lua_ThingTableGen = {}
-function Lua_ThingTableGen.genPlayerTable(name)
-  local t = { kind = name }
-  function t:setPlayer(player) self.player = player end
-  function t:initData() end
-  function t:loadBodyComplete() end
-  function t:dispose() self.player = nil end
-  return t
-end
 '''
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:

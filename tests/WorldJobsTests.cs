@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Player;
 using Proto;
 using Servers;
@@ -33,75 +32,9 @@ namespace Tests
 		{
 			this.client = client;
 			player = client.player;
-			enterWorld();
-		}
-
-		// ---- Until the fixture's enterWorld(): in as a person, with an account of its own.
-
-		const string Account = "worldjobs";
-		// What entering showed: the coordinates of 80400101, and where and how the role stood when
-		// the map said it was loaded.
-		static Vector3 enterCoord;
-		static Vector3 placedAt;
-		static bool loadingShownWhenPlaced = true;
-
-		void enterWorld()
-		{
-			if (role != null) return;
-			MsgUtil.addEventListener("80400101", onRoleEnterScene);
-			MsgUtil.addEventListener("SCENE_LOADED", onSceneLoaded);
-			try
-			{
-				// The login window may still be building.
-				Assert.True(player.StepUntil(() => player.Run("type TextInput " + Account) == "", 10));
-				press("LoginWindow", "loginBtn");
-				Assert.True(player.StepUntil(() => field(window("ServerSelectWindow"), "serverData") != null, 20));
-				press("ServerSelectWindow", "enterIcon");
-				Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("CreateRoleWindow"), 20));
-				// The create-role window's scene is not shipped yet: the name goes as its start button sends it.
-				(ProxyManager.getInstance().getProxy("ServerProxy") as ServerProxy).sendRoleName("Walker", 1);
-				Assert.True(player.StepUntil(() => role != null && standing(), 30));
-				// The camera takes its place behind the role in the frames after.
-				player.Step(3);
-			}
-			finally
-			{
-				MsgUtil.removeEventListener("80400101", onRoleEnterScene);
-				MsgUtil.removeEventListener("SCENE_LOADED", onSceneLoaded);
-			}
-		}
-
-		void onRoleEnterScene(object o)
-		{
-			Proto80400101 m = ProtobufNet.unSerialize((o as ByteCode).getBody(), typeof(Proto80400101)) as Proto80400101;
-			enterCoord = new Vector3(m.coord.pixel_x, m.coord.pixel_y, m.coord.pixel_z);
-		}
-
-		void onSceneLoaded(object o)
-		{
-			placedAt = role.currentPoint;
-			loadingShownWhenPlaced = WindowMananger.getInstance().isWindowShowing("LoadingScreenWindow");
-		}
-
-		static object window(string name)
-		{
-			MethodInfo get = typeof(WindowMananger).GetMethod("getShowWindow", BindingFlags.Instance | BindingFlags.NonPublic);
-			return get.Invoke(WindowMananger.getInstance(), new object[] { name });
-		}
-
-		static object field(object o, string name)
-		{
-			return o == null ? null : o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-		}
-
-		// A click on a window's button, as the UI kit delivers it: pressed, released, clicked.
-		static void press(string win, string button)
-		{
-			GameObject go = (field(window(win), button) as AtlasImage).mainContent;
-			UIEventListener listener = go.GetComponent<UIEventListener>();
-			listener.onPress(go, true);
-			listener.onPress(go, false);
-			if (listener.onClick != null) listener.onClick(go);
+			client.enterWorld();
+			// In the game; the map may still be loading.
+			Assert.True(player.StepUntil(standing, 30));
 		}
 
 		// ---- Helpers: the role, its server-side record, taps and keys.
@@ -124,7 +57,7 @@ namespace Tests
 			GameData data = client.servers.data;
 			lock (data.sync)
 			{
-				Role r = data.getRole(data.login(Account), GlobalVar.roleId);
+				Role r = data.getRole(data.login(StartedClient.NEW_ACCOUNT), GlobalVar.roleId);
 				sceneId = r.scene_id;
 				return new Vector3(r.pixel_x, r.pixel_y, r.pixel_z);
 			}
@@ -228,17 +161,34 @@ namespace Tests
 		{
 			inScene1001();
 
-			// The role stood at the coordinates of 80400101 once the map was in, the loading screen gone.
-			Assert.Equal(Vector3.zero, enterCoord);
-			near(enterCoord, placedAt, 0.01f);
-			Assert.False(loadingShownWhenPlaced);
-			Assert.DoesNotContain("Loading the map", player.Run("screen"));
-			// The walk mesh of /maps/s1001/s1001.mpt, the map's Lua config, its NPC and exit.
+			// After the enter (80400101): the second config list, then the map's walk mesh and its
+			// scene bundle, from the file server.
+			string log = client.logText;
+			int entered = log.IndexOf("entered as " + GlobalVar.roleId + " " + StartedClient.ROLE_NAME + " in scene 1001");
+			Assert.True(entered >= 0);
+			int scene = log.IndexOf("GET /hmlResources/configs/scene.lua -> 200", entered);
+			int mpt = log.IndexOf("GET /hmlResources/maps/s1001/s1001.mpt -> 200", entered);
+			int bundle = log.IndexOf("GET /hmlResources/maps/s1001/s1001.web -> 200", entered);
+			Assert.True(entered < scene && scene < mpt && mpt < bundle, log.Substring(entered));
+			Assert.True(ConfigManager.getInstance().hasLoaded);
+			Assert.IsType<BodilyConfigData>(ConfigManager.getInstance().getConfig("bodily"));
+
+			// The walk mesh read from it, the map's Lua config, its NPC and exit set down.
 			Assert.Equal(126, Scene3DControl.getInstance().mptRes.mapData.cellList.Count);
 			Assert.Equal("s1001", Scene3DControl.getInstance().MapConfig.scene);
 			Assert.Equal("Old Li", ThingUtil.instance.getThingById(30001).data.nickname);
 			Assert.IsType<ExitPlayer>(ThingUtil.instance.getThingById(50000));
+
+			// The loading screen gone, the role on the ground where its data says (placed there from
+			// 80400101, then moved by what it and the server did since).
 			Assert.False(GlobalVar.isMapLoading);
+			Assert.DoesNotContain("Loading the map", player.Run("screen"));
+			RoleData data = PlayerData.getInstance().data;
+			Assert.Equal(new Vector3(data.px, data.py, data.pz), role.currentPoint);
+			near(role.currentPoint * Direction2D.MAP_RATE + new Vector3(0, 0.1f, 0), role.root.transform.position, 0.01f);
+			int sceneId;
+			Vector3 atServer = serverPlace(out sceneId);
+			near(atServer, role.currentPoint, 2f);
 		}
 
 		// ---- 2. Move

@@ -91,6 +91,8 @@ namespace Tests
 			readonly string dir;
 			public readonly List<List<Vector3>> sent = new List<List<Vector3>>();
 			public readonly RolePlayer role;
+			// The shared client's own map, back in place when the test is done.
+			readonly MptLoadParam worldMap;
 
 			public World(GamePlayer player)
 			{
@@ -105,13 +107,14 @@ namespace Tests
 				Assert.True(player.StepUntil(() => www.isDone, 10));
 				MptLoadParam map = new MptLoadParam();
 				map.decodeFromWww(www);
+				worldMap = Scene3DControl.getInstance().mptRes;
 				Scene3DControl.getInstance().mptRes = map;
 
 				LuaFunction load = LuaManager.getInstance().getFuntion("load");
 				LuaFunction chunk = load.Invoke<string, LuaFunction>(
-					"Lua_ThingTableGen = { genPlayerTable = function(name) " +
+					"Lua_ThingTableGen = Lua_ThingTableGen or { genPlayerTable = function(name) " +
 					"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
-					"DataCenter = DataCenter or { moveTest = true }");
+					"DataCenter = DataCenter or {} DataCenter.moveTestWas = DataCenter.moveTest DataCenter.moveTest = true");
 				chunk.Call();
 				chunk.Dispose();
 				load.Dispose();
@@ -146,7 +149,12 @@ namespace Tests
 			{
 				role.stop();
 				MsgUtil.removeEventListener(EventsDefine.PLAYER_MOVE, onMove);
-				Scene3DControl.getInstance().mptRes = null;
+				Scene3DControl.getInstance().mptRes = worldMap;
+				LuaFunction load = LuaManager.getInstance().getFuntion("load");
+				LuaFunction chunk = load.Invoke<string, LuaFunction>("DataCenter.moveTest = DataCenter.moveTestWas");
+				chunk.Call();
+				chunk.Dispose();
+				load.Dispose();
 				Directory.Delete(dir, true);
 			}
 		}
