@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Player;
-using Proto;
 using Servers;
 using UnityEngine;
 using Xunit;
@@ -186,9 +185,7 @@ namespace Tests
 			RoleData data = PlayerData.getInstance().data;
 			Assert.Equal(new Vector3(data.px, data.py, data.pz), role.currentPoint);
 			near(role.currentPoint * Direction2D.MAP_RATE + new Vector3(0, 0.1f, 0), role.root.transform.position, 0.01f);
-			int sceneId;
-			Vector3 atServer = serverPlace(out sceneId);
-			near(atServer, role.currentPoint, 2f);
+			serverHas(role.currentPoint, 1001);
 		}
 
 		// ---- 2. Move
@@ -346,8 +343,8 @@ namespace Tests
 		public void ThingsTheServerSendsComeWalkArePickedUpAndGo()
 		{
 			inScene1001();
-			// Out of sight of what WorldPort sets down round where the role first walked in the map
-			// (the origin), then back among it: more than 3 m from all of it, then less.
+			// Out of sight of what WorldPort sets down round the map's middle, then back among it:
+			// more than 3 m from all of it, then less.
 			Vector3 away = new Vector3(300, 0, 500), among = Origin;
 			walkTo(away);
 			Assert.Null(ThingUtil.instance.getThingById(900000001));

@@ -1,7 +1,7 @@
 // Stand-in for the game's servers: what the game port answers once a role is in the world. The
-// role's place is what its client last sent (moves, jumps, rushes, exits); the things round it (another
-// role with its pet, mount and wing, a monster, a drop) are set down round the place where the role
-// first moved in the scene, shown while they are within VIEW of the role and removed beyond it.
+// role's place is what its client last sent (moves, jumps, rushes, exits); the things of a map
+// (another role with its pet, mount and wing, a monster, a drop), set down round the map's middle,
+// are shown to it while they are within VIEW of that place and removed beyond it.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -198,29 +198,28 @@ namespace Servers
 			con.send(WorldMsgId.GATHER_BACK, shown ? 0 : ERR_NO_THING, ans);
 		}
 
-		/// <summary>The role's world in its scene, set down round where the role stands when it is made.</summary>
+		/// <summary>The role's world in its scene: the map's things where they are set down.</summary>
 		private View viewOf(PortConnection con, Role role)
 		{
 			View view;
 			if (views.TryGetValue(con, out view) && view.scene_id == role.scene_id) return view;
 			view = new View();
 			view.scene_id = role.scene_id;
-			view.things.Add(thing(OTHER_ROLE, WorldMsgId.ROLE_ENTER, role, 150, -150));
-			view.things.Add(thing(PET, WorldMsgId.PET_ENTER, role, 220, -180));
-			view.things.Add(thing(MONSTER, WorldMsgId.MONSTER_ENTER, role, -250, 150));
-			view.things.Add(thing(DROP, WorldMsgId.DROP_ENTER, role, 80, -250));
+			view.things.Add(thing(OTHER_ROLE, WorldMsgId.ROLE_ENTER, 150, -150));
+			view.things.Add(thing(PET, WorldMsgId.PET_ENTER, 220, -180));
+			view.things.Add(thing(MONSTER, WorldMsgId.MONSTER_ENTER, -250, 150));
+			view.things.Add(thing(DROP, WorldMsgId.DROP_ENTER, 80, -250));
 			views.AddOrUpdate(con, view);
 			return view;
 		}
 
-		private static Thing thing(long id, int kind, Role role, int dx, int dz)
+		private static Thing thing(long id, int kind, int x, int z)
 		{
 			Thing t = new Thing();
 			t.id = id;
 			t.kind = kind;
-			t.x = role.pixel_x + dx;
-			t.y = role.pixel_y;
-			t.z = role.pixel_z + dz;
+			t.x = x;
+			t.z = z;
 			return t;
 		}
 
