@@ -333,8 +333,8 @@ write('lua/acting_lua.data', buf.getvalue())
 write('effects/act_cam.web', b'UnityFS')
 # --- end acting ---
 
-# ---- world (issue 10): the second config list, the Lua config getters and thing tables, the
-# first map. Rewrites first.lua and lua/main.data with what the world adds.
+# ---- world (issue 10): the second config list, its configs, the first map and its models, what
+# the Lua main script gives the world. Rewrites first.lua and lua/main.data with what the world adds.
 
 # Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
 # LuaManager; the getters in main require it by name). Sort 2 loads after entering the game.
@@ -386,20 +386,20 @@ write('configs/scene.lua', b'''return {
     camera = { default_pan_angle = -135, default_tilt_angle = 40, default_distance = 14, min_distance = 4, max_distance = 30 },
     toward = { 0, 0, 1000 },
     npc = { { id = 30001, name = "Old Li", posX = -800, posY = 0, posZ = 800, dir = 0 } },
-    exits = { { id = 1002, name = "East Field", posX = 800, posY = 0, posZ = 800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+    exits = { { id = 1002, name = "East Field", posX = -600, posY = 0, posZ = 0, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
   },
   [1002] = {
     name = "East Field", scene = "s1001", src_id = 1001,
     camera = { default_pan_angle = 45, default_tilt_angle = 35, default_distance = 16, min_distance = 4, max_distance = 30 },
-    exits = { { id = 1001, name = "Green Field", posX = -800, posY = 0, posZ = -800, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
+    exits = { { id = 1001, name = "Green Field", posX = -400, posY = 0, posZ = -400, targetPosX = 0, targetPosY = 0, targetPosZ = 0 } },
   },
 }
 ''')
 
-# common: the game's shared numbers (CommonConfig); value in map units or milliseconds.
-# Jumps: up to max_jump_time in the air, the map jump's speed and pull (map units a second),
-# jump_act_len animation sets of start, loop and landing actions (AnConst.JUMP), and per career
-# the seconds of the start and landing actions.
+# common: the game's shared numbers (CommonConfig); value in map units or milliseconds. Wings
+# hang on the thing's root (wing_bone "base"). Jumps: up to max_jump_time in the air, the map
+# jump's speed and pull (map units a second), jump_act_len animation sets of start, loop and
+# landing actions (AnConst.JUMP), and per career the seconds of the start and landing actions.
 write('configs/common.lua', b'''return {
   player_jump_dis = { value = 600 },
   max_jump_time = { value = 2 },
@@ -412,6 +412,7 @@ write('configs/common.lua', b'''return {
   jump_time = { arr = { { 0.2, 0.2 }, { 0.2, 0.2 }, { 0.2, 0.2 } } },
   pick_range = { value = 150 },
   map_click_interval = { value = 1000 },
+  wing_bone = { strValue = "base" },
 }
 ''')
 
@@ -497,59 +498,15 @@ mpt += struct.pack('<bb', 0, 0)
 write('maps/s1001/s1001.mpt', mpt)
 write('maps/s1001/s1001.web', b'UnityFS')
 
+# The Lua side the world calls besides the config getters (acting block) and the things' Lua
+# table (login block).
 main += b'''
--- Config getters (LuaConfigUtil, MapConfigData): the config named first is required once, then
--- walked key by key; missing values give nil (strings), 0 (numbers), 0 (lengths) or false.
-local function configValue(name, ...)
-  local t = require(name)
-  for i = 1, select('#', ...) do
-    if type(t) ~= 'table' then return nil end
-    t = t[(select(i, ...))]
-  end
-  return t
-end
-
-function getConfigInLua(...)
-  return configValue(...)
-end
-
-function getConfigInLuaInt(...)
-  return configValue(...) or 0
-end
-
-function getConfigInLuaLen(...)
-  local t = configValue(...)
-  return type(t) == 'table' and #t or 0
-end
-
-function getConfigInLuaContain(...)
-  return configValue(...) ~= nil
-end
-
--- The auto-fight hook (HookControl): when the player last took control, whether it hooks, and
--- the monster it has chosen.
-Hook = { controlTime = 0, hooking = false, target = "0" }
-function c_resetControlTime(t) Hook.controlTime = t end
-function c_start(dailytask) Hook.hooking = true end
-function c_stop(keep) Hook.hooking = false end
-function c_hookCurMonsterTarget(id, selected) Hook.target = id end
-
 -- Extra pick-up range from a fairy (DropItemThing); the role has none.
 function c_getFairyPickUpRage(itemType) return 0 end
 
--- Switches the C# side reads (ThingProxy, PlayerProxy).
+-- Switches the C# side reads: moveTest (PlayerProxy: walk without telling the server), mapMesh
+-- (ThingProxy: draw the walk mesh).
 DataCenter = { moveTest = false, mapMesh = false }
-
--- The Lua half of each thing (ThingPlayer.playerLuaTable).
-Lua_ThingTableGen = {}
-function Lua_ThingTableGen.genPlayerTable(name)
-  local t = { kind = name }
-  function t:setPlayer(player) self.player = player end
-  function t:initData() end
-  function t:loadBodyComplete() end
-  function t:dispose() self.player = nil end
-  return t
-end
 '''
 buf = io.BytesIO()
 with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
