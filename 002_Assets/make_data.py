@@ -556,3 +556,59 @@ with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
     z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
 write('lua/main.data', buf.getvalue())
 # ---- end of world
+
+# ---- combat (issue 11: attacks and skills): the skill and buff tables, the number atlas. Rewrites
+# first.lua with them in the first list: the game port sends the role's skills (50400701) as it
+# enters, before the second list is in, and SkillProxy reads their config then.
+data = s('first') + struct.pack('<i', len(first) + 4 + len(second))
+for n in first:
+    data += s(n) + struct.pack('<hh', 1, 1)
+for n in ['loadingTips', 'player_skill', 'buff']:
+    data += s(n) + struct.pack('<hh', 1, 2)
+for n in second:
+    data += s(n) + struct.pack('<hh', 2, 2)
+data += s('bodily') + struct.pack('<hh', 2, 1)
+write('configs/first.lua', data)
+
+# The errno of an attack with a skill the server still has cooling down (FightRoom).
+errors[6] = 'The skill is not ready yet'
+data = s('error') + struct.pack('<i', len(errors))
+for k, v in errors.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/error.lua', data)
+
+# player_skill: per skill id (BaseSkill). skill_type 5 is the base attack, 1 a career skill;
+# aoeType 1 hits the target and what stands within radius of it (object at most); distance is the
+# reach and radius the hit circle (map units); cool the seconds between two uses; actions and
+# last_time the action and its seconds for each step of the combo; magic the cost per level.
+write('configs/player_skill.lua', b'''return {
+  [10001] = { name = "Slash", skill_type = 5, aoeType = 1, distance = 300, radius = 100, object = 1,
+              cool = 3, magic = { 0, 0 }, actions = { 3, 3 }, last_time = { 0.5, 0.5 } },
+  [10002] = { name = "Cleave", skill_type = 1, aoeType = 1, distance = 300, radius = 200, object = 3,
+              cool = 5, magic = { 10, 10 }, actions = { 3 }, last_time = { 0.8 } },
+}
+''')
+
+# buff: per state id (BuffVo). 101: bleeding, which the Cleave puts on what it hits; no effect shown.
+write('configs/buff.lua', b'''return {
+  [101] = { name = "Bleeding", show_sort = 1 },
+}
+''')
+
+# The floating numbers (NumberSprite): blank sprites of the number atlas under the names it draws
+# for the local role's hits (att_0 ... att_9) and the hits it takes (self_cut, self_0 ... self_9).
+number_sprites = ['att_%d' % i for i in range(10)] + ['self_%d' % i for i in range(10)]
+number_sprites += ['att_add', 'self_add', 'self_cut', 'cri', 'doge', 'self_doge']
+write('uiatlas/number.web', b'UnityFS\nnumber: UIAtlas ' + ' '.join(number_sprites).encode() + b'\n')
+
+# The fight's target (ThingUtil.findTarget, isTargetSuit): the thing last tapped (GameWorld hands
+# it to c_hookCurMonsterTarget); every thing may be hit, the server refuses the dead.
+main += b'''
+function c_findTarget(isAuto) return Hook.target end
+function c_isTargetSuit(id, isAuto) return true end
+'''
+buf = io.BytesIO()
+with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
+write('lua/main.data', buf.getvalue())
+# ---- end combat

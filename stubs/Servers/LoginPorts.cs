@@ -235,6 +235,7 @@ namespace Servers
 			a.last_role_id = role.role_id;
 			con.send(MsgId.ENTER_BACK, 0, (byte[])null);
 			con.send(MsgId.ROLE_ENTER_SCENE, 0, enterScene(role));
+			sendSkills(con, role);
 			Console.WriteLine("[game] " + a.openid + " entered as " + role.role_id + " " + role.name + " in scene " + role.scene_id);
 		}
 

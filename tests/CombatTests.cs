@@ -1,0 +1,67 @@
+using System;
+using LuaInterface;
+using Player;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// An attack in the world: the base skill from the keyboard (F10, then 1) through FightControl
+	/// to the game port, whose answer takes the monster's blood down, floats the number and holds
+	/// the skill's cool-down.
+	/// </summary>
+	[Collection("Client")]
+	public class CombatTests
+	{
+		readonly StartedClient client;
+		readonly GamePlayer player;
+		// The monster the game port shows round the role (WorldPort), its blood, and the base skill
+		// with its power and cool-down (FightRoom, player_skill).
+		const long MONSTER = 900000003;
+		const long MONSTER_BLOOD = 500;
+		const int SLASH = 10001, SLASH_POWER = 120;
+
+		public CombatTests(StartedClient client)
+		{
+			this.client = client;
+			player = client.player;
+			client.enterWorld();
+		}
+
+		[Fact]
+		public void BaseAttackHitsTheMonsterShowsTheNumberAndHoldsTheCoolDown()
+		{
+			// A step on the ground brings the things round the role into view.
+			player.Run("click mapClick 600 330");
+			Assert.True(player.StepUntil(() => ThingUtil.instance.getThingById(MONSTER) != null, 10), "no monster shown");
+			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
+			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(SLASH) != null, 5), "no skill list");
+			SkillListVO slash = PlayerData.getInstance().skillData.getSkillData(SLASH);
+			Assert.True(slash.canUse);
+
+			// The monster tapped: GameWorld hands it to Lua as the target, which selects it.
+			LuaFunction hook = LuaManager.getInstance().getFuntion("c_hookCurMonsterTarget");
+			hook.Call(MONSTER.ToString(), true);
+			hook.Dispose();
+			PlayerData.getInstance().selectedId = MONSTER;
+
+			player.Run("key F10");
+			player.Run("key Alpha1");
+			Assert.True(player.StepUntil(() => monster.anData.hp == MONSTER_BLOOD - SLASH_POWER, 10), "hp " + monster.anData.hp);
+			Assert.Contains("[fight] " + GlobalVar.roleId + " uses skill " + SLASH + " on 1 of 1 target(s)", client.logText);
+			// The number floats over the monster: 120 in the sprites of the role's own hits.
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains(": att_1\n"), 5));
+			string screen = player.Run("screen");
+			Assert.Contains(": att_2\n", screen);
+			Assert.Contains(": att_0\n", screen);
+
+			// Cooling down (the server's 80400109 gave its end): a second press sends nothing.
+			Assert.False(slash.canUse);
+			player.Step(20);
+			player.Run("key Alpha1");
+			player.Step(20);
+			Assert.Equal(MONSTER_BLOOD - SLASH_POWER, monster.anData.hp);
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(client.logText, "uses skill " + SLASH));
+		}
+	}
+}
