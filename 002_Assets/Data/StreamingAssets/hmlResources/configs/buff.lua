@@ -1,0 +1,3 @@
+return {
+  [101] = { name = "Bleeding", show_sort = 1 },
+}
