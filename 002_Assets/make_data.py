@@ -601,6 +601,17 @@ number_sprites = ['att_%d' % i for i in range(10)] + ['self_%d' % i for i in ran
 number_sprites += ['att_add', 'self_add', 'self_cut', 'cri', 'doge', 'self_doge']
 write('uiatlas/number.web', b'UnityFS\nnumber: UIAtlas ' + ' '.join(number_sprites).encode() + b'\n')
 
+# The marks under a selected thing (AnimalPlayer.checkSelected: target_1, target_2 on the role's
+# own target), added to the world block's playerHanger table; blank effect bundles.
+hanger = open(os.path.join(root, 'configs', 'playerHanger.lua'), 'rb').read()
+hanger = hanger[:hanger.rindex(b'}')] + b'''  target_1 = { floder = "/effects", fileName = "target_1", modelName = "target_1", hang = "base" },
+  target_2 = { floder = "/effects", fileName = "target_2", modelName = "target_2", hang = "base" },
+}
+'''
+write('configs/playerHanger.lua', hanger)
+write('effects/target_1.web', b'UnityFS')
+write('effects/target_2.web', b'UnityFS')
+
 # The fight's target (ThingUtil.findTarget, isTargetSuit): the thing last tapped (GameWorld hands
 # it to c_hookCurMonsterTarget); every thing may be hit, the server refuses the dead.
 main += b'''

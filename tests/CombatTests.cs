@@ -31,9 +31,12 @@ namespace Tests
 		[Fact]
 		public void BaseAttackHitsTheMonsterShowsTheNumberAndHoldsTheCoolDown()
 		{
-			// A step on the ground brings the things round the role into view.
-			player.Run("click mapClick 600 330");
-			Assert.True(player.StepUntil(() => ThingUtil.instance.getThingById(MONSTER) != null, 10), "no monster shown");
+			// A step on the ground, once the map is in, brings the things round the role into view.
+			Assert.True(player.StepUntil(() =>
+			{
+				if (!client.logText.Contains("[world] " + GlobalVar.roleId + " moves")) player.Run("click mapClick 600 330");
+				return ThingUtil.instance.getThingById(MONSTER) != null;
+			}, 20), "no monster shown");
 			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
 			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(SLASH) != null, 5), "no skill list");
 			SkillListVO slash = PlayerData.getInstance().skillData.getSkillData(SLASH);
