@@ -1,6 +1,7 @@
 using System;
 using LuaInterface;
 using Player;
+using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -31,10 +32,14 @@ namespace Tests
 		[Fact]
 		public void BaseAttackHitsTheMonsterShowsTheNumberAndHoldsTheCoolDown()
 		{
-			// A step on the ground, once the map is in, brings the things round the role into view.
+			// Next to where new roles start (other tests walk it elsewhere), as a tap there walks the
+			// role: the things round the map's middle come into view.
 			Assert.True(player.StepUntil(() =>
 			{
-				if (!client.logText.Contains("[world] " + GlobalVar.roleId + " moves")) player.Run("click mapClick 600 330");
+				RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+				Vector3 near = new Vector3(-100, 0, 50);
+				if (ThingUtil.instance.getThingById(MONSTER) == null && role != null && role.walkingPath.Count == 0 && !GlobalVar.isMapLoading)
+					role.moveTo(Vector3.Distance(role.currentPoint, near) > 10 ? near : Vector3.zero);
 				return ThingUtil.instance.getThingById(MONSTER) != null;
 			}, 20), "no monster shown");
 			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
@@ -48,7 +53,7 @@ namespace Tests
 			hook.Dispose();
 			PlayerData.getInstance().selectedId = MONSTER;
 
-			player.Run("key F10");
+			client.keyboardOn();
 			player.Run("key Alpha1");
 			Assert.True(player.StepUntil(() => monster.anData.hp == MONSTER_BLOOD - SLASH_POWER, 10), "hp " + monster.anData.hp);
 			Assert.Contains("[fight] " + GlobalVar.roleId + " uses skill " + SLASH + " on 1 of 1 target(s)", client.logText);

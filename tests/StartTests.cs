@@ -110,6 +110,17 @@ namespace Tests
 			}
 		}
 
+		bool keysOn;
+
+		/// <summary>F10 turns the keyboard control on (KeyBoardEvent toggles it): pressed once for the client.</summary>
+		public void keyboardOn()
+		{
+			if (keysOn) return;
+			player.Run("key F10");
+			player.Step(1);
+			keysOn = true;
+		}
+
 		/// <summary>The client's and the servers' log since the start.</summary>
 		public string logText
 		{

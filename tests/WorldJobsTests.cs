@@ -127,17 +127,9 @@ namespace Tests
 			Assert.True(player.StepUntil(standing, 15));
 		}
 
-		// F10 turns the keyboard control on once for the client.
-		static bool keysOn;
-
 		void holdKey(string key, int frames)
 		{
-			if (!keysOn)
-			{
-				Assert.Equal("", player.Run("key F10"));
-				player.Step(1);
-				keysOn = true;
-			}
+			client.keyboardOn();
 			for (int i = 0; i < frames; i++)
 			{
 				Assert.Equal("", player.Run("key " + key));
