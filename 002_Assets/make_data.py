@@ -444,8 +444,12 @@ write('configs/wing.lua', b'''return {
 }
 ''')
 
-# effect: the effects things play by name (EffectConfigData); none are set up, so none play.
-write('configs/effect.lua', b'return {}\n')
+# effect: the effects things play by name (EffectConfigData): the one a role's jump plays (AnimalPlayer: "u1_jump"): once at the role, for 15 frames.
+write('configs/effect.lua', b'''return {
+  u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0,
+              mirror_y = 0, time = 15, limit_num = -1, path = 'u1_jump', floder = 'effects' },
+}
+''')
 
 # Blank loading backgrounds (LoadingScreenWindow draws one of 1 to 6) and the atlas of the
 # thing shadows and the joystick.
