@@ -14,12 +14,19 @@ def write(rel, data):
     with open(p, 'wb') as f:
         f.write(data)
 
+# a Lua pack as the Windows player reads it: a zip of one file
+def write_pack(rel, name, text):
+    buf = io.BytesIO()
+    with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
+        z.writestr(zipfile.ZipInfo(name, (2020, 1, 1, 0, 0, 0)), text, zipfile.ZIP_DEFLATED)
+    write(rel, buf.getvalue())
+
+# The first list, the texts, the errors and the Lua main script are filled in by the blocks below
+# and written once, at the end.
+
 # first: header, Int32 count, rows of name, Int16 sort (1 = before the start window), Int16 type (1 = C#)
 first = ['moduleRe', 'lang', 'error', 'sound']
-data = s('first') + struct.pack('<i', len(first))
-for n in first:
-    data += s(n) + struct.pack('<hh', 1, 1)
-write('configs/first.lua', data)
+first_rows = [(n, 1, 1) for n in first]
 
 # moduleRe: header, Int32 count of modules (none: no Lua window at start)
 write('configs/moduleRe.lua', s('moduleRe') + struct.pack('<i', 0))
@@ -68,10 +75,6 @@ lang.update({
 })
 # ---- end net
 
-data = s('lang') + struct.pack('<i', len(lang))
-for k, v in lang.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/lang.lua', data)
 
 # error: header, Int32 count, rows of Int32 code (the errno without its sign), text
 errors = {
@@ -80,10 +83,6 @@ errors = {
     3: 'No such role',
     4: 'Enter a name',
 }
-data = s('error') + struct.pack('<i', len(errors))
-for k, v in errors.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/error.lua', data)
 
 # blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
 write('uiatlas/heiti_font.web', b'UnityFS')
@@ -171,10 +170,6 @@ end
 lang.update({
     105032: 'Loading the scene {0}%',
 })
-data = s('lang') + struct.pack('<i', len(lang))
-for k, v in lang.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/lang.lua', data)
 
 # moduleRe: header, Int32 count, rows of module name, Int16 count of its windows, the window names.
 # The notice (ServerSelectWindow opens it with the center's text) is a Lua window of the main module.
@@ -268,10 +263,6 @@ function AnnouncementWindow:build(container, text)
 end
 '''
 # ---- end login
-buf = io.BytesIO()
-with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
-    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
-write('lua/main.data', buf.getvalue())
 
 # ---- misc block (audio, effects, UI kit): the sound table, its audio placeholders, the notice atlas ----
 # sound: header, Int16 count, rows of id, Int16 play_rate, kind, loop, player_id, unique, px, py,
@@ -326,28 +317,18 @@ return {
 	},
 }
 '''
-buf = io.BytesIO()
-with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
-    z.writestr(zipfile.ZipInfo('act_1.lua', (2020, 1, 1, 0, 0, 0)), act_1, zipfile.ZIP_DEFLATED)
-write('lua/acting_lua.data', buf.getvalue())
+write_pack('lua/acting_lua.data', 'act_1.lua', act_1)
 write('effects/act_cam.web', b'UnityFS')
 # --- end acting ---
 
 # ---- world (issue 10): the second config list, its configs, the first map and its models, what
-# the Lua main script gives the world. Rewrites first.lua and lua/main.data with what the world adds.
+# the Lua main script gives the world.
 
 # Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
 # LuaManager; the getters in main require it by name). Sort 2 loads after entering the game.
 # loadingTips (LoadingScreenWindow) goes with the first list: the loading screen shows it from then on.
 second = ['scene', 'common', 'playerHanger', 'monster', 'item', 'wing', 'effect']
-data = s('first') + struct.pack('<i', len(first) + 2 + len(second))
-for n in first:
-    data += s(n) + struct.pack('<hh', 1, 1)
-data += s('loadingTips') + struct.pack('<hh', 1, 2)
-for n in second:
-    data += s(n) + struct.pack('<hh', 2, 2)
-data += s('bodily') + struct.pack('<hh', 2, 1)
-write('configs/first.lua', data)
+first_rows += [('loadingTips', 1, 2)] + [(n, 2, 2) for n in second] + [('bodily', 2, 1)]
 
 # bodily (C#, BodilyConfigData): click boxes per model; none, so every thing takes the default box.
 write('configs/bodily.lua', s('bodily') + struct.pack('<h', 0))
@@ -367,17 +348,9 @@ lang.update({
     107495: 'You have left the safe area',
     123316: 'Level {0} is needed for {1}',
 })
-data = s('lang') + struct.pack('<i', len(lang))
-for k, v in lang.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/lang.lua', data)
 
 # The errno of a gathering on a thing the server does not show the role (WorldPort).
 errors[5] = 'There is nothing there to gather'
-data = s('error') + struct.pack('<i', len(errors))
-for k, v in errors.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/error.lua', data)
 
 # scene: per map id (MapConfigData). Map units are centimetres (100 a metre).
 write('configs/scene.lua', b'''return {
@@ -512,31 +485,16 @@ function c_getFairyPickUpRage(itemType) return 0 end
 -- (ThingProxy: draw the walk mesh).
 DataCenter = { moveTest = false, mapMesh = false }
 '''
-buf = io.BytesIO()
-with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
-    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
-write('lua/main.data', buf.getvalue())
 # ---- end of world
 
-# ---- combat (issue 11: attacks and skills): the skill and buff tables, the number atlas. Rewrites
-# first.lua with them in the first list: the game port sends the role's skills (50400701) as it
-# enters, before the second list is in, and SkillProxy reads their config then.
-data = s('first') + struct.pack('<i', len(first) + 4 + len(second))
-for n in first:
-    data += s(n) + struct.pack('<hh', 1, 1)
-for n in ['loadingTips', 'player_skill', 'buff']:
-    data += s(n) + struct.pack('<hh', 1, 2)
-for n in second:
-    data += s(n) + struct.pack('<hh', 2, 2)
-data += s('bodily') + struct.pack('<hh', 2, 1)
-write('configs/first.lua', data)
+# ---- combat (issue 11: attacks and skills): the skill and buff tables, the number atlas. They go
+# in the first list: the game port sends the role's skills (50400701) as it enters, before the
+# second list is in, and SkillProxy reads their config then.
+i = first_rows.index(('loadingTips', 1, 2)) + 1
+first_rows[i:i] = [('player_skill', 1, 2), ('buff', 1, 2)]
 
 # The errno of an attack with a skill the server still has cooling down (FightRoom).
 errors[6] = 'The skill is not ready yet'
-data = s('error') + struct.pack('<i', len(errors))
-for k, v in errors.items():
-    data += struct.pack('<i', k) + s(v)
-write('configs/error.lua', data)
 
 # player_skill: per skill id (BaseSkill). skill_type 5 is the base attack, 1 a career skill;
 # aoeType 1 hits the target and what stands within radius of it (object at most); distance is the
@@ -581,8 +539,21 @@ function c_hookCurMonsterTarget(id, selected) Hook.target = id end
 function c_findTarget(isAuto) return Hook.target end
 function c_isTargetSuit(id, isAuto) return true end
 '''
-buf = io.BytesIO()
-with zipfile.ZipFile(buf, 'w', zipfile.ZIP_DEFLATED) as z:
-    z.writestr(zipfile.ZipInfo('main.lua', (2020, 1, 1, 0, 0, 0)), main, zipfile.ZIP_DEFLATED)
-write('lua/main.data', buf.getvalue())
 # ---- end combat
+
+data = s('first') + struct.pack('<i', len(first_rows))
+for n, sort, kind in first_rows:
+    data += s(n) + struct.pack('<hh', sort, kind)
+write('configs/first.lua', data)
+
+data = s('lang') + struct.pack('<i', len(lang))
+for k, v in lang.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/lang.lua', data)
+
+data = s('error') + struct.pack('<i', len(errors))
+for k, v in errors.items():
+    data += struct.pack('<i', k) + s(v)
+write('configs/error.lua', data)
+
+write_pack('lua/main.data', 'main.lua', main)
