@@ -532,10 +532,14 @@ write('effects/target_1.web', b'UnityFS')
 write('effects/target_2.web', b'UnityFS')
 
 # The fight's target (ThingUtil.findTarget, isTargetSuit): the thing last tapped (GameWorld hands
-# it to c_hookCurMonsterTarget); every thing may be hit, the server refuses the dead.
+# it to c_hookCurMonsterTarget), selected for FightControl ("0" clears it); every thing may be
+# hit, the server refuses the dead.
 main += b'''
 Hook = { target = "0" }
-function c_hookCurMonsterTarget(id, selected) Hook.target = id end
+function c_hookCurMonsterTarget(id, selected)
+    Hook.target = id
+    PlayerData.getInstance().selectedId = id
+end
 function c_findTarget(isAuto) return Hook.target end
 function c_isTargetSuit(id, isAuto) return true end
 '''

@@ -28,6 +28,7 @@ public static class LuaBinder
 		MpDataWrap.Register(L);
 		MsgPacketWrap.Register(L);
 		MsgUtilWrap.Register(L);
+		PlayerDataWrap.Register(L);
 		ProgressBarWrap.Register(L);
 		ProtolBufferWrap.Register(L);
 		RoleDataWrap.Register(L);
