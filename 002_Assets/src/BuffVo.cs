@@ -64,6 +64,7 @@ public class BuffVo
         value1 = ps.value1;
         value2 = ps.value2;
         value3 = ps.value3;
+        attackor = ps.attackor;
         lask_tick = ps.cool_tick;
         cool_tick = ps.last_tick;
         s_time = Time.realtimeSinceStartup;
