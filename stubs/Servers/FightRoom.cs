@@ -2,7 +2,8 @@
 // knows the skills of SKILLS (50400701 when it enters); an attack (10400201) with a skill that has
 // cooled down hits the targets the client listed that are shown to the role and alive: their blood
 // kept here goes down by the skill's power (80400202 to each), down to 0, when the thing is dead and
-// loses its states (80400203). The attack is told (80400201), its skill's new cool-down end given
+// loses its states (80400203); a dead monster leaves the view (80400104) and is shown again at full
+// blood when the role next moves. The attack is told (80400201), its skill's new cool-down end given
 // (80400109); a skill with a state puts it on what it hits (80400207), taken off (80400205) when
 // an attack finds it has run out.
 using System;
@@ -178,6 +179,12 @@ namespace Servers
 				Proto80400203 states = new Proto80400203();
 				states.fighter_id = t.id;
 				con.send(FightMsgId.STATE_LIST, 0, states);
+				if (t.kind == WorldMsgId.MONSTER_ENTER)
+				{
+					lives.Remove(t);
+					t.shown = false;
+					leave(con, t);
+				}
 			}
 			else if (skill.state != 0)
 			{
