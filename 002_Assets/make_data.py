@@ -508,9 +508,10 @@ write('configs/player_skill.lua', b'''return {
 }
 ''')
 
-# buff: per state id (BuffVo). 101: bleeding, which the Cleave puts on what it hits; no effect shown.
+# buff: per state id (BuffVo). 101: bleeding, which the Cleave puts on what it hits; its effect
+# (a playerHanger name, below) shows on it to the role that put it on.
 write('configs/buff.lua', b'''return {
-  [101] = { name = "Bleeding", show_sort = 1 },
+  [101] = { name = "Bleeding", show_sort = 1, effect = "bleeding" },
 }
 ''')
 
@@ -521,15 +522,18 @@ number_sprites += ['att_add', 'self_add', 'self_cut', 'cri', 'doge', 'self_doge'
 write('uiatlas/number.web', b'UnityFS\nnumber: UIAtlas ' + ' '.join(number_sprites).encode() + b'\n')
 
 # The marks under a selected thing (AnimalPlayer.checkSelected: target_1, target_2 on the role's
-# own target), added to the world block's playerHanger table; blank effect bundles.
+# own target) and Bleeding's effect, added to the world block's playerHanger table; blank effect
+# bundles.
 hanger = open(os.path.join(root, 'configs', 'playerHanger.lua'), 'rb').read()
 hanger = hanger[:hanger.rindex(b'}')] + b'''  target_1 = { floder = "/effects", fileName = "target_1", modelName = "target_1", hang = "base" },
   target_2 = { floder = "/effects", fileName = "target_2", modelName = "target_2", hang = "base" },
+  bleeding = { floder = "/effects", fileName = "bleeding", modelName = "bleeding", hang = "base" },
 }
 '''
 write('configs/playerHanger.lua', hanger)
 write('effects/target_1.web', b'UnityFS')
 write('effects/target_2.web', b'UnityFS')
+write('effects/bleeding.web', b'UnityFS')
 
 # The fight's target (ThingUtil.findTarget, isTargetSuit): the thing last tapped (GameWorld hands
 # it to c_hookCurMonsterTarget); every thing may be hit, the server refuses the dead.

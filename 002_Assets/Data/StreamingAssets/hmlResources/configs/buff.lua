@@ -1,3 +1,3 @@
 return {
-  [101] = { name = "Bleeding", show_sort = 1 },
+  [101] = { name = "Bleeding", show_sort = 1, effect = "bleeding" },
 }
