@@ -9,7 +9,8 @@ namespace Tests
 	/// <summary>
 	/// An attack in the world: the base skill from the keyboard (F10, then 1) through FightControl
 	/// to the game port, whose answer takes the monster's blood down, floats the number and holds
-	/// the skill's cool-down.
+	/// the skill's cool-down; the career skill (2) puts its state on the monster, which keeps it
+	/// until it dies.
 	/// </summary>
 	[Collection("Client")]
 	public class CombatTests
@@ -21,6 +22,8 @@ namespace Tests
 		const long MONSTER = 900000003;
 		const long MONSTER_BLOOD = 500;
 		const int SLASH = 10001, SLASH_POWER = 120;
+		// The career skill, its power and the state it puts on, with its seconds (FightRoom, buff).
+		const int CLEAVE = 10002, CLEAVE_POWER = 200, BLEEDING = 101, BLEEDING_SEC = 10;
 
 		public CombatTests(StartedClient client)
 		{
@@ -32,27 +35,12 @@ namespace Tests
 		[Fact]
 		public void BaseAttackHitsTheMonsterShowsTheNumberAndHoldsTheCoolDown()
 		{
-			// Next to where new roles start (other tests walk it elsewhere), as a tap there walks the
-			// role: the things round the map's middle come into view.
-			Assert.True(player.StepUntil(() =>
-			{
-				RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
-				Vector3 near = new Vector3(-100, 0, 50);
-				if (ThingUtil.instance.getThingById(MONSTER) == null && role != null && role.walkingPath.Count == 0 && !GlobalVar.isMapLoading)
-					role.moveTo(Vector3.Distance(role.currentPoint, near) > 10 ? near : Vector3.zero);
-				return ThingUtil.instance.getThingById(MONSTER) != null;
-			}, 20), "no monster shown");
-			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
+			AnimalPlayer monster = walkToMonster();
 			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(SLASH) != null, 5), "no skill list");
 			SkillListVO slash = PlayerData.getInstance().skillData.getSkillData(SLASH);
 			Assert.True(slash.canUse);
 
-			// The monster tapped: GameWorld hands it to Lua as the target, which selects it.
-			LuaFunction hook = LuaManager.getInstance().getFuntion("c_hookCurMonsterTarget");
-			hook.Call(MONSTER.ToString(), true);
-			hook.Dispose();
-			PlayerData.getInstance().selectedId = MONSTER;
-
+			selectMonster();
 			client.keyboardOn();
 			player.Run("key Alpha1");
 			Assert.True(player.StepUntil(() => monster.anData.hp == MONSTER_BLOOD - SLASH_POWER, 10), "hp " + monster.anData.hp);
@@ -70,6 +58,65 @@ namespace Tests
 			player.Step(20);
 			Assert.Equal(MONSTER_BLOOD - SLASH_POWER, monster.anData.hp);
 			Assert.Single(System.Text.RegularExpressions.Regex.Matches(client.logText, "uses skill " + SLASH));
+		}
+
+		[Fact]
+		public void CleaveMakesTheMonsterBleedUntilItDiesWhichClearsItsStates()
+		{
+			AnimalPlayer monster = walkToMonster();
+			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(CLEAVE) != null, 5), "no skill list");
+			SkillListVO cleave = PlayerData.getInstance().skillData.getSkillData(CLEAVE);
+			selectMonster();
+			client.keyboardOn();
+
+			// 2 is the first career skill, Cleave: the blood goes down and the state the server put
+			// on (80400207) is in the monster's list, its effect over it for the role that put it on.
+			long blood = monster.anData.hp;
+			player.Run("key Alpha2");
+			Assert.True(player.StepUntil(() => monster.anData.findBuffVo(BLEEDING) != null, 10), "no state; hp " + monster.anData.hp);
+			BuffVo bleeding = monster.anData.findBuffVo(BLEEDING);
+			Assert.Equal(GlobalVar.roleId, bleeding.attackor);
+			Assert.InRange(bleeding.leftTime, BLEEDING_SEC - 1, BLEEDING_SEC);
+			Assert.True(monster.hasHangerEffect(BLEEDING + 10000));
+			Assert.Equal(blood - CLEAVE_POWER, monster.anData.hp);
+
+			// Cleaved again each time it has cooled down, until its blood is 0: dead, it plays the
+			// death action, its effects go and the server's empty list (80400203) clears its states;
+			// then it leaves the view (80400104).
+			Assert.True(player.StepUntil(() =>
+			{
+				if (cleave.canUse) player.Run("key Alpha2");
+				return ThingUtil.instance.getThingById(MONSTER) == null;
+			}, 15), "hp " + monster.anData.hp);
+			Assert.Equal(0, monster.anData.hp);
+			Assert.True(monster.anData.isDead);
+			Assert.Equal(AnConst.DEATH, monster.curAction);
+			Assert.Empty(monster.anData.buffDataList);
+			Assert.False(monster.hasHangerEffect(BLEEDING + 10000));
+		}
+
+		// Next to where new roles start (other tests walk it elsewhere), as a tap there walks the
+		// role: the things round the map's middle come into view.
+		AnimalPlayer walkToMonster()
+		{
+			Assert.True(player.StepUntil(() =>
+			{
+				RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+				Vector3 near = new Vector3(-100, 0, 50);
+				if (ThingUtil.instance.getThingById(MONSTER) == null && role != null && role.walkingPath.Count == 0 && !GlobalVar.isMapLoading)
+					role.moveTo(Vector3.Distance(role.currentPoint, near) > 10 ? near : Vector3.zero);
+				return ThingUtil.instance.getThingById(MONSTER) != null;
+			}, 20), "no monster shown");
+			return ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
+		}
+
+		// The monster tapped: GameWorld hands it to Lua as the target, which selects it.
+		void selectMonster()
+		{
+			LuaFunction hook = LuaManager.getInstance().getFuntion("c_hookCurMonsterTarget");
+			hook.Call(MONSTER.ToString(), true);
+			hook.Dispose();
+			PlayerData.getInstance().selectedId = MONSTER;
 		}
 	}
 }
