@@ -1,5 +1,4 @@
 using System;
-using LuaInterface;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -110,13 +109,16 @@ namespace Tests
 			return ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
 		}
 
-		// The monster tapped: GameWorld hands it to Lua as the target, which selects it.
+		// The monster tapped once its model shows and the role stands: GameWorld hands it to Lua as
+		// the target, which selects it.
 		void selectMonster()
 		{
-			LuaFunction hook = LuaManager.getInstance().getFuntion("c_hookCurMonsterTarget");
-			hook.Call(MONSTER.ToString(), true);
-			hook.Dispose();
-			PlayerData.getInstance().selectedId = MONSTER;
+			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
+			RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+			Assert.True(player.StepUntil(() => monster.avatar != null && role.getMoveingLength() == 0, 5), "no model");
+			Vector3 sp = Camera.main.WorldToScreenPoint(monster.root.transform.TransformPoint(new Vector3(0, 0.9f, 0)));
+			Assert.Equal("", player.Run("click mapClick " + Math.Round(sp.x) + " " + Math.Round(sp.y)));
+			Assert.True(player.StepUntil(() => PlayerData.getInstance().selectedId == MONSTER, 2), "not selected: " + PlayerData.getInstance().selectedId);
 		}
 	}
 }
