@@ -83,6 +83,8 @@ errors = {
     3: 'No such role',
     4: 'Enter a name',
 }
+# The errno of a voice the chat server does not keep (ChatRoom).
+errors[7] = 'No such voice message'
 
 # blank bundles: the engine stand-in opens data with a bundle signature as a bundle of blank assets
 write('uiatlas/heiti_font.web', b'UnityFS')

@@ -122,8 +122,8 @@ namespace Tests
 			return ms.ToArray();
 		}
 
-		// The voice content the chat server keeps and hands back (ChatProxy.returnVoiceMsg reads it):
-		// the compression type, then the bytes.
+		// The voice content as the chat window packs it for sending, and as the chat server keeps
+		// and hands it back (ChatProxy.returnVoiceMsg reads it): the compression type, then the bytes.
 		static byte[] voiceContent(int compressType, byte[] bytes)
 		{
 			WriteByteArray w = new WriteByteArray();
@@ -132,9 +132,19 @@ namespace Tests
 			return w.getBytes();
 		}
 
-		[Fact]
-		public void VoiceMessageOnTheChatConnectionPlaysTheRecordingOverTheHushedMusic()
+		// A chat window's request on the chat connection for a voice the chat server keeps.
+		static void askForVoice(long voiceId)
 		{
+			Proto10200006 req = new Proto10200006();
+			req.channel = 1;
+			req.voice_id = voiceId;
+			ConnectionManager.getInstace().getConnection(2).sendMsg<Proto10200006>(req);
+		}
+
+		[Fact]
+		public void VoiceLineKeptByTheChatServerPlaysTheRecordingOverTheHushedMusic()
+		{
+			client.enterWorld();
 			// A recording through the speech SDK: begun and stopped by number, it leaves the sound
 			// (0.3 s at 16 kHz) where SDKInterface reads it, and calls back with the words it heard.
 			List<VoiceToTxt> words = new List<VoiceToTxt>();
@@ -160,22 +170,37 @@ namespace Tests
 			AudioManager.play("scene_music");
 			AudioItem music = playersOfType(AudioDefine.BG_PLAYER).Single(a => a.id == "scene_music");
 			Assert.True(player.StepUntil(() => music.clip != null, 10));
+			List<ChatContentData> lines = new List<ChatContentData>();
+			MsgUtil.funcDelegate onLine = o => lines.Add(o as ChatContentData);
 			List<object> played = new List<object>();
 			MsgUtil.funcDelegate onPlay = o => played.Add(o);
+			MsgUtil.addEventListener("CHAT_MSG_NORMAL", onLine);
 			MsgUtil.addEventListener("CHAT_PLAY_SOUND", onPlay);
 			try
 			{
-				Proto50200006 msg = new Proto50200006();
-				msg.voice_id = 4242;
-				msg.voice_length = 1;
-				msg.content = voiceContent(0, zipped);
+				// The voice line (type 2) with its words, 1 s long, on the world channel: the chat
+				// server keeps the voice and the line comes back with its id.
+				ChatSendVO vo = new ChatSendVO();
+				vo.channel = 1;
+				vo.chatType = 2;
+				vo.voiceLen = 1;
+				vo.wcontent = words.Single().text;
+				vo.vcontent = voiceContent(0, zipped);
+				MsgUtil.callFunc("S_SENDMSG_PUBLIC", vo);
+				Assert.True(player.StepUntil(() => lines.Count > 0, 5));
+				ChatContentData line = lines.Single();
+				Assert.NotEqual(0L, line.voice_id);
+				Assert.Equal(1, line.voice_len);
+				Assert.Equal("see you at the gate", line.content);
 
-				// A refused request plays nothing.
-				arrive(50200006, msg, -3);
+				// A voice the server doesn't keep is refused with its notice, and plays nothing.
+				askForVoice(line.voice_id + 1);
+				Assert.True(player.StepUntil(() => player.Run("screen").Contains("No such voice message"), 5));
 				Assert.Empty(played);
 
-				arrive(50200006, msg);
-				Assert.Equal(new object[] { 4242L }, played);
+				askForVoice(line.voice_id);
+				Assert.True(player.StepUntil(() => played.Count > 0, 5));
+				Assert.Equal(new object[] { line.voice_id }, played);
 				AudioItem voice = cameraSound(a => a.clip != null && a.clip.name == "chatSound");
 				Assert.True(voice.isPlaying);
 				Assert.True(AudioManager.isPlayingVioce);
@@ -185,6 +210,7 @@ namespace Tests
 			}
 			finally
 			{
+				MsgUtil.removeEventListener("CHAT_MSG_NORMAL", onLine);
 				MsgUtil.removeEventListener("CHAT_PLAY_SOUND", onPlay);
 				// What the timer does voice_length + 3 s later: the music comes back.
 				AudioManager.msgHandler();
