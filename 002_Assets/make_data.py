@@ -21,15 +21,15 @@ def write_pack(rel, name, text):
         z.writestr(zipfile.ZipInfo(name, (2020, 1, 1, 0, 0, 0)), text, zipfile.ZIP_DEFLATED)
     write(rel, buf.getvalue())
 
-# The first list, the texts, the errors and the Lua main script are filled in by the blocks below
-# and written once, at the end.
+# The first list, moduleRe, the texts, the errors and the Lua main script are filled in by the
+# blocks below and written once, at the end.
 
 # first: header, Int32 count, rows of name, Int16 sort (1 = before the start window), Int16 type (1 = C#)
 first = ['moduleRe', 'lang', 'error', 'sound']
 first_rows = [(n, 1, 1) for n in first]
 
-# moduleRe: header, Int32 count of modules (none: no Lua window at start)
-write('configs/moduleRe.lua', s('moduleRe') + struct.pack('<i', 0))
+# moduleRe: the Lua windows of each Lua module
+modules = {'main': []}
 
 lang = {
     38: 'Tap to start',
@@ -160,8 +160,11 @@ function getConfigInLuaLen(...) local t = configIn(...) if type(t) == "table" th
 function getConfigInLuaContain(...) return configIn(...) ~= nil end
 
 -- ActingManager starts an act (ActingManager.getInstance():startAct(id)), then calls this once
--- the act's resources are in; its timeline runs in C#.
+-- the act's resources are in; its timeline runs in C#. The act is kept for its talk.
+Acting = {act = 0, line = 1}
 function c_startAct(actId)
+	Acting.act = actId
+	Acting.line = 1
 end
 '''
 # --- end acting ---
@@ -171,13 +174,10 @@ lang.update({
     105032: 'Loading the scene {0}%',
 })
 
-# moduleRe: header, Int32 count, rows of module name, Int16 count of its windows, the window names.
-# The notice (ServerSelectWindow opens it with the center's text) is a Lua window of the main module.
-modules = {'main': ['AnnouncementWindow']}
-data = s('moduleRe') + struct.pack('<i', len(modules))
-for m, wins in modules.items():
-    data += s(m) + struct.pack('<h', len(wins)) + b''.join(s(w) for w in wins)
-write('configs/moduleRe.lua', data)
+# Lua windows of the main module: the notice (ServerSelectWindow opens it with the center's text)
+# and the waiting indicator (ServerSelectWindow opens it on entering, NetProxy, ServerProxy and
+# Connection close it).
+modules['main'] += ['AnnouncementWindow', 'ActivityIndicatorWindow']
 
 # The server list's background; blank, as the 1x1 grey PNG.
 import zlib
@@ -261,6 +261,13 @@ function AnnouncementWindow:build(container, text)
     self.txt.text = text or ""
     self.content = LuaUtil.getUIItem("TextField")
 end
+
+-- The waiting indicator: the loading ring, while the client waits for the server.
+ActivityIndicatorWindow = setmetatable({}, {__index = LuaWin})
+function ActivityIndicatorWindow:build(container)
+    UIEffect.New(container):setUrl("/effects/scsEffects/gui_loadingring", "gui_loadingring")
+    self.content = LuaUtil.getUIItem("UIEffect")
+end
 '''
 # ---- end login
 
@@ -294,11 +301,12 @@ write('effects/scsEffects/scene_fall.web', b'UnityFS')
 # --- acting (cut-scenes): the acting_lua pack, one file an act ("act_<id>", as ActingManager names
 # it) returning its table: endPos {scene id, x, y, z} (the map exit sent at the end), preLoad
 # {type 1 = downloaded, resName}, timeList rows {actType (TimeLineData's constants), startTime in ms,
-# targetId (-1 = the local role), then the step's own fields} ---
-act_1 = b'''-- Act 1: the role walks, a camera effect and the role's effect play, a window opens and a Lua
--- event goes out, the role jumps and takes an action, the effects go, and the act ends.
+# targetId (-1 = the local role), then the step's own fields}, talk (the lines its talk window shows) ---
+act_1 = b'''-- Act 1: the role walks, a camera effect and the role's effect play, the talk opens and turns to
+-- its next line, the role jumps and takes an action, the effects and the talk go, and the act ends.
 return {
 	endPos = {1001, 500, 0, 500},
+	talk = {"Where does this road go?", "Home, over the river."},
 	preLoad = {
 		{type = 1, resName = "/effects/act_cam"},
 	},
@@ -319,6 +327,35 @@ return {
 '''
 write_pack('lua/acting_lua.data', 'act_1.lua', act_1)
 write('effects/act_cam.web', b'UnityFS')
+
+# The talk: a Lua window of the main module that the act's window steps open and close.
+modules['main'].append('Lua_ActTalkWindow')
+main += b'''
+-- The talk of an act: its window steps (TimeLineOpenWin) open and close it, handing it the id of
+-- the thing that talks (tobjId); it shows the act's talk lines, the first when it opens, the next
+-- at each ACT_TALK event of the act's timeline. Its label sits in a blank UIEffect, the window's
+-- own content (a label found by its name "TextField" may be another window's, such as the notice).
+Lua_ActTalkWindow = setmetatable({}, {__index = LuaWin})
+function Lua_ActTalkWindow:build(container, tobjId)
+	UIEffect.New(container)
+	self.content = LuaUtil.getUIItem("UIEffect")
+	Acting.txt = TextField.New(self.content)
+	Acting.txt.text = getConfigInLua("act_" .. Acting.act, "talk", Acting.line) or ""
+end
+
+function Acting:onTalk()
+	self.line = self.line + 1
+	if WindowMananger.getInstance():isWindowShowing("Lua_ActTalkWindow") then
+		self.txt.text = getConfigInLua("act_" .. self.act, "talk", self.line) or ""
+	end
+end
+
+local actingAddLuaWindow = addLuaWindow
+function addLuaWindow()
+	actingAddLuaWindow()
+	MsgUtil.addEventListener("ACT_TALK", Acting, Acting.onTalk)
+end
+'''
 # --- end acting ---
 
 # ---- world (issue 10): the second config list, its configs, the first map and its models, what
@@ -327,8 +364,10 @@ write('effects/act_cam.web', b'UnityFS')
 # Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
 # LuaManager; the getters in main require it by name). Sort 2 loads after entering the game.
 # loadingTips (LoadingScreenWindow) goes with the first list: the loading screen shows it from then on.
-second = ['scene', 'common', 'playerHanger', 'monster', 'item', 'wing', 'effect']
-first_rows += [('loadingTips', 1, 2)] + [(n, 2, 2) for n in second] + [('bodily', 2, 1)]
+# playerHanger goes with the first list too: the select window's role models (ThingPlayer.getBodyUrl)
+# read it before the game is entered.
+second = ['scene', 'common', 'monster', 'item', 'wing', 'effect']
+first_rows += [('loadingTips', 1, 2), ('playerHanger', 1, 2)] + [(n, 2, 2) for n in second] + [('bodily', 2, 1)]
 
 # bodily (C#, BodilyConfigData): click boxes per model; none, so every thing takes the default box.
 write('configs/bodily.lua', s('bodily') + struct.pack('<h', 0))
@@ -430,9 +469,11 @@ for i in range(1, 7):
     write('images/loading/loading%d.jpg' % i, jpg)
 write('uiatlas/iconantlas2.web', b'UnityFS')
 
-# Blank models (/model/<srcCid>.web): the role of career 1, the monster, the NPC, the exit, the
-# drop, the mark where the ground was clicked.
-for m in ['u1', 'm20001', 'n30001', 'chuansong', 'drop_box', 'dimiantexiao']:
+# Blank models (/model/<srcCid>.web): the role of career 1 (its model 10001 with the Animator its
+# actions play on, as the role's model has), the monster, the NPC, the exit, the drop, the mark
+# where the ground was clicked.
+write('model/u1.web', b'UnityFS\n10001: Animator\n')
+for m in ['m20001', 'n30001', 'chuansong', 'drop_box', 'dimiantexiao']:
     write('model/%s.web' % m, b'UnityFS')
 # Blank mounts, pets and wings (/mounts/<shape>.web): mount shape 1, pet 2, wing w1.
 for m in ['1', '2', 'w1']:
@@ -540,6 +581,12 @@ function c_findTarget(isAuto) return Hook.target end
 function c_isTargetSuit(id, isAuto) return true end
 '''
 # ---- end combat
+
+# moduleRe: header, Int32 count, rows of module name, Int16 count of its windows, the window names.
+data = s('moduleRe') + struct.pack('<i', len(modules))
+for m, wins in modules.items():
+    data += s(m) + struct.pack('<h', len(wins)) + b''.join(s(w) for w in wins)
+write('configs/moduleRe.lua', data)
 
 data = s('first') + struct.pack('<i', len(first_rows))
 for n, sort, kind in first_rows:

@@ -58,11 +58,19 @@ namespace Tests
 		{
 			client.enterWorld();
 			List<string> heard = new List<string>();
-			MsgUtil.funcDelegate onTalk = o => heard.Add("ACT_TALK acting=" + GlobalVar.isActing);
+			// act_1's talk lines that the screen shows (the talk window's, built or gone before
+			// these listeners hear of it).
+			string[] lines = { "Where does this road go?", "Home, over the river." };
+			Func<string> talk = () =>
+			{
+				string screen = client.player.Run("screen");
+				return string.Join("|", Array.FindAll(lines, l => screen.Contains(l)));
+			};
+			MsgUtil.funcDelegate onTalk = o => heard.Add("ACT_TALK acting=" + GlobalVar.isActing + " " + talk());
 			MsgUtil.funcDelegate onWin = o =>
 			{
 				WinParam p = o as WinParam;
-				if (p != null && p.type == "Lua_ActTalkWindow") heard.Add("window " + p.action + " acting=" + GlobalVar.isActing);
+				if (p != null && p.type == "Lua_ActTalkWindow") heard.Add("window " + p.action + " acting=" + GlobalVar.isActing + " " + talk());
 			};
 			MsgUtil.funcDelegate onFinish = o => heard.Add("FINISH_ACT " + o + " acting=" + GlobalVar.isActing);
 			MsgUtil.addEventListener("ACT_TALK", onTalk);
@@ -96,7 +104,12 @@ namespace Tests
 				at = next + 1;
 			}
 			Assert.True(Time.time - start >= 1.4f);
-			Assert.Equal(new[] { "window 1 acting=True", "ACT_TALK acting=True", "window 2 acting=True", "FINISH_ACT 1 acting=False" }, heard);
+			// The talk opens on its first line, ACT_TALK turns it to the next, the second window step closes it.
+			Assert.Equal(new[] { "window 1 acting=True " + lines[0], "ACT_TALK acting=True " + lines[1], "window 2 acting=True ", "FINISH_ACT 1 acting=False" }, heard);
+			// Nothing went wrong on the way: the talk window is named in moduleRe, the role's model
+			// takes the action step.
+			Assert.DoesNotContain("Error: ", text);
+			Assert.DoesNotContain("Exception", text);
 			// The map exit (10400111) to act_1's endPos reached the game port's world.
 			Assert.Contains("[world] " + PlayerData.getInstance().data.roleId + " goes to scene 1001 at (500,0,500)", text);
 		}
