@@ -471,10 +471,11 @@ for i in range(1, 7):
     write('images/loading/loading%d.jpg' % i, jpg)
 write('uiatlas/iconantlas2.web', b'UnityFS')
 
-# Blank models (/model/<srcCid>.web): the role of career 1 (its model 10001 with the Animator its
-# actions play on, as the role's model has), the monster, the NPC, the exit, the drop, the mark
-# where the ground was clicked.
+# Blank models (/model/<srcCid>.web): the roles of careers 1 and 3 (their models 10001 and 30001
+# with the Animator their actions play on, as a role's model has), the monster, the NPC, the exit,
+# the drop, the mark where the ground was clicked.
 write('model/u1.web', b'UnityFS\n10001: Animator\n')
+write('model/u3.web', b'UnityFS\n30001: Animator\n')
 for m in ['m20001', 'n30001', 'chuansong', 'drop_box', 'dimiantexiao']:
     write('model/%s.web' % m, b'UnityFS')
 # Blank mounts, pets and wings (/mounts/<shape>.web): mount shape 1, pet 2, wing w1.

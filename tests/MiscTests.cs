@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using LuaInterface;
 using Player;
 using Proto;
 using UnityEngine;
@@ -496,60 +495,14 @@ namespace Tests
 		[Fact]
 		public void SkillAndMapEffectsComeAndGoThroughTheWorldsCalls()
 		{
-			// What the world's main script gives the things and the config getters; this worktree's
-			// main lacks them, so they stand in here only where missing. The "effect" config (a Lua
-			// config of the world's second list) gets the jump's row: played once at the role, in the
-			// scene's "Thing" container, for 15 frames of 1/30 s, the model /effects/u1_jump.
-			// What the client had is kept in MiscTests_kept and put back at the end. The standing
-			// effect is set down on the world's map.
+			// The "effect" config (the world's second list) has the jump's row: played once at the
+			// role, in the scene's "Thing" container, for 15 frames of 1/30 s, the model
+			// /effects/u1_jump. The standing effect is set down on the world's map.
 			client.enterWorld();
-			LuaFunction load = LuaManager.getInstance().getFuntion("load");
-			LuaFunction chunk = load.Invoke<string, LuaFunction>(
-				"MiscTests_kept = { getters = getConfigInLuaContain == nil, gen = Lua_ThingTableGen, " +
-				"  genPlayerTable = Lua_ThingTableGen and Lua_ThingTableGen.genPlayerTable, effect = package.loaded.effect } " +
-				"if getConfigInLuaContain == nil then " +
-				"  local function value(name, ...) local ok, t = pcall(require, name) if not ok then return nil end " +
-				"    for i = 1, select('#', ...) do if type(t) ~= 'table' then return nil end t = t[(select(i, ...))] end return t end " +
-				"  function getConfigInLua(...) return value(...) end " +
-				"  function getConfigInLuaInt(...) return value(...) or 0 end " +
-				"  function getConfigInLuaContain(...) return value(...) ~= nil end " +
-				"end " +
-				"Lua_ThingTableGen = Lua_ThingTableGen or { genPlayerTable = function(name) " +
-				"  return { setPlayer = function(self, p) self.player = p end, initData = function(self) end } end } " +
-				"local gen = Lua_ThingTableGen.genPlayerTable " +
-				"Lua_ThingTableGen.genPlayerTable = function(name) local t = gen(name) " +
-				"  t.loadBodyComplete = t.loadBodyComplete or function(self) end " +
-				"  t.dispose = t.dispose or function(self) self.player = nil end return t end " +
-				"local ok, effect = pcall(require, 'effect') " +
-				"if not ok then effect = {} package.loaded.effect = effect end " +
-				"MiscTests_kept.u1_jump = effect.u1_jump " +
-				"effect.u1_jump = { type = 0, pos_type = 0, delayTime = 0, offsetUp = 0, hang = 0, direction = 0, " +
-				"  mirror_y = 0, time = 15, limit_num = -1, path = 'u1_jump', floder = 'effects' }");
-			chunk.Call();
-			chunk.Dispose();
-			try
-			{
-				effectsComeAndGo();
-			}
-			finally
-			{
-				chunk = load.Invoke<string, LuaFunction>(
-					"local k = MiscTests_kept MiscTests_kept = nil " +
-					"if k.getters then getConfigInLua = nil getConfigInLuaInt = nil getConfigInLuaContain = nil end " +
-					"if k.gen then k.gen.genPlayerTable = k.genPlayerTable end Lua_ThingTableGen = k.gen " +
-					"if k.effect then k.effect.u1_jump = k.u1_jump else package.loaded.effect = nil end");
-				chunk.Call();
-				chunk.Dispose();
-				load.Dispose();
-			}
-		}
-
-		void effectsComeAndGo()
-		{
-
 			RoleData data = new RoleData();
 			data.kind = AnKind.PLAYER;
 			data.roleId = 9101;
+			data.career = 1;
 			data.showShadow = false;
 			data.px = 300;
 			data.pz = 500;
