@@ -8,8 +8,8 @@ namespace Tests
 	/// <summary>
 	/// An attack in the world: the base skill from the keyboard (F10, then 1) through FightControl
 	/// to the game port, whose answer takes the monster's blood down, floats the number and holds
-	/// the skill's cool-down; the career skill (2) puts its state on the monster, which keeps it
-	/// until it dies.
+	/// the skill's cool-down; the career skill (2) puts its state on the monster for its seconds,
+	/// and its death clears its states.
 	/// </summary>
 	[Collection("Client")]
 	public class CombatTests
@@ -22,7 +22,7 @@ namespace Tests
 		const long MONSTER_BLOOD = 500;
 		const int SLASH = 10001, SLASH_POWER = 120;
 		// The career skill, its power and the state it puts on, with its seconds (FightRoom, buff).
-		const int CLEAVE = 10002, CLEAVE_POWER = 200, BLEEDING = 101, BLEEDING_SEC = 10;
+		const int CLEAVE = 10002, CLEAVE_POWER = 200, BLEEDING = 101, BLEEDING_SEC = 4;
 
 		public CombatTests(StartedClient client)
 		{
@@ -37,10 +37,12 @@ namespace Tests
 			AnimalPlayer monster = walkToMonster();
 			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(SLASH) != null, 5), "no skill list");
 			SkillListVO slash = PlayerData.getInstance().skillData.getSkillData(SLASH);
-			Assert.True(slash.canUse);
+			// Cooled down (the other test may have used it).
+			Assert.True(player.StepUntil(() => slash.canUse, 5));
 
 			selectMonster();
 			client.keyboardOn();
+			int logged = client.logText.Length;
 			player.Run("key Alpha1");
 			Assert.True(player.StepUntil(() => monster.anData.hp == MONSTER_BLOOD - SLASH_POWER, 10), "hp " + monster.anData.hp);
 			Assert.Contains("[fight] " + GlobalVar.roleId + " uses skill " + SLASH + " on 1 of 1 target(s)", client.logText);
@@ -56,11 +58,11 @@ namespace Tests
 			player.Run("key Alpha1");
 			player.Step(20);
 			Assert.Equal(MONSTER_BLOOD - SLASH_POWER, monster.anData.hp);
-			Assert.Single(System.Text.RegularExpressions.Regex.Matches(client.logText, "uses skill " + SLASH));
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(client.logText.Substring(logged), "uses skill " + SLASH));
 		}
 
 		[Fact]
-		public void CleaveMakesTheMonsterBleedUntilItDiesWhichClearsItsStates()
+		public void CleaveMakesTheMonsterBleedForItsSecondsAndDeathClearsItsStates()
 		{
 			AnimalPlayer monster = walkToMonster();
 			Assert.True(player.StepUntil(() => PlayerData.getInstance().skillData.getSkillData(CLEAVE) != null, 5), "no skill list");
@@ -79,12 +81,18 @@ namespace Tests
 			Assert.True(monster.hasHangerEffect(BLEEDING + 10000));
 			Assert.Equal(blood - CLEAVE_POWER, monster.anData.hp);
 
-			// Cleaved again each time it has cooled down, until its blood is 0: dead, it plays the
-			// death action, its effects go and the server's empty list (80400203) clears its states;
-			// then it leaves the view (80400104).
+			// Its seconds up, the server takes it off (80400205): out of the list, its effect gone.
+			Assert.True(player.StepUntil(() => monster.anData.findBuffVo(BLEEDING) == null, BLEEDING_SEC + 2), "state kept");
+			Assert.False(monster.hasHangerEffect(BLEEDING + 10000));
+
+			// Cleaved again once cooled down, then struck with the base skill while it bleeds, until
+			// its blood is 0: dead, it plays the death action, its effects go and the server's empty
+			// list (80400203) clears its states; then it leaves the view (80400104).
+			SkillListVO slash = PlayerData.getInstance().skillData.getSkillData(SLASH);
 			Assert.True(player.StepUntil(() =>
 			{
-				if (cleave.canUse) player.Run("key Alpha2");
+				bool bleeds = monster.anData.findBuffVo(BLEEDING) != null;
+				if (bleeds ? slash.canUse : cleave.canUse) player.Run(bleeds ? "key Alpha1" : "key Alpha2");
 				return ThingUtil.instance.getThingById(MONSTER) == null;
 			}, 15), "hp " + monster.anData.hp);
 			Assert.Equal(0, monster.anData.hp);

@@ -5,10 +5,11 @@
 // loses its states (80400203); a dead monster leaves the view (80400104) and is shown again at full
 // blood when the role next moves. The attack is told (80400201), its skill's new cool-down end given
 // (80400109); a skill with a state puts it on what it hits (80400207), taken off (80400205) when
-// an attack finds it has run out.
+// its seconds have run out.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using Proto;
 
 namespace Servers
@@ -44,7 +45,7 @@ namespace Servers
 		}
 
 		/// <summary>Every role's skills (the client's player_skill config has the same ids and cool-downs).</summary>
-		private static readonly Skill[] SKILLS = { new Skill(10001, 3, 120, 0, 0), new Skill(10002, 5, 200, BLEEDING, 10) };
+		private static readonly Skill[] SKILLS = { new Skill(10001, 3, 120, 0, 0), new Skill(10002, 5, 200, BLEEDING, 4) };
 		private const int BLEEDING = 101;
 		/// <summary>The blood of the things WorldPort shows (its enter messages): the other role, the monster.</summary>
 		private const long ROLE_BLOOD = 1000, MONSTER_BLOOD = 500;
@@ -145,21 +146,10 @@ namespace Servers
 			con.send(FightMsgId.SKILL_UPDATE, 0, upd);
 		}
 
-		/// <summary>One hit: the states that ran out come off, the blood goes down, then death or the skill's state.</summary>
+		/// <summary>One hit: the blood goes down, then death or the skill's state.</summary>
 		private void strike(PortConnection con, Role role, Skill skill, Thing t, long now)
 		{
 			Life life = lifeOf(t);
-			foreach (int state in new List<int>(life.states.Keys))
-			{
-				if (life.states[state] > now) continue;
-				life.states.Remove(state);
-				Proto80400205 off = new Proto80400205();
-				off.fighter_id = t.id;
-				off.status = state;
-				con.send(FightMsgId.STATE_REMOVE, 0, off);
-				Console.WriteLine("[fight] thing " + t.id + " state " + state + " ends");
-			}
-
 			long damage = Math.Min(skill.power, life.blood);
 			life.blood -= damage;
 			Proto80400202 info = new Proto80400202();
@@ -188,7 +178,9 @@ namespace Servers
 			}
 			else if (skill.state != 0)
 			{
-				life.states[skill.state] = now + skill.state_sec;
+				long ends = now + skill.state_sec;
+				life.states[skill.state] = ends;
+				Task.Delay(skill.state_sec * 1000).ContinueWith(_ => { lock (data.sync) stateEnds(con, t, skill.state, ends); });
 				Proto80400207 on = new Proto80400207();
 				on.fighter_id = t.id;
 				on.status = skill.state;
@@ -199,6 +191,20 @@ namespace Servers
 				con.send(FightMsgId.STATE_ADD, 0, on);
 				Console.WriteLine("[fight] thing " + t.id + " gets state " + skill.state + " for " + skill.state_sec + " s");
 			}
+		}
+
+		/// <summary>A state's seconds are up: it comes off, unless it was put on again since or the thing died.</summary>
+		private void stateEnds(PortConnection con, Thing t, int state, long ends)
+		{
+			Life life = lifeOf(t);
+			long end;
+			if (!life.states.TryGetValue(state, out end) || end != ends) return;
+			life.states.Remove(state);
+			Proto80400205 off = new Proto80400205();
+			off.fighter_id = t.id;
+			off.status = state;
+			con.send(FightMsgId.STATE_REMOVE, 0, off);
+			Console.WriteLine("[fight] thing " + t.id + " state " + state + " ends");
 		}
 
 		private Life lifeOf(Thing t)
