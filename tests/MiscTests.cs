@@ -275,22 +275,20 @@ namespace Tests
 		[Fact]
 		public void BroadcastAndHornFromTheChatServerScrollAcrossTheirBanners()
 		{
+			client.enterWorld();
 			ProtoChatInfo horn = new ProtoChatInfo();
 			horn.content = "Selling a fine sword";
 			Proto80200002 hornMsg = new Proto80200002();
 			hornMsg.content.Add(horn);
-			arrive(80200002, hornMsg);
-			player.Step(3);
+			// Pushed by the chat server, as it sends them, through the client's chat connection.
+			Assert.True(client.servers.chat.sendTo(PlayerData.getInstance().data.roleId, 80200002, 0, hornMsg));
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains("Selling a fine sword"), 5));
 			Proto80200007 broadcast = new Proto80200007();
 			broadcast.content = "The server restarts at noon";
-			arrive(80200007, broadcast);
-			player.Step(1);
-
+			Assert.True(client.servers.chat.sendTo(PlayerData.getInstance().data.roleId, 80200007, 0, broadcast));
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains("The server restarts at noon"), 5));
 			Assert.True(showing("LaBaWindow"));
 			Assert.True(showing("BulletinBoardWindow"));
-			string screen = player.Run("screen");
-			Assert.Contains("Selling a fine sword", screen);
-			Assert.Contains("The server restarts at noon", screen);
 
 			// The horn, sent first, is through first and closes its own banner only.
 			Assert.True(player.StepUntil(() => !showing("LaBaWindow"), 15));

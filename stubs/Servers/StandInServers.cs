@@ -17,6 +17,8 @@ namespace Servers
 		private CenterHttp center;
 		/// <summary>The game port, which a test stops, starts again and pushes messages through.</summary>
 		public readonly GamePort game;
+		/// <summary>The chat port, which a test pushes messages through.</summary>
+		public readonly ChatPort chat;
 		private SocketPort[] ports;
 
 		public StandInServers(string repoRoot)
@@ -24,11 +26,12 @@ namespace Servers
 			settings = ServerSettings.load(Path.Combine(repoRoot, ServerSettings.RELATIVE_PATH));
 			center = new CenterHttp(settings, data, Path.Combine(repoRoot, "002_Assets", "Data", "StreamingAssets"));
 			game = new GamePort(settings, data);
+			chat = new ChatPort(settings, data);
 			ports = new SocketPort[]
 			{
 				new GatewayPort(settings, data),
 				game,
-				new ChatPort(settings, data),
+				chat,
 			};
 		}
 
