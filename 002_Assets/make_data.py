@@ -256,12 +256,15 @@ if not Lua_ThingTableGen then
     end
 end
 
--- The notice: the center's text (kept for when it opens again without one), as a label on the UI.
+-- The notice: the center's text (kept for when it opens again without one), on the label of a
+-- blank bar, the window's own object: a pooled label can't be one, as the window's object is
+-- destroyed when it closes. Of the Lua windows only the notice stands on a bar, so it is the bar
+-- found by that name.
 AnnouncementWindow = setmetatable({}, {__index = LuaWin})
 function AnnouncementWindow:build(container, text)
-    self.txt = TextField.New(container)
-    self.txt.text = text or ""
-    self.content = LuaUtil.getUIItem("TextField")
+    local bar = ProgressBar.New(container)
+    self.content = LuaUtil.getUIItem("ProgressBar")
+    bar.txt.text = text or ""
 end
 
 -- The waiting indicator: the loading ring, while the client waits for the server.
@@ -292,6 +295,13 @@ for row in sounds:
     write('audio/%s.web' % row[11], b'UnityFS AudioClip')
 # the atlas of the notices (OperateAlertWindow, BulletinBoardWindow, LaBaWindow)
 write('uiatlas/iconantlas2.web', b'UnityFS')
+# shout (a Lua config of the second list): the servers' announcements by id (80200006,
+# BulletinConfigVo): 1, a role's find, on the bulletin board and in no chat channel.
+write('configs/shout.lua', b'''return {
+  [1] = { notice = 1, priority = 5, times = 1, channel = {}, content = "{0} found {1} gold" },
+}
+''')
+first_rows += [('shout', 2, 2)]
 # the loading ring (LoadingScreenWindow's UIEffect on Apple devices): a blank model bundle
 write('effects/scsEffects/gui_loadingring.web', b'UnityFS')
 # the effect a role's jump plays (AnimalPlayer: "u1_jump"), a blank model bundle

@@ -273,7 +273,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void BroadcastAndHornFromTheChatServerScrollAcrossTheirBanners()
+		public void BroadcastHornAndAnnouncementFromTheChatServerScrollAcrossTheirBanners()
 		{
 			client.enterWorld();
 			ProtoChatInfo horn = new ProtoChatInfo();
@@ -295,6 +295,19 @@ namespace Tests
 			Assert.True(showing("BulletinBoardWindow"));
 			Assert.True(player.StepUntil(() => !showing("BulletinBoardWindow"), 3));
 			Assert.DoesNotContain("The server restarts at noon", player.Run("screen"));
+
+			// An announcement of the "shout" config (80200006): its text, the details filled in.
+			Proto80200006 shout = new Proto80200006();
+			shout.shout_id = 1;
+			ProtoShoutDetail who = new ProtoShoutDetail();
+			who.parse_type = 1;
+			who.role_info.role_name = "Mia";
+			ProtoShoutDetail much = new ProtoShoutDetail();
+			much.single_value = 500;
+			shout.shout_detail_list.Add(who);
+			shout.shout_detail_list.Add(much);
+			Assert.True(client.servers.chat.sendTo(PlayerData.getInstance().data.roleId, 80200006, 0, shout));
+			Assert.True(player.StepUntil(() => player.Run("screen").Contains("Mia found 500 gold"), 5));
 		}
 
 		[Fact]
