@@ -124,7 +124,7 @@ namespace Tests
 			AnimalPlayer monster = ThingUtil.instance.getThingById(MONSTER) as AnimalPlayer;
 			RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
 			Assert.True(player.StepUntil(() => monster.avatar != null && role.getMoveingLength() == 0, 5), "no model");
-			Vector3 sp = Camera.main.WorldToScreenPoint(monster.root.transform.TransformPoint(new Vector3(0, 0.9f, 0)));
+			Vector3 sp = Camera.main.WorldToScreenPoint(monster.root.transform.TransformPoint(ThingUtil.instance.getBodilyCenter(monster.data.srcCid)));
 			Assert.Equal("", player.Run("click mapClick " + Math.Round(sp.x) + " " + Math.Round(sp.y)));
 			Assert.True(player.StepUntil(() => PlayerData.getInstance().selectedId == MONSTER, 2), "not selected: " + PlayerData.getInstance().selectedId);
 		}

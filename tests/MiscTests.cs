@@ -27,12 +27,11 @@ namespace Tests
 			player = client.player;
 		}
 
-		// A server message as Connection.handler hands it on: the [msgId][errno] head and the body.
-		static void arrive(int msgId, ProtoMessage msg, int errno = 0)
+		// A server message as Connection.handler hands it on: the [msgId][errno 0] head and the body.
+		static void arrive(int msgId, ProtoMessage msg)
 		{
 			byte[] head = new byte[8];
 			BitConverter.GetBytes(msgId).CopyTo(head, 0);
-			BitConverter.GetBytes(errno).CopyTo(head, 4);
 			ByteCode bc = new ByteCode(0);
 			bc.setHead(head);
 			bc.setBody(ProtobufNet.Serialize(msg));
