@@ -1427,9 +1427,6 @@ public class AnimalPlayer : ThingPlayer
 			}
 		}
 		
-		// Every effect of this type is always removed afterwards, whatever the SetActive calls
-		// did.
-		removeEffect(effectType);
 	}
 
 	#region 怪物部分
