@@ -146,6 +146,7 @@ namespace Assets.scripts.dalvanex
             while (openList.size > 0)
             {
                 bestCell = openList.pop();
+                bestCell.isOpen = false;
                 closeList.Add(bestCell);
                 if (bestCell == startCell)
                 {
