@@ -14,7 +14,8 @@ public class AudioLoadParam : LoadParam
 			Object[] oArr = _ab.LoadAllAssets ();
 			for (int i = 0; i < oArr.Length; i++) {
 				if (oArr [i] is GameObject) {
-					_audioClip = (oArr [i] as GameObject).GetComponent<AudioClip> ();
+					AudioSource source = (oArr [i] as GameObject).GetComponent<AudioSource> ();
+					_audioClip = source != null ? source.clip : null;
 					break;
 				} else if (oArr[i] is AudioClip) {
 					_audioClip = oArr [i] as AudioClip;
