@@ -109,6 +109,10 @@ public class AudioManager
             // For type 0 the existing first item is reused even while playing, so the voice
             // replaces what it held; mustGet forces creation past the type limit.
             chatAS = GetAudioItem(0, true);
+            if (chatAS == null)
+            {
+                return;
+            }
             chatAS.Stop();
             chatAS.volume = 1.0f;
             chatAS.clip = clip;
@@ -347,7 +351,7 @@ public class AudioManager
 
                 list[i].Stop();
 
-                // Disposed items stay in the list until the Clear below, so indexes do not shift
+                // Disposed items stay in the list until the removal below, so indexes do not shift
                 // during the loop.
                 if (isDispose)
                 {
@@ -358,7 +362,7 @@ public class AudioManager
 
         if (isDispose)
         {
-            list.Clear();
+            list.RemoveAll(item => name == null || item.id == name);
         }
     }
 
