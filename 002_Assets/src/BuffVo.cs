@@ -65,8 +65,8 @@ public class BuffVo
         value2 = ps.value2;
         value3 = ps.value3;
         attackor = ps.attackor;
-        lask_tick = ps.cool_tick;
-        cool_tick = ps.last_tick;
+        lask_tick = ps.last_tick;
+        cool_tick = ps.cool_tick;
         s_time = Time.realtimeSinceStartup;
     }
     public bool canMove
