@@ -210,7 +210,8 @@ public class CameraViewHandle
 			}
 		}
 		}
-		hc.update(false);
+		if (hc != null)
+			hc.update(false);
 	}
 
 	//rot camera to locked panAngle&tiltAngle
