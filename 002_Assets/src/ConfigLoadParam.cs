@@ -31,7 +31,7 @@ public class ConfigLoadParam : LoadParam
 
 	public override bool checkRes ()
 	{
-		return _ab != null || _config != null;
+		return _ab != null || _config != null || _bytes != null;
 	}
 
 	public IConfigDataBase config {
