@@ -66,6 +66,8 @@ public class Connection {
 	{
 
 		setServerInfo(server, port);
+		server = this.server;
+		port = this.port;
 
 		isIPv4 = SDKInfo.isIPv4;
 		// On IPv6-only networks an IPv4 literal is mapped into the 64:ff9b:: prefix; a host name
@@ -179,8 +181,20 @@ public class Connection {
 	{
 	}
 
+	private volatile bool reconnectDone = false;
+
 	private void connectCallback (IAsyncResult asyncConnect)
 	{
+		if (asyncConnect != null)
+		{
+			try {
+				((Socket)asyncConnect.AsyncState).EndConnect(asyncConnect);
+			} catch (Exception) {
+				return;
+			}
+			reconnectDone = true;
+			return;
+		}
 		is_abort = false;
 		_serialNumber = 0;
 
@@ -190,6 +204,10 @@ public class Connection {
 
 	public virtual void onBagTimer ()
 	{
+		if (reconnectDone) {
+			reconnectDone = false;
+			connectCallback (null);
+		}
 		// Reads first so packets split in this tick can be dispatched in the same tick.
 		ReceiveSorket ();
 
@@ -247,7 +265,7 @@ public class Connection {
 			// not keep it after the call.
 			mp.id = data_id;
 			mp.data = bc.getBody();
-            mp.errno = errno;
+            mp.errno = bc.getErrorCode();
 			for(int i = 0 ; i < argRs.Count ; i++)
 			{
 				LuaFunction luaFunTemp = argRs[i].luaFun;
