@@ -30,7 +30,7 @@ public class ConstParam : IEquation
     [NoToLuaAttribute]
     public void setText(String str, Dictionary<String, IEquation> eqDic)
     {
-        // An empty string gives 0; other text goes to float.Parse, which uses the current culture
+        // An empty string gives 0; other text goes to float.Parse, which uses the invariant culture
         // and throws on null or non-numeric input.
         if ("" == str)
         {
@@ -38,7 +38,7 @@ public class ConstParam : IEquation
         }
         else
         {
-            value = float.Parse(str);
+            value = float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
         }
 
     }
