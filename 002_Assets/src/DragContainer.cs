@@ -142,7 +142,7 @@ public class DragContainer:DisplayObject
 			// Polls the pointer each tick while pressed instead of relying on per-move drag
 			// events.
 			FrameTimerManager.getInstance().add("Drag",0.01f,onEnterFrame);
-			FrameTimerManager.getInstance().removeCallback(onBackPos);
+			FrameTimerManager.getInstance().removeCallback(onBackPostion);
 		}else{
 			FrameTimerManager.getInstance().removeCallback(onEnterFrame);
 			float curPos = getCurContainerPos();
