@@ -137,15 +137,15 @@ public class DragList : DragContainer
 			if(lineCount * _cellHeight>=_rect.w){
 				_maxPos = _offsetY +  lineCount * _cellHeight-_rect.w;
 			}else{
-				// Content shorter than the view cannot scroll, so the maximum is pinned to 0.
-				_maxPos = 0;
+				// Content shorter than the view cannot scroll, so the maximum is pinned to the offset.
+				_maxPos = _offsetY;
 			}
 		}else{
 			_minPos = _offsetX;
 			if(lineCount * _cellWidth >= _rect.z){
 				_maxPos = _offsetX+ lineCount * _cellWidth-_rect.z;
 			}else{
-				_maxPos = 0;
+				_maxPos = _offsetX;
 			}
 		}
 	}
