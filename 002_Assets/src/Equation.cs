@@ -202,6 +202,7 @@ public class Equation : IEquation
 			//要先拆分乘法和除法 1+2-3+1-2+3*4
 			int trueIndex = -1;
 			int multiIndex = -1;
+			int powerIndex = -1;
 			for(int i = 0 ; i < codeList.Count ; i++)
 			{
 				//这里要找优先运算的 $ # @
@@ -211,11 +212,15 @@ public class Equation : IEquation
 					trueIndex = i;
 					break;
 				}
-				//加减法延后
-				if(codeList[i] == MULTIPLICATION || codeList[i] == DIVISION || codeList[i] == REMAINDER || codeList[i] == POWER)
+				if(codeList[i] == POWER && powerIndex == -1)
 				{
-					// Only the first of * / % ^ is kept, so these share one level and fold left to
-					// right, and ^ does not bind tighter than *.
+					powerIndex = i;
+				}
+				//加减法延后
+				if(codeList[i] == MULTIPLICATION || codeList[i] == DIVISION || codeList[i] == REMAINDER)
+				{
+					// Only the first of * / % is kept, so these share one level and fold left to
+					// right; ^ is folded before them.
 					if(multiIndex == -1)
 					{
 						multiIndex = i;
@@ -225,6 +230,10 @@ public class Equation : IEquation
 
 			}
 			
+			if(powerIndex != -1 && trueIndex == -1)
+			{
+				trueIndex = powerIndex;
+			}
 			if(multiIndex != -1 && trueIndex == -1)
 			{
 				trueIndex = multiIndex;
