@@ -209,9 +209,8 @@ public class FightControl  {
                 }
 
 				LuaUtil.log("doAttack");
-				// findWhenOutRange is passed in the isAuto slot and true in the findWhenOutRange
-				// slot, so inside doAttack the parameter names don't match what was passed.
-				doAttack(id, vo, target, findWhenOutRange, true, false);
+				// isAuto and findWhenOutRange are passed on to doAttack as given.
+				doAttack(id, vo, target, isAuto, findWhenOutRange, false);
 			}
 		}
 	}
@@ -432,6 +431,12 @@ public class FightControl  {
 	public void endAction() {
 		_player.forceUpdate();
 		if(_nextSkill != 0){
+			ThingPlayer queuedTarget = ThingUtil.instance.getThingById(ThingUtil.instance.findTarget(false));
+			if (queuedTarget != null && queuedTarget.data.kind == AnKind.USER
+				&& (Scene3DControl.getInstance().isInSafeArea(_player.currentPoint) || Scene3DControl.getInstance().isInSafeArea(queuedTarget.currentPoint))) {
+				_nextSkill = 0;
+				return;
+			}
 			_useSkill(_nextSkill, 0, false, true, false);
 			_nextSkill = 0;
 		}
@@ -486,10 +491,10 @@ public class FightControl  {
         if (skillData.data.object_from_server == 0) {
             // 需要事后计算出当时目标
             if (skillData.data.aoeType == SkillListVOData.TYPE_AOE) {
-                attackVO.targets = getAttacksByRange(startPoint, skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
+                attackVO.targets = getAttacksByRange(new Vector2(startPoint.x, startPoint.z), skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
             } else if (skillData.data.aoeType == SkillListVOData.TYPE_SINGLE) { // 单体攻击
                 if (target != null) {
-                    attackVO.targets = getAttacksByRange(target.currentPoint, skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
+                    attackVO.targets = getAttacksByRange(new Vector2(target.currentPoint.x, target.currentPoint.z), skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
                 } else {
                     attackVO.targets = new List<long>();
                 }
@@ -497,14 +502,14 @@ public class FightControl  {
                 if (target != null) {
                     _player.faceTarget(attackVO.targetPoint, false);
                 }
-                attackVO.targets = getAttacksByFan(startPoint, _player.direction, skillData.data.radius + _player.data.volume, 45, skillData.data.object_num, isAuto, _attackTypes);
+                attackVO.targets = getAttacksByFan(new Vector2(startPoint.x, startPoint.z), _player.direction, skillData.data.radius + _player.data.volume, 45, skillData.data.object_num, isAuto, _attackTypes);
             } else if (skillData.data.aoeType == SkillListVOData.TYPE_LINE) { // 直线攻击
                 if (target != null) {
                     _player.faceTarget(attackVO.targetPoint, false);
                 }
                 // Line hits use a fixed 100 by 500 box whatever the skill's radius.
                 attackVO.targets = getAttacksByLine(_player, 100, 500, skillData.data.object_num, isAuto, _attackTypes);
-            } else {
+            } else if (target != null) {
                 attackVO.targets.Add(target.data.roleId);
             }
         }
@@ -623,8 +628,8 @@ public class FightControl  {
 
     /// <summary>
     /// Returns up to maxNum suitable targets of the included kinds within dis plus each target's
-    /// volume. Distances are cut to whole units. Vector3 positions are turned into Vector2 here, so
-    /// the comparison uses x and y.
+    /// volume. Distances are cut to whole units. The comparison uses the ground plane, x and z;
+    /// target carries x and z.
     /// </summary>
     public List<long> getAttacksByRange(Vector2 target, float dis, int maxNum, bool isAuto, List<int> incl) {
 
@@ -640,7 +645,7 @@ public class FightControl  {
             if (!ThingUtil.instance.isTargetSuit(obj.anData.roleId, isAuto)) {
                 continue;
             }
-            int tmpDis = (int)Vector2.Distance(obj.currentPoint, target);
+            int tmpDis = (int)Vector2.Distance(new Vector2(obj.currentPoint.x, obj.currentPoint.z), target);
             if (tmpDis <= dis + obj.data.volume) {
                 re.Add(obj.data.roleId);
                 if(re.Count >= maxNum){ break;}
@@ -673,7 +678,7 @@ public class FightControl  {
             }
 
             int objX = (int)(obj.currentPoint.x - curPoint.x);
-			int objY = (int)(obj.currentPoint.y - curPoint.y);
+			int objY = (int)(obj.currentPoint.z - curPoint.y);
 			int galk = dis + obj.data.volume;
 			// A quick box pre-check before the squared-distance test; it bounds only the positive
 			// side.
@@ -695,7 +700,7 @@ public class FightControl  {
 
     /// <summary>
     /// Rectangle ahead of the player: forward projection up to width, side distance up to height/2.
-    /// Targets behind the player are not excluded.
+    /// Targets behind the player are excluded.
     /// </summary>
     public List<long> getAttacksByLine(ThingPlayer player, int width, int height, int maxNum, bool isAuto, List<int> incl) {
         List<long>  re = new List<long>();
@@ -715,9 +720,9 @@ public class FightControl  {
             if (!ThingUtil.instance.isTargetSuit(obj.anData.roleId, isAuto)) {
                 continue;
             }
-            temp.Set(obj.currentPoint.x - player.currentPoint.x, obj.currentPoint.y - player.currentPoint.y);
+            temp.Set(obj.currentPoint.x - player.currentPoint.x, obj.currentPoint.z - player.currentPoint.z);
             float xMag = (temp.x * dir.x)  + (temp.y * dir.y);
-            if (xMag > width) {
+            if (xMag < 0 || xMag > width) {
                 continue;
             }
             // The side offset comes from Pythagoras; rounding can make the term under the root
