@@ -14,7 +14,7 @@ public class FirstConfigData : IConfigDataBase
         WriteByteArray writer = new WriteByteArray();
         // Written in the same order decode reads: a count, then name, sort and type for each
         // entry. Sort and type are truncated to 16 bits.
-        writer.writeBoolean(false);
+        writer.writeString("");
         Dictionary<string, System.Object> keyValues = obj as Dictionary<string, System.Object>;
         writer.writeInt32(keyValues.Count);
         foreach (KeyValuePair<string, System.Object> kv in keyValues)
