@@ -146,6 +146,8 @@ public class TimeFrameItem
             if (repeat > 0)
             {
                 repeat--;
+                if (repeat == 0 && onOver != null)
+                    onOver(dt);
             }
         }
     }
