@@ -337,9 +337,9 @@ public class GameWorld
 		{
 			return;
 		}
-		// Id 3000 is looked up here, but the effect is created with roleId 40000, so the lookup
-		// and the creation use different ids.
-		ThingPlayer mouseMp = ThingUtil.instance.getThingById(3000L);
+		// Id 40000 is looked up here, and the effect is created with roleId 40000, so the lookup
+		// and the creation use the same id.
+		ThingPlayer mouseMp = ThingUtil.instance.getThingById(40000L);
 		if(mouseMp==null)
 		{
 			var mouseData = new MouseClickData();
