@@ -18,7 +18,7 @@ public class HoverController
 	public float minTiltAngle = -90.0f;
 	public float maxTiltAngle = 90.0f;
 	private int _steps = 8;
-	private float _stepRate = 1;
+	private float _stepRate = 1f / 9;
 	
 	private float _currentPanAngle = 0;
 	private float _currentTiltAngle = 90.0f;
