@@ -59,6 +59,11 @@ public class Joystick : DisplayObject
 
     public override void dispose()
     {
+        if (shouldLatchFinger)
+        {
+            shouldLatchFinger = false;
+        }
+
         base.dispose();
 
         // Registration returns a key above zero; resetting it to -1 keeps a second dispose from
