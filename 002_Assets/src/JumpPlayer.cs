@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class JumpPlayer : ThingPlayer {
 	private const int TRIGGER_RANGE = 10000;
-	private bool firstCheck = false;
+	private bool firstCheck = true;
 	private bool bornInArea = false;
 	private float lastTipTime = 0.0f;
 
