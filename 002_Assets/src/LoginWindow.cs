@@ -93,7 +93,7 @@ public class LoginWindow : FullSizeWindow
 			value = value.Replace("\n", "");
 			value = value.Replace("\r", "");
 			PlayerPrefs.SetString("userId", value);
-			PlayerPrefs.SetString("password", this.lblPwd.text);
+			PlayerPrefs.DeleteKey("password");
 			ServerConfig.userID = value;
 			SDKPlatform.analytical(null);
 			this.hide();

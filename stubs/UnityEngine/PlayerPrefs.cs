@@ -62,5 +62,13 @@ namespace UnityEngine
                 Save();
             }
         }
+
+        public static void DeleteKey(string key)
+        {
+            lock (s_Lock)
+            {
+                if (key != null && Values().Remove(key)) Save();
+            }
+        }
     }
 }
