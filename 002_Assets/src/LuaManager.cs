@@ -299,7 +299,7 @@ public class LuaManager
 
 	private string GetRealName(string str)
 	{
-		int starPot = str.LastIndexOf("\\");
+		int starPot = Mathf.Max(str.LastIndexOf("\\"), str.LastIndexOf("/"));
 		int endPot = str.LastIndexOf(".");
 		string os = str.Substring(starPot+1,endPot-starPot-1);
 		return os;
