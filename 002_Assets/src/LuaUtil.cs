@@ -85,11 +85,11 @@ public class LuaUtil
 		
 		List<LuaMsgStruct> vl = msgDic[msgid];
 		
-		// Here duplicates are matched by function name, not by LuaFunction, so the same name under
-		// another table is still skipped for this id.
+		// Here duplicates are matched by function name and table, not by LuaFunction, so the same name under
+		// another table is still added for this id.
 		for(int i=0;i<vl.Count;i++)
 		{
-			if(vl[i].funName == luaFun)
+			if(vl[i].funName == luaFun && object.Equals(vl[i].ltable, table))
 			{
 				return;
 			}
@@ -259,8 +259,7 @@ public class LuaUtil
 				bool canJoyMove = bool.Parse(lt["canJoyMove"].ToString());
 				bool noMoveSpeed = bool.Parse(lt["noMoveSpeed"].ToString());
 				int lastTime = int.Parse(lt["lastTime"].ToString());
-				// canJoyMove is passed twice; noMoveSpeed is read but never passed on.
-				rp.ac.setActionState(state,canMove,canFight,canRush,canJump,canChangeAction,canJoyMove,canJoyMove,lastTime);
+				rp.ac.setActionState(state,canMove,canFight,canRush,canJump,canChangeAction,canJoyMove,noMoveSpeed,lastTime);
 			}else
 			{
 				rp.ac.disableActionState(state);
