@@ -38,7 +38,7 @@ public class MaskObj : DisplayObject
 		Object.Destroy(c);
 		panel.transform.localPosition = new Vector3(0,0,-10);
 		panel.transform.localScale = Vector3.one;
-		panel.transform.localRotation = Quaternion.Euler(-90,0,0);
+		panel.transform.localRotation = t == 0 ? Quaternion.Euler(-90,0,0) : Quaternion.identity;
 		// Kept hidden until the mask material arrives, so it never shows with the default
 		// material.
 		panel.SetActive(false);
@@ -47,7 +47,7 @@ public class MaskObj : DisplayObject
 	
 	public void SetDimensions(int w,int h)
 	{
-		panel.transform.localScale = new Vector3(w,0,h);
+		panel.transform.localScale = t == 0 ? new Vector3(w,0,h) : new Vector3(w,h,1);
 	}
 	
 	private void onShaderLoaded(LoadRequest param,System.Object paramObj)
