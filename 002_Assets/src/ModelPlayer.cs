@@ -314,7 +314,7 @@ public class ModelPlayer
     public void setActive(bool show) {
         if (this.playerModel != null && this.playerModel.avatar != null) {
             this.playerModel.avatar.SetActive(show);
-            if (this._gray) {
+            if (this.hasSetGray && this._gray) {
                 this.setGray(this._gray);
             }
         }
