@@ -381,9 +381,9 @@ public class MonsterData : AnData
             {
                 _noSelect = LuaConfigUtil.getConfigInt("monster", objId, "noSelect");
             }
-            // noSelect must be exactly 1, and the base check must also pass, before the monster
+            // noSelect must not be 1, and the base check must also pass, before the monster
             // can be attacked.
-            return _noSelect == 1 && base.canBeAttacked;
+            return _noSelect != 1 && base.canBeAttacked;
         }
     }
 
