@@ -294,7 +294,7 @@ public class Mount : OtherBase
         this._ac.SetMount(this._go);
         this.initMountsCollider();
         
-        if (this._ownerPlayer != null && this._ownerPlayer.data != null && this._ownerPlayer.data.kind == AnKind.PLAYER)
+        if (this._go != null && this._ownerPlayer != null && this._ownerPlayer.data != null && this._ownerPlayer.data.kind == AnKind.PLAYER)
         {
             //隐藏初始的坐骑
             Transform tr;
