@@ -482,8 +482,8 @@ public class PlayerProxy : BaseProxy
     private void rGetHangUpPanelInfo(object bc)
     {
         int erroCode = ((ByteCode)bc).getErrorCode();
-        // The settings are read from the body only when the error code is not zero.
-        if (erroCode != 0)
+        // The settings are read from the body only when the error code is zero.
+        if (erroCode == 0)
         {
             Proto51401001 pto = MsgUtil.unSerialize(((ByteCode)bc).getBody(), typeof(Proto51401001)) as Proto51401001;
             PlayerData.getInstance().setSettingValue("PICK_ITEM", pto.hook_detail.auto_pick_color);
