@@ -188,12 +188,18 @@ public class Scene3DControl
 		/// </summary>
 		public void DestoryCurrScene () {
 				LogManager.getInstance ().showLog ("DestoryCurrScene:" + currSceneName);
-				// The Unity scene is unloaded only once loading reached Complete; an earlier
-				// in-flight scene is unloaded in onAsyncDone when it finishes.
+				// The Unity scene is unloaded at once when loading reached Complete; an earlier
+				// in-flight scene is unloaded when its async load finishes.
 				if (this._loadState == (int)(LState.Complete) && !string.IsNullOrEmpty (currSceneName)) {
 						SceneManager.UnloadSceneAsync (currSceneName);
 						currSceneName = null;
+				} else if (async != null && !string.IsNullOrEmpty (currSceneName)) {
+						FrameTimerManager.getInstance ().removeCallback (OnLoadSceneProgressFrame);
+						string _loadingScene = currSceneName;
+						async.completed += (op) => SceneManager.UnloadSceneAsync (_loadingScene);
+						currSceneName = null;
 				}
+				async = null;
 
 
 		
@@ -239,6 +245,7 @@ public class Scene3DControl
 
 		private void onLoadMptError (LoadRequest request) {
 				LogManager.getInstance ().showLog ("onLoadMptError:" + request.url);
+				_LoadCompleteCallBack (111500);
 		}
 
 		private void onMptLoaded (LoadRequest lr, object obj) {

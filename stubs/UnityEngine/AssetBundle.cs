@@ -24,10 +24,20 @@ namespace UnityEngine
 
         public int priority { get; set; }
 
+        Action<AsyncOperation> m_Completed;
+
+        // Called when the operation finishes; a handler added after that is called at once.
+        public event Action<AsyncOperation> completed
+        {
+            add { if (m_IsDone) value(this); else m_Completed += value; }
+            remove { m_Completed -= value; }
+        }
+
         internal void Complete()
         {
             m_Progress = 1f;
             m_IsDone = true;
+            m_Completed?.Invoke(this);
         }
 
         internal static AsyncOperation Done()
