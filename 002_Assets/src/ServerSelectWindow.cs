@@ -121,7 +121,7 @@ public class ServerSelectWindow : FullSizeWindow
 		GlobalVar.bShowAnnouncement = true;
 		JsonLoadParam jsonLoadParam = LoadManager.getInstance().getResource(lr, "annou") as JsonLoadParam;
 		Dictionary<string, object> jsonObj = jsonLoadParam.jsonObj;
-		if (jsonObj != null && jsonObj["content"] != null)
+		if (jsonObj != null && jsonObj.ContainsKey("content") && jsonObj["content"] != null)
 		{
 			string text = jsonObj["content"].ToString();
 			if (!(text == ""))
