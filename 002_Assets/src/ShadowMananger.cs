@@ -108,6 +108,7 @@ public class ShadowMananger
             _rTexture = new RenderTexture(512, 512, 0, RenderTextureFormat.Depth);
             shadowCam.targetTexture = _rTexture;
         }
+        shadowCam.enabled = true;
 
         if (FrameTimerManager.getInstance().hasFunction(onEnterFrame) == -1)
         {
