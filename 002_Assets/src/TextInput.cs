@@ -36,8 +36,8 @@ public class TextInput : SimpleComponent{
 		this.fontSize = 20;
 		this.characterLimit = 0;
 		this.maxBytes = 0;
-		this._spacingX = 0;
-		this._spacingY = 0;
+		this.spacingX = 0;
+		this.spacingY = 0;
 		this._overflowMethod = UILabel.Overflow.ClampContent;
 		this.effectStyle=0;
 		this.effectColorStr="";
