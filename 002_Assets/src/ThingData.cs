@@ -85,8 +85,7 @@ public class ThingData
 
 	
 	/// <summary>
-	/// Empty by default; category reads its first character, so a subclass that leaves it empty
-	/// makes category throw.
+	/// Empty by default; category reads its first character, and an empty value gives "monster".
 	/// </summary>
 	public virtual string srcCid {
 		get { return "";}
@@ -156,7 +155,7 @@ public class ThingData
 			// Worked out once from the first character of srcCid: "6" or "7" gives "mounts",
 			// anything else "monster"; a value set earlier wins.
 			if(_category==null){
-				if(srcCid.Substring(0,1)=="6" || srcCid.Substring(0,1)=="7")
+				if(srcCid.Length > 0 && (srcCid.Substring(0,1)=="6" || srcCid.Substring(0,1)=="7"))
 					_category = "mounts";
 				else
 					_category = "monster";
