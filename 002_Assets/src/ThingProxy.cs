@@ -717,7 +717,7 @@ public class ThingProxy : BaseProxy
 					ThingPlayer petThing = ThingUtil.instance.getThingById((player.data as UsData).pet_id);
 					if (petThing != null) {
 						(petThing.data as PetData).wing_shape = proto.ser_wing;
-						(player as MountPlayer).initPutOn(1);
+						(petThing as MountPlayer).initPutOn(1);
 					}
 				}
 				break;
