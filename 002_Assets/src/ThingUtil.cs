@@ -307,8 +307,8 @@ public class ThingUtil
         MapConfigData configData = MapConfigData.getConfigData(PlayerData.getInstance().data.scene_id);
         List<SafeAreaData> array = configData.safeAreaList;
         // Counts up across all safe areas so every marker gets its own id from addSafeAreaEff,
-        // starting at 1.
-        int curCount = 1;
+        // starting just after the ids taken by the scene effects.
+        int curCount = configData.sceneEffects.Count;
         SafeAreaData sad;
         for (int i = 0; i < array.Count; i++) {
             sad = array[i];
