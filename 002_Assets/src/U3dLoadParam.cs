@@ -43,8 +43,10 @@ public class U3dLoadParam : LoadParam
 					while (tlist.Count > 0) {
 						// Materials are released per instance before the object itself is
 						// destroyed.
-						EffectUitl.disposeMaterial (tlist [0].transform);
-						UnityEngine.Object.Destroy (tlist [0]);
+						if (tlist [0] != null) {
+							EffectUitl.disposeMaterial (tlist [0].transform);
+							UnityEngine.Object.Destroy (tlist [0]);
+						}
 						tlist.RemoveAt (0);
 					}
 				}
