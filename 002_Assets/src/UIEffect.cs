@@ -481,6 +481,11 @@ public class UIEffect : UIComponent {
 		_leftTime = -1f ;
 		_act = -1 ;
 		_loop = false ;
+		if(callBackFun != null){
+			callBackFun.Dispose();
+		}
+		callBackFun = null ;
+		callBackTable = null ;
 		FrameTimerManager.getInstance().removeCallback(ResetQueue);
 	}
 	
