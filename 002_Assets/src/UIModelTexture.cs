@@ -128,6 +128,9 @@ public class UIModelTexture {
 	public void resetRenderTextureSize(Vector2 imgSize){
 		_renderTexture = new RenderTexture ((int)imgSize.x , (int)imgSize.y , 16); 
 		createCamera (_renderTexture);
+		if(_root != null){
+			_root.transform.SetParent(_uiEffectCamGo.transform, false);
+		}
 		
 		if(_effectImage != null){
 			_effectImage.SetDimensions((int)imgSize.x , (int)imgSize.y);
