@@ -187,6 +187,7 @@ public class UpdateResourceBackground
                 _curLoadedSize += _curLoadingData.size;
                 _loadingSize = 0;
                 _currentIndex++;
+                _curLoadingData = null;
                 beginUpdate();
             }
             else
@@ -273,6 +274,7 @@ public class UpdateResourceBackground
         if (!error.isTimeOut)
         {
             _currentIndex++;
+            _curLoadingData = null;
             errorLog("UpdateResourceBackground error=" + error.requestURl);
 		}
 
