@@ -234,8 +234,8 @@ public class WindowMananger
         if (list != null && list.Count > 0)
         {
             // The counter starts at 0 and onPreLoadComplete shows the window once it reaches the
-            // list length; only type 2 entries (atlases) are loaded, so other entries hold the
-            // window back.
+            // list length; only type 2 entries (atlases) are loaded, other entries count as done
+            // at once.
             loadingResWinDic[winName] = 0;
             for (int i = 0, len = list.Count; i < len; i++)
             {
@@ -245,6 +245,10 @@ public class WindowMananger
                 {
                     string url = LanUtil.StringProfile("/uiatlas/", UrlManager.fixFileSuffix(temp.resName));                       
                     LoadManager.getInstance().LoadModuleResource(url, onPreLoadComplete, temp, null, null, 2, 20f);
+                }
+                else
+                {
+                    onPreLoadComplete(null, temp);
                 }
             }
         }
