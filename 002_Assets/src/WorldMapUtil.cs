@@ -170,9 +170,8 @@ public class WorldMapUtil
             list.RemoveAt(0);
             MapConfigData cur = MapConfigData.getConfigData(mapids[mapids.Count - 1]);
             List<ExitsSceneConfigData> exits = cur.exits;
-            // A scene without an exits list ends the whole search with null, even if other routes
-            // remain.
-            if (exits == null) return null;
+            // A scene without an exits list is skipped; other queued routes are still searched.
+            if (exits == null) continue;
             for (int i = 0; i < exits.Count; i++)
             {
                 ExitsSceneConfigData exit = exits[i];
