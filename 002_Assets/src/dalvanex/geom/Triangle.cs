@@ -28,8 +28,8 @@ namespace dalvanex.geom
         protected Vector3 _center = Vector3.zero;
 
         /// <summary>
-        /// Edge vectors from pointA, taken once in the constructor and used by the barycentric test
-        /// in pointInPoly.
+        /// Edge vectors from pointA, taken in the constructor and in setPoints and used by the
+        /// barycentric test in pointInPoly.
         /// </summary>
         private Vector3 _ba;
         private Vector3 _ca;
@@ -86,14 +86,19 @@ namespace dalvanex.geom
       
 
         /// <summary>
-        /// Replaces the vertices and clears the centre flag only; other cached values are left as
-        /// they are.
+        /// Replaces the vertices and refreshes the edge vectors and cached centre, bounds, normal
+        /// and sides; dot00, dot01, dot11 and inverDeno are left as they are.
         /// </summary>
         public void setPoints(Vector3 p1, Vector3 p2, Vector3 p3)
         {
             this.pointA = p1;
             this.pointB = p2;
             this.pointC = p3;
+            this._ba = p2 - p1;
+            this._ca = p3 - p1;
+            _minX = _maxX = _minZ = _maxZ = float.MaxValue;
+            this.nor3dCalculated = false;
+            this._sides = null;
             this.dataCalculated = false;
         }
 
