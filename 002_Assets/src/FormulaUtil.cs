@@ -60,7 +60,7 @@ public class FormulaUtil
 			float calAbleV;
 			// An empty string is treated as a constant, which is what unary operators such as #
 			// rely on for their left side.
-			bool isCalValue = float.TryParse(str,out calAbleV);
+			bool isCalValue = float.TryParse(str,System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands,System.Globalization.CultureInfo.InvariantCulture,out calAbleV);
 			//非空 + 字符串 = 变量
 			if(str != "" && !isCalValue)
 			{
