@@ -10,9 +10,9 @@ public class ErrorCodeConfigData : IConfigDataBase
 
     public byte[] encodeFromJson(System.Object obj)
     {
-        // The leading boolean stands in the slot of the header string that decode skips.
+        // The leading empty string fills the slot of the header string that decode skips.
         WriteByteArray writer = new WriteByteArray();
-        writer.writeBoolean(false);
+        writer.writeString("");
         Dictionary<string, System.Object> keyValues = obj as Dictionary<string, System.Object>;
         writer.writeInt32(keyValues.Count);
         foreach (KeyValuePair<string, System.Object> kv in keyValues)
