@@ -7,7 +7,7 @@ public class ModuleReData : IConfigDataBase
 	public byte[] encodeFromJson(object obj)
 	{
 		WriteByteArray by = new WriteByteArray();
-		by.writeBoolean(false);
+		by.writeString("");
 		Dictionary<string, object> dic = obj as Dictionary<string, object>;
 		by.writeInt32(dic.Count);
 		foreach (KeyValuePair<string, object> kv in dic)
