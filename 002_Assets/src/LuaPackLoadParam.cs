@@ -43,8 +43,7 @@ public class LuaPackLoadParam : LoadParam
 
 	public override bool checkRes ()
 	{
-		// A raw-bytes load is not counted here, although isDone reports it as finished.
-		return ab != null || _abr != null || _zipDic != null;
+		return ab != null || _abr != null || _zipDic != null || _bytes != null;
 	}
 
 	public override void Destroy (bool removeAll = false)
