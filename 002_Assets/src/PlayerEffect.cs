@@ -30,6 +30,7 @@ public class PlayerEffect : OtherBase {
 
     protected override void loadModelComplete(LoadRequest lr, object paramObj) {
         base.loadModelComplete(lr,paramObj);
+        if (_go == null) return;
         // The marker component is added only once, so a reloaded or pooled object does not gain
         // duplicates.
         NeverChangeShader nc = _go.GetComponent<NeverChangeShader>();
