@@ -19,6 +19,7 @@ public class ExternalEffect : OtherBase {
 
     protected override void loadModelComplete(LoadRequest lr, object paramObj) {
         base.loadModelComplete(lr, paramObj);
+        if (_go == null) return;
         // The hang point comes from getNormalHangPoint(1); "base" means the owner transform itself
         // rather than a named bone.
         string bone = _wingData.getNormalHangPoint(1);
