@@ -102,6 +102,35 @@ namespace Tests
 			Assert.False(monster.hasHangerEffect(BLEEDING + 10000));
 		}
 
+		[Fact]
+		public void TargetRingHiddenAndShownAgainStaysOnTheMonster()
+		{
+			AnimalPlayer monster = walkToMonster();
+			selectMonster();
+			// Selected, the monster wears its target ring (effect type 2).
+			Assert.True(monster.hasHangerEffect(2));
+			monster.showHideEffect(2, false);
+			monster.showHideEffect(2, true);
+			Assert.True(monster.hasHangerEffect(2));
+		}
+
+		[Fact]
+		public void LineHitsWhatStandsAheadNotBehind()
+		{
+			AnimalPlayer monster = walkToMonster();
+			RolePlayer role = ThingUtil.instance.getThingById(GlobalVar.roleId) as RolePlayer;
+			Assert.True(player.StepUntil(() => monster.walkingPath.Count == 0 && role.getMoveingLength() == 0, 10));
+			FightControl fight = role.fightControl;
+			float facing = role.direction;
+
+			// Facing the monster, a line long enough reaches it; facing away, it stands behind.
+			role.direction = MathUtil.getDirectionByPoint(role.currentPoint, monster.currentPoint);
+			Assert.Contains(MONSTER, fight.getAttacksByLine(role, 1000, 500, 5, false, fight.attackTypes));
+			role.direction = MathUtil.getDirectionByPoint(monster.currentPoint, role.currentPoint);
+			Assert.DoesNotContain(MONSTER, fight.getAttacksByLine(role, 1000, 500, 5, false, fight.attackTypes));
+			role.direction = facing;
+		}
+
 		// Next to where new roles start (other tests walk it elsewhere), as a tap there walks the
 		// role: the things round the map's middle come into view.
 		AnimalPlayer walkToMonster()

@@ -176,5 +176,47 @@ namespace Tests
 			Assert.Equal(308, packets[2].Length);
 			Assert.Equal(80400101, BitConverter.ToInt32(packets[2], 0));
 		}
+
+		[Fact]
+		public void PowerIsFoldedBeforeTheMultiplicationBeforeIt()
+		{
+			// 2*3^2 is 2*9.
+			Assert.Equal(18f, FormulaUtil.createFormula("2*3^2").getRsValue(new System.Collections.Hashtable()));
+		}
+
+		[Fact]
+		public void ConstantTextIsReadWithADotUnderACommaCulture()
+		{
+			System.Globalization.CultureInfo was = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+			comma.NumberFormat.NumberDecimalSeparator = ",";
+			comma.NumberFormat.NumberGroupSeparator = " ";
+			System.Globalization.CultureInfo.CurrentCulture = comma;
+			try
+			{
+				ConstParam c = new ConstParam();
+				c.setText("1.5", null);
+				Assert.Equal(1.5f, c.value);
+			}
+			finally
+			{
+				System.Globalization.CultureInfo.CurrentCulture = was;
+			}
+		}
+
+		[Fact]
+		public void TimerWithRepeatsCallsItsEndCallbackOnceTheyRunOut()
+		{
+			FrameTimerManager timers = new FrameTimerManager();
+			int ticks = 0, overs = 0;
+			// A negative delay runs the callback on every frame.
+			timers.add("coreTest", -1f, dt => ticks++, 2, dt => overs++);
+			timers.frameHandle();
+			Assert.Equal(0, overs);
+			timers.frameHandle();
+			timers.frameHandle();
+			Assert.Equal(2, ticks);
+			Assert.Equal(1, overs);
+		}
 	}
 }

@@ -32,6 +32,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SignInKeepsTheAccountButNoPassword()
+		{
+			// LoginWindow.onStartClick keeps the account for the next start, and no password.
+			Assert.Equal(StartedClient.NEW_ACCOUNT, UnityEngine.PlayerPrefs.GetString("userId"));
+			Assert.False(UnityEngine.PlayerPrefs.HasKey("password"));
+		}
+
+		[Fact]
 		public void ServerChoiceShowsTheCentersServerItsListAndTheNotice()
 		{
 			Assert.Contains(": " + GameData.SERVER_NAME + "\n", client.serverScreen);

@@ -73,4 +73,19 @@ end
         Assert.Contains("number expected, got string", e.Message);
         setter.Dispose();
     }
+
+    [Fact]
+    public void OneHandlerNameInTwoTablesIsAddedForEach()
+    {
+        LuaFunction load = manager.getFuntion("load");
+        LuaFunction chunk = load.Invoke<string, LuaFunction>("msgA = {} msgB = {}");
+        chunk.Call();
+        chunk.Dispose();
+        load.Dispose();
+        LuaTable a = manager.getTable("msgA"), b = manager.getTable("msgB");
+        LuaUtil.addLuaMsg(10999997, a, "onMsg");
+        LuaUtil.addLuaMsg(10999997, b, "onMsg");
+        LuaUtil.addLuaMsg(10999997, a, "onMsg");
+        Assert.Equal(2, LuaUtil.getLusMsgOperate(10999997).Count);
+    }
 }

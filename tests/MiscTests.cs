@@ -243,6 +243,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void VoiceWithNoSoundPlayersSetUpPlaysNothing()
+		{
+			// With the players let go (as AudioManager.init does first), there is none for the voice.
+			AudioManager.dispose();
+			try
+			{
+				AudioManager.play(AudioClip.Create("chatSound", 4800, 1, 16000, false, false), 1);
+				Assert.False(AudioManager.isPlayingVioce);
+			}
+			finally
+			{
+				AudioManager.init();
+			}
+		}
+
+		[Fact]
 		public void NoticeShowsItsTextWhenTheLoginHasNoAccount()
 		{
 			// The client is in the game: the login window opens over it, and goes again at the end.
@@ -359,6 +375,24 @@ namespace Tests
 			{
 				MsgUtil.removeEventListener("SHADOW_STATE_CHANGE", onChange);
 			}
+		}
+
+		[Fact]
+		public void ModelTextureKeepsItsModelWhenItsTextureIsResized()
+		{
+			// UIModelTexture: the model's root stands under the camera that draws it; a new size
+			// makes a new camera, and the root goes under that one.
+			GameObject panel = UICreate.createGameObject(ContainerUtil.getConainer("uiContainer"));
+			UIModelTexture view = new UIModelTexture();
+			view.init(panel, Vector2.zero, new Vector2(200, 200), 1, Vector3.zero, Vector2.zero);
+			GameObject root = view.root;
+			view.resetRenderTextureSize(new Vector2(300, 300));
+			player.Step(1);
+			Assert.False(root == null);
+			Assert.Equal(300, root.transform.parent.GetComponent<Camera>().targetTexture.width);
+			view.dispose();
+			GameObject.Destroy(panel);
+			player.Step(1);
 		}
 
 		[Fact]

@@ -180,6 +180,32 @@ namespace Tests
 			serverHas(role.currentPoint, 1001);
 		}
 
+		[Fact]
+		public void OpeningAMapWhileTheLastIsStillLoadingUnloadsTheLast()
+		{
+			inScene1001();
+			int scenes = UnityEngine.SceneManagement.SceneManager.sceneCount;
+
+			// East Field's scene has loaded; the loading screen holds it back (88 to 98) until a
+			// second has passed.
+			Scene3DControl.getInstance().Open3DScene(1002, e => { });
+			Assert.True(player.StepUntil(() => System.Text.RegularExpressions.Regex.IsMatch(player.Run("screen"), "Loading the map (8[89]|9[0-8])%"), 5));
+			int errorId = -1;
+			Scene3DControl.getInstance().Open3DScene(1001, e =>
+			{
+				errorId = e;
+				GlobalVar.isMapLoading = false;
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoadingScreenWindow", 2));
+			});
+			Assert.True(player.StepUntil(() => errorId != -1, 10));
+			player.Step(2);
+
+			// Green Field is in again, and East Field's scene went.
+			Assert.Equal(0, errorId);
+			Assert.Equal("Green Field", Scene3DControl.getInstance().MapConfig.name);
+			Assert.Equal(scenes, UnityEngine.SceneManagement.SceneManager.sceneCount);
+		}
+
 		// ---- 2. Move
 
 		[Fact]
@@ -211,6 +237,28 @@ namespace Tests
 			near(BeyondBlock, role.currentPoint);
 			// PlayerProxy sent the path (10400109): the game port has the role at its end.
 			serverHas(role.currentPoint, 1001);
+		}
+
+		[Fact]
+		public void TapsOnTheGroundMoveOneMarker()
+		{
+			inScene1001();
+			walkTo(Origin);
+			walkTo(new Vector3(0, 0, 600));
+			ThingPlayer marker = mouseMarker();
+			Assert.NotNull(marker);
+
+			// The next taps move the same marker rather than making another.
+			walkTo(Origin);
+			Assert.Same(marker, mouseMarker());
+		}
+
+		static ThingPlayer mouseMarker()
+		{
+			ThingPlayer found = null;
+			foreach (long id in ThingUtil.instance.getThingIds())
+				if (ThingUtil.instance.getThingById(id) is MouseClickEffect) found = ThingUtil.instance.getThingById(id);
+			return found;
 		}
 
 		[Fact]
@@ -371,6 +419,29 @@ namespace Tests
 			Assert.Null(ThingUtil.instance.getThingById(900000001));
 			Assert.Null(ThingUtil.instance.getThingById(900000002));
 			Assert.Null(ThingUtil.instance.getThingById(900000003));
+		}
+
+		[Fact]
+		public void HangUpPanelReplySetsThePickColor()
+		{
+			int was = PlayerData.getInstance().getSettingValue("PICK_ITEM");
+			Proto.Proto51401001 reply = new Proto.Proto51401001();
+			reply.hook_detail.auto_pick_color = was + 1;
+			// A successful reply (errno 0), as Connection.handler hands it to the proxies.
+			byte[] head = new byte[8];
+			Array.Copy(BitConverter.GetBytes(51401001), 0, head, 0, 4);
+			ByteCode bc = new ByteCode(0);
+			bc.setHead(head);
+			bc.setBody(ProtobufNet.Serialize(reply));
+			try
+			{
+				MsgUtil.callFunc("51401001", bc);
+				Assert.Equal(was + 1, PlayerData.getInstance().getSettingValue("PICK_ITEM"));
+			}
+			finally
+			{
+				PlayerData.getInstance().setSettingValue("PICK_ITEM", was);
+			}
 		}
 	}
 }

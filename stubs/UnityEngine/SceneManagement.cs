@@ -48,6 +48,9 @@ namespace UnityEngine.SceneManagement
 
         internal static bool IsLoaded(int handle) { return s_Loaded.Contains(handle); }
 
+        // The number of loaded scenes.
+        public static int sceneCount { get { return s_Loaded.Count; } }
+
         // The loaded (or loading) scene of that name; an invalid scene when there is none.
         public static Scene GetSceneByName(string name)
         {
