@@ -66,7 +66,7 @@ lang = {
     10001: 'Could not connect to the server',
     10003: 'The connection to the server was lost',
 }
-# ---- net (issue 11: chat text, disconnect and reconnect): the texts of the kick and the reconnect
+# ---- net (chat text, disconnect and reconnect): the texts of the kick and the reconnect
 lang.update({
     10026: 'The server closed the connection',
     10027: 'Your role is banned: {0}',
@@ -109,7 +109,7 @@ main = b'''-- The Lua main script: LuaManager calls addLuaWindow once the bindin
 function addLuaWindow()
 end
 '''
-# ---- net (issue 11: disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
+# ---- net (disconnect and reconnect): ConnectionManager.reLogin calls clearLua and LuaGC
 # on the way back to the start, startReconnect HookControl's c_stop and c_resetControlTime. Once
 # the role has entered the map, GlobalVar.mapEnter is 1, so that a lost connection reconnects
 # (ConnectionManager.errorAlert) instead of going back to the start.
@@ -171,7 +171,7 @@ end
 '''
 # --- end acting ---
 
-# ---- login (issue 9: sign in, server choice, roles, entering the game) ----
+# ---- login (sign in, server choice, roles, entering the game) ----
 lang.update({
     105032: 'Loading the scene {0}%',
 })
@@ -370,7 +370,7 @@ end
 '''
 # --- end acting ---
 
-# ---- world (issue 10): the second config list, its configs, the first map and its models, what
+# ---- world: the second config list, its configs, the first map and its models, what
 # the Lua main script gives the world.
 
 # Lua configs are Lua source that returns the config's table (ConfigManager hands the text to
@@ -541,7 +541,7 @@ DataCenter = { moveTest = false, mapMesh = false }
 '''
 # ---- end of world
 
-# ---- combat (issue 11: attacks and skills): the skill and buff tables, the number atlas. They go
+# ---- combat (attacks and skills): the skill and buff tables, the number atlas. They go
 # in the first list: the game port sends the role's skills (50400701) as it enters, before the
 # second list is in, and SkillProxy reads their config then.
 i = first_rows.index(('loadingTips', 1, 2)) + 1

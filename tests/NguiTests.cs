@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The center server's server-list reply (gaps/start.md) read as the client reads it: a WWW
+	/// The center server's server-list reply read as the client reads it: a WWW
 	/// download handed to JsonLoadParam, its jsonObj given to ServerListData, and the default
 	/// server picked from it, as ServerSelectWindow.loadServerComplete and setServerListData do.
 	/// </summary>
