@@ -337,8 +337,7 @@ public class GameWorld
 		{
 			return;
 		}
-		// Id 40000 is looked up here, and the effect is created with roleId 40000, so the lookup
-		// and the creation use the same id.
+		// The marker is looked up by the id it is created with.
 		ThingPlayer mouseMp = ThingUtil.instance.getThingById(40000L);
 		if(mouseMp==null)
 		{
