@@ -195,8 +195,8 @@ public class Scene3DControl
 						currSceneName = null;
 				} else if (async != null && !string.IsNullOrEmpty (currSceneName)) {
 						FrameTimerManager.getInstance ().removeCallback (OnLoadSceneProgressFrame);
-						string _loadingScene = currSceneName;
-						async.completed += (op) => SceneManager.UnloadSceneAsync (_loadingScene);
+						string loadingScene = currSceneName;
+						async.completed += (op) => SceneManager.UnloadSceneAsync (loadingScene);
 						currSceneName = null;
 				}
 				async = null;
