@@ -96,7 +96,7 @@ public class Scene3DControl
 				if (CommonUtil.isApplePlatform) {
 						_lanNum = 105035;
 				}
-				MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 0, LanUtil.getValue (_lanNum), 3)));
+				MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 0, LanUtil.getValue (_lanNum), 3)));
 
 				// Start time for the minimum one second of loading shown in
 				// OnLoadSceneProgressFrame.
@@ -109,19 +109,19 @@ public class Scene3DControl
 				if (currSceneId == 0)
 						return -1;
 				if (LoadManager.getInstance ().isLoading (this.mptPath, onMptLoaded)) {
-						return (int)(LoadState.LOADING);
+						return LoadState.LOADING;
 				}
 				if (LoadManager.getInstance ().isLoading (this.scenePath, OnServerResLoadComplete)) {
-						return (int)(LoadState.LOADING);
+						return LoadState.LOADING;
 				}
 				if (FrameTimerManager.getInstance ().hasFunction (OnLoadSceneProgressFrame) != -1) {
-						return (int)(LoadState.LOADING);
+						return LoadState.LOADING;
 				}
 				// A completed load is also reported as LOADING here, so this returns NONE only
 				// when nothing is pending and the state is not Complete.
 				if (this._loadState == (int)(LState.Complete))
-						return (int)(LoadState.LOADING);
-				return (int)(LoadState.NONE);
+						return LoadState.LOADING;
+				return LoadState.NONE;
 		}
 
 
@@ -254,7 +254,7 @@ public class Scene3DControl
 						LogManager.getInstance ().showLog ("onMptLoaded:" + lr.url);
 						return;
 				}
-				MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 5, LanUtil.getValue (_lanNum), 3)));
+				MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 5, LanUtil.getValue (_lanNum), 3)));
 
 				mptRes = LoadManager.getInstance().getResource(lr,GAME_OBJECT_NAME) as MptLoadParam;
 				
@@ -301,7 +301,7 @@ public class Scene3DControl
 				}
 				// Bundle download covers 5 to 48 on the loading bar, e.g. progress 0.5 gives 5 +
 				// 21 = 26.
-				MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 5 + ((int)(43 * processValue)), LanUtil.getValue (_lanNum), 3)));
+				MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 5 + ((int)(43 * processValue)), LanUtil.getValue (_lanNum), 3)));
 		}
 
 		/**
@@ -310,7 +310,7 @@ public class Scene3DControl
 	 */
 		private void LoadLevel () {
 				if (!justMpt)
-						MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 48, LanUtil.getValue (_lanNum), 3)));
+						MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 48, LanUtil.getValue (_lanNum), 3)));
 				
 				//转换为异步加载（分多次计算，时钟最大周期0.1秒）
 				FrameTimerManager.getInstance ().add ("MapLoad", 0.01f, OnLoadSceneProgressFrame, -1, null, 10);
@@ -357,7 +357,7 @@ public class Scene3DControl
 				if (null != async) {
 						if (!(async.isDone)) {
 								if (!justMpt && currSceneId != 0)
-										MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, (int)(48 + async.progress * 40), LanUtil.getValue (_lanNum), 3)));
+										MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, (int)(48 + async.progress * 40), LanUtil.getValue (_lanNum), 3)));
 						} else {
 								//用帧率控制
 								float _deltaTime = Time.realtimeSinceStartup - starLoadTime;
@@ -365,10 +365,10 @@ public class Scene3DControl
 								// filling 88 to 98; e.g. 0.5 s in shows 93.
 								if (_deltaTime < MIN_TIME) {
 										if (currSceneId != 0)
-												MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, (int)(88 + 10 * (_deltaTime / MIN_TIME)), LanUtil.getValue (_lanNum), 3)));
+												MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, (int)(88 + 10 * (_deltaTime / MIN_TIME)), LanUtil.getValue (_lanNum), 3)));
 						} else {
 								if (currSceneId != 0)
-										MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 98, LanUtil.getValue (_lanNum), 3)));
+										MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 98, LanUtil.getValue (_lanNum), 3)));
 								onAsyncDone ();
 
 						}
@@ -384,7 +384,7 @@ public class Scene3DControl
 				// With no async scene load yet, as on early errors or a repeat visit, the bar
 				// jumps to 98 before closing.
 				if (null == async) {
-						MsgUtil.callFunc ("WIN_SHOW_HIDE", (object)WinParam.getWinParam ("LoadingScreenWindow", 1, (object)LoadingScreenData.getData (100, 98, LanUtil.getValue (_lanNum), 3)));
+						MsgUtil.callFunc ("WIN_SHOW_HIDE", WinParam.getWinParam ("LoadingScreenWindow", 1, LoadingScreenData.getData (100, 98, LanUtil.getValue (_lanNum), 3)));
 				}
 				FrameTimerManager.getInstance ().removeCallback (OnLoadSceneProgressFrame);
 				if (null != compFunc) {
