@@ -25,12 +25,12 @@ public class ActionControl {
             ActionState state = new ActionState();
             // Slots start inactive; getCanDoAction ignores a slot until setActionState activates
             // it.
-            state.setState((int)AnConst.CUR, false);
-            state.setState((int)AnConst.CAN_MOVE, true);
-            state.setState((int)AnConst.CAN_JUMP, true);
-            state.setState((int)AnConst.CAN_FIGHT, true);
-            state.setState((int)AnConst.CAN_RUSH, true);
-            state.setState((int)AnConst.CAN_JOY_MOVE, true);
+            state.setState(AnConst.CUR, false);
+            state.setState(AnConst.CAN_MOVE, true);
+            state.setState(AnConst.CAN_JUMP, true);
+            state.setState(AnConst.CAN_FIGHT, true);
+            state.setState(AnConst.CAN_RUSH, true);
+            state.setState(AnConst.CAN_JOY_MOVE, true);
 
             states.Add(state);
         }
@@ -39,7 +39,7 @@ public class ActionControl {
     }
 
     public bool isDoingAction(int act) {
-        return states[act].getState((int)AnConst.CUR);
+        return states[act].getState(AnConst.CUR);
     }
 
     /// <summary>
@@ -57,7 +57,7 @@ public class ActionControl {
             // An endTime of -1 means no expiry; an expired slot stops blocking without being
             // deactivated.
             if ((state.endTime == -1 || state.endTime > Time.time)) {
-                if (state.getState((int)AnConst.CUR) && !state.getState(can_act)) {
+                if (state.getState(AnConst.CUR) && !state.getState(can_act)) {
                     return false;
                 }
             }
@@ -70,17 +70,17 @@ public class ActionControl {
         // liftTime -1 keeps the state until disableActionState; for example, liftTime 2 at
         // Time.time 10 gives an endTime of 12.
         states[act].endTime = liftTime == -1 ? -1 : Time.time + liftTime;
-        states[act].setState((int)AnConst.CUR, true);
-        states[act].setState((int)AnConst.CAN_MOVE, canMove);
-        states[act].setState((int)AnConst.CAN_FIGHT, canFight);
-        states[act].setState((int)AnConst.CAN_RUSH, canRush);
-        states[act].setState((int)AnConst.CAN_JUMP, canJump);
-        states[act].setState((int)AnConst.CAN_ACTION_CHANGE, canChangeAction);
-        states[act].setState((int)AnConst.CAN_JOY_MOVE, canJoyMove);
-        states[act].setState((int)AnConst.CAN_NORMAL_MOVE_SPEED, noMoveSpeed);
+        states[act].setState(AnConst.CUR, true);
+        states[act].setState(AnConst.CAN_MOVE, canMove);
+        states[act].setState(AnConst.CAN_FIGHT, canFight);
+        states[act].setState(AnConst.CAN_RUSH, canRush);
+        states[act].setState(AnConst.CAN_JUMP, canJump);
+        states[act].setState(AnConst.CAN_ACTION_CHANGE, canChangeAction);
+        states[act].setState(AnConst.CAN_JOY_MOVE, canJoyMove);
+        states[act].setState(AnConst.CAN_NORMAL_MOVE_SPEED, noMoveSpeed);
     }
 
     public void disableActionState(int act) {
-        this.states[act].setState((int)AnConst.CUR, false);
+        this.states[act].setState(AnConst.CUR, false);
     }
 }
