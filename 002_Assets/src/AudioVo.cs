@@ -67,30 +67,27 @@ public class AudioVo {
 		}
 	}
 
-	/// <summary>
-	/// The int cast drops any fraction toward zero, e.g. 2.7 becomes 2.
-	/// </summary>
 	public int px {
 		get {
-			return (int)config.px;
+			return config.px;
 		}
 	}
 
 	public int py {
 		get {
-			return (int)config.py;
+			return config.py;
 		}
 	}
 
 	public int kind {
 		get {
-			return (int)config.kind;
+			return config.kind;
 		}
 	}
 
 	public int player_id {
 		get {
-			return (int)config.player_id;
+			return config.player_id;
 		}
     }
     
@@ -109,12 +106,12 @@ public class AudioVo {
 
 	public int maxDistance {
 		get {
-			return (int)config.maxDistance;
+			return config.maxDistance;
 		}
 	}
 	public int minDistance {
 		get {
-			return (int)config.minDistance;
+			return config.minDistance;
 		}
 	}
 }
