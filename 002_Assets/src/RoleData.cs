@@ -28,46 +28,46 @@ public class RoleData : UsData
         kind = AnKind.PLAYER;
 		roleId = msg.role_id;
 		nickname = msg.name;
-		career = (int)msg.career;
-		lvl = (int)msg.level;
-		gender = (int)msg.sex;
+		career = msg.career;
+		lvl = msg.level;
+		gender = msg.sex;
         scene_id = msg.scene_id;
         px = msg.coord.pixel_x;
         py = msg.coord.pixel_y;
         pz = msg.coord.pixel_z;
-		dir = (int)msg.toward;
+		dir = msg.toward;
         hp = msg.blood;
         maxHp = msg.max_blood;
-		mp = (int)msg.magic;
-		maxMp = (int)msg.max_magic;
-		pk_state = (int)msg.pk_state;
+		mp = msg.magic;
+		maxMp = msg.max_magic;
+		pk_state = msg.pk_state;
 		exp = msg.experience;
         spd = msg.speed;
         space_id = msg.space_id;
         ServerConfig.sign = msg.server_flag;
-		fighting = (int)msg.force;
+		fighting = msg.force;
 		// A camp id of 0 in the message leaves the current camp_id unchanged.
 		if(msg.camp_id != 0)
 		{
-			camp_id = (int)msg.camp_id;
+			camp_id = msg.camp_id;
 		}
             // Each setter below also rebuilds its slot list or clears its cached attachment data,
             // so assigning the shape values refreshes the visuals.
-            weapon_id = (int)msg.shape_info.weapon;
-            clothes_id = (int)msg.shape_info.clothes; 
+            weapon_id = msg.shape_info.weapon;
+            clothes_id = msg.shape_info.clothes; 
             league_id = msg.league_id; 
             league_name = msg.league_name;
-            wingId = (int)msg.shape_info.wing;
-            fairyId = (int)msg.shape_info.fairy_shape;
-            mount_id = (int)msg.shape_info.mount_shape;
-            faqiId = (int)msg.shape_info.mw_shape;
-            spoorId = (int)msg.shape_info.spoor_shape;
+            wingId = msg.shape_info.wing;
+            fairyId = msg.shape_info.fairy_shape;
+            mount_id = msg.shape_info.mount_shape;
+            faqiId = msg.shape_info.mw_shape;
+            spoorId = msg.shape_info.spoor_shape;
             
-            fashion_weapon_id = (int)msg.shape_info.fashion_weapon_id;
-            fashion_clothes_id = (int)msg.shape_info.fashion_clothes_id;
-            fashionHeadId = (int)msg.shape_info.fashion_headdress_id;
-            longmaiId = (int)msg.shape_info.longmai_shape;
-			jinglingId = (int)msg.shape_info.fairy_id;
+            fashion_weapon_id = msg.shape_info.fashion_weapon_id;
+            fashion_clothes_id = msg.shape_info.fashion_clothes_id;
+            fashionHeadId = msg.shape_info.fashion_headdress_id;
+            longmaiId = msg.shape_info.longmai_shape;
+			jinglingId = msg.shape_info.fairy_id;
             
 		// Action-state bit 4 tracks whether a mount shape is set, the same way mount_shape does
 		// for pets.
@@ -80,9 +80,9 @@ public class RoleData : UsData
 			curState.setState(4, false);
 		}
 
-        vipType = (int)msg.vip_type;
+        vipType = msg.vip_type;
 		
-        profession = (int)msg.profession;
+        profession = msg.profession;
 
         GlobalVar.roleId = msg.role_id;
 	}
