@@ -771,7 +771,7 @@ public class AnimalPlayer : ThingPlayer
 
 			for (int i = 0; i < vo.targets.Count; i++)
 			{
-				long tID = (long) vo.targets[i];
+				long tID = vo.targets[i];
 				AnimalPlayer tg = (AnimalPlayer) ThingUtil.instance.getThingById(tID);
 				if (tg == null)
 				{
@@ -800,7 +800,7 @@ public class AnimalPlayer : ThingPlayer
 			string everyHurtEffect = vo.skillData.data.getEveryHurtEffect(vo.skillData.attack_step);
 			for (int i = 0; i < vo.targets.Count; i++)
 			{
-				long tID = (long) vo.targets[i];
+				long tID = vo.targets[i];
 				AnimalPlayer td = (AnimalPlayer) ThingUtil.instance.getThingById(tID);
 				if (td != null)
 				{
@@ -1474,7 +1474,7 @@ public class AnimalPlayer : ThingPlayer
 				{
 					if(hurtValue > 0)
 					{
-						addFightText(1, hurtValue, 4, (ThingPlayer) this);
+						addFightText(1, hurtValue, 4, this);
 					}
 					else
 					{
@@ -1483,17 +1483,17 @@ public class AnimalPlayer : ThingPlayer
 				}
 				else if(info.tips2 == 12)
 				{
-					addFightText(1, hurtValue, 4, (ThingPlayer) this);
+					addFightText(1, hurtValue, 4, this);
 					showInjuryAction(attacker_id, skill_id); 
 				}
 				else if(info.tips2 == 5)
 				{
-					addFightText(1, hurtValue, 4, (ThingPlayer) this);
+					addFightText(1, hurtValue, 4, this);
 					showInjuryAction(attacker_id, skill_id); 
 				}
 				else if(info.tips2 == 6)
 				{
-					addFightText(1, hurtValue, 4, (ThingPlayer) this);
+					addFightText(1, hurtValue, 4, this);
 					showInjuryAction(attacker_id, skill_id); 
 				}
 				else if(info.tips2 == 15)
