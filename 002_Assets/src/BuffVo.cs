@@ -60,7 +60,7 @@ public class BuffVo
 
     public void readFromServer(Proto.ProtoStatus ps)
     {
-        buffId = (int)ps.status;
+        buffId = ps.status;
         value1 = ps.value1;
         value2 = ps.value2;
         value3 = ps.value3;

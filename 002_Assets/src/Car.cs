@@ -67,7 +67,7 @@ public class Car : Follower
             case 6:      //速度
                 anData.spd = (int)info.value;
                 norSpeed = (int)(anData.spd * 1.01f);
-                accSpeed = (int)(2 * anData.spd);
+                accSpeed = 2 * anData.spd;
                 curSpeed = norSpeed;
                 break;
             default:

@@ -213,7 +213,7 @@ public class Connection {
 
 		for (int i = 0; i < bagMax; i++){
 			if (bagArray.Count == 0) return;
-			byte[] ba = (byte[])bagArray[0];
+			byte[] ba = bagArray[0];
 			// Packets are processed FIFO.
 			bagArray.RemoveAt(0);
 			handler(ba);

@@ -47,7 +47,7 @@ public class Pet : Follower {
             case FightConst.SPEED:
                 anData.spd = (int)info.value;
                 norSpeed = anData.spd;
-                accSpeed = (int)(2*anData.spd);
+                accSpeed = 2*anData.spd;
                 curSpeed = norSpeed;
                 break;
             case FightConst.FIGHT_STATE:
