@@ -71,7 +71,7 @@ public class ServerSelectWindow : FullSizeWindow
 		MsgUtil.addEventListener("SERVER_ENTER_CLCIK", new MsgUtil.funcDelegate(this.onServerEnterClick));
 		MsgUtil.callFunc("WIN_SHOW_HIDE", new object[]
 		{
-			WinParam.getWinParam("StartWindow", (byte)2)
+			WinParam.getWinParam("StartWindow", 2)
 		});
 	}
 
@@ -131,7 +131,7 @@ public class ServerSelectWindow : FullSizeWindow
 				
 				MsgUtil.callFunc("WIN_SHOW_HIDE", new object[]
 				{
-					WinParam.getWinParam("AnnouncementWindow", (byte)1, text)
+					WinParam.getWinParam("AnnouncementWindow", 1, text)
 				});
 				
 			}
