@@ -11,7 +11,7 @@ public class BuildSceneUtil
 		GameObject uiRootGo = UICreate.createGameObject(null);
 		uiRootGo.name = "UI Root";
 		uiRootGo.layer = uiIndex;
-		UIRoot uiRoot = uiRootGo.AddComponent<UIRoot>() as UIRoot;
+		UIRoot uiRoot = uiRootGo.AddComponent<UIRoot>();
 		uiRoot.minimumHeight = 320;
 		uiRoot.maximumHeight = 1536;
 		UIPanel uip = uiRootGo.AddComponent<UIPanel>();
@@ -27,7 +27,7 @@ public class BuildSceneUtil
 		GameObject cameraGo = UICreate.createGameObject(uiRootGo);
 		cameraGo.name = "Camera";
 		cameraGo.layer = uiIndex;
-		Camera camera = cameraGo.AddComponent<Camera>() as Camera;
+		Camera camera = cameraGo.AddComponent<Camera>();
 		camera.clearFlags =CameraClearFlags.Depth;
 		camera.orthographic = true;
 		camera.orthographicSize = 1f;

@@ -78,7 +78,7 @@ public class DropItemThing : ThingPlayer
             }
             lastCheckTime = Time.realtimeSinceStartup;
 
-            ThingPlayer mySelfHero = ThingUtil.instance.getThingById(GlobalVar.roleId) as ThingPlayer; //角色
+            ThingPlayer mySelfHero = ThingUtil.instance.getThingById(GlobalVar.roleId); //角色
             Vector3 heroPositin = mySelfHero.currentPoint;
             int pickRange = CommonConfig.getPickRange() + ThingUtil.instance.getFairyPickUpRage(itemData.itemType); //拾取范围
             // Items that are not auto-pickup use only the basic range, without the fairy bonus.

@@ -81,7 +81,7 @@ public class Follower : MountPlayer
                 //主人有宠物时跟随宠物
                 if (masterRole.usData.pet_id != 0)
                 {
-                    return ThingUtil.instance.getThingById(masterRole.usData.pet_id) as ThingPlayer;
+                    return ThingUtil.instance.getThingById(masterRole.usData.pet_id);
                 }
                 else
                 {
@@ -95,7 +95,7 @@ public class Follower : MountPlayer
         }
         else
         {
-            return ThingUtil.instance.getThingById(follower.master_id) as ThingPlayer;
+            return ThingUtil.instance.getThingById(follower.master_id);
         }
     }
 }

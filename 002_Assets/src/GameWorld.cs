@@ -219,7 +219,7 @@ public class GameWorld
 	private void initClickLayer()
 	{
 		GameObject go = GameObject.Find("mapClick");
-		BoxCollider mapClickCollider = go.AddComponent<BoxCollider>() as BoxCollider;
+		BoxCollider mapClickCollider = go.AddComponent<BoxCollider>();
 		mapClickCollider.isTrigger = true;
 		mapClickCollider.center = new Vector3(0f,0f,0f);
 		// A zero-depth box 1500 by 1000 catches taps that hit no other NGUI widget.
