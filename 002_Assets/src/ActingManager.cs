@@ -122,7 +122,7 @@ public class ActingManager
 		FrameTimerManager.getInstance().add("acting",0f,onActTimer);
 
 		LuaFunction fun = LuaManager.getInstance().getFuntion("c_startAct");
-		if(fun != (LuaFunction)null)
+		if(fun != null)
 		{
 			fun.Call<int>(_curAct);
 			fun.Dispose ();
