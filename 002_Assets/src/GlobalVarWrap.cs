@@ -211,7 +211,7 @@ public class GlobalVarWrap
 		{
 			// The int is pushed as a Lua integer; reading it back through the setter truncates any
 			// fraction a script adds in between.
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.mapEnter);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.mapEnter);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -261,7 +261,7 @@ public class GlobalVarWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.reconnect);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.reconnect);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -343,7 +343,7 @@ public class GlobalVarWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.serverDefaultCareer);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.serverDefaultCareer);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -439,7 +439,7 @@ public class GlobalVarWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.screenOffset);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.screenOffset);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -487,7 +487,7 @@ public class GlobalVarWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.menuState);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.menuState);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -618,7 +618,7 @@ public class GlobalVarWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushinteger(L, (int)GlobalVar.luaDecodeType);
+			LuaInterface.LuaDLL.lua_pushinteger(L, GlobalVar.luaDecodeType);
 			result = 1;
 		}
 		catch (System.Exception e)

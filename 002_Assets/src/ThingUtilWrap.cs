@@ -136,7 +136,7 @@ public class ThingUtilWrap {
 			ThingUtil obj = (ThingUtil)LuaInterface.ToLua.CheckObject<ThingUtil>(L, 1);
 			// The id is read as a 64-bit value rather than a Lua double, so ids above 2^53 reach
 			// hidePlayer without losing precision.
-			long arg0 = (long)LuaInterface.LuaDLL.tolua_checkint64(L, 2);
+			long arg0 = LuaInterface.LuaDLL.tolua_checkint64(L, 2);
 			obj.hidePlayer(arg0);
 			return 0;
 		}
@@ -150,7 +150,7 @@ public class ThingUtilWrap {
 		try {
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			ThingUtil obj = (ThingUtil)LuaInterface.ToLua.CheckObject<ThingUtil>(L, 1);
-			long arg0 = (long)LuaInterface.LuaDLL.tolua_checkint64(L, 2);
+			long arg0 = LuaInterface.LuaDLL.tolua_checkint64(L, 2);
 			obj.showPlayer(arg0);
 			return 0;
 		}
@@ -190,7 +190,7 @@ public class ThingUtilWrap {
 		try {
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			ThingUtil obj = (ThingUtil)LuaInterface.ToLua.CheckObject<ThingUtil>(L, 1);
-			long arg0 = (long)LuaInterface.LuaDLL.tolua_checkint64(L, 2);
+			long arg0 = LuaInterface.LuaDLL.tolua_checkint64(L, 2);
 			bool o = obj.isHidingItem(arg0);
 			// The result is pushed as a Lua boolean, so callers can test it directly.
 			LuaInterface.LuaDLL.lua_pushboolean(L, o);
@@ -499,7 +499,7 @@ public class ThingUtilWrap {
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			ThingUtil obj = (ThingUtil)LuaInterface.ToLua.CheckObject<ThingUtil>(L, 1);
 			// The 64-bit read keeps large ids exact. See getThingByObjId for the int-keyed lookup.
-			long arg0 = (long)LuaInterface.LuaDLL.tolua_checkint64(L, 2);
+			long arg0 = LuaInterface.LuaDLL.tolua_checkint64(L, 2);
 			ThingPlayer o = obj.getThingById(arg0);
 			LuaInterface.ToLua.PushObject(L, o);
 			return 1;
@@ -521,7 +521,7 @@ public class ThingUtilWrap {
 			// removeThing to Lua means adding another branch here.
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<ThingUtil, long>(L, 1)) {
 				ThingUtil obj = (ThingUtil)LuaInterface.ToLua.ToObject(L, 1);
-				long arg0 = (long)LuaInterface.LuaDLL.tolua_toint64(L, 2);
+				long arg0 = LuaInterface.LuaDLL.tolua_toint64(L, 2);
 				obj.removeThing(arg0);
 				return 0;
 			}
@@ -609,7 +609,7 @@ public class ThingUtilWrap {
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			ThingUtil obj = (ThingUtil)LuaInterface.ToLua.CheckObject<ThingUtil>(L, 1);
 			// The candidate id is read as int64 to match the ids that findTarget returns.
-			long arg0 = (long)LuaInterface.LuaDLL.tolua_checkint64(L, 2);
+			long arg0 = LuaInterface.LuaDLL.tolua_checkint64(L, 2);
 			bool arg1 = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
 			bool o = obj.isTargetSuit(arg0,arg1);
 			LuaInterface.LuaDLL.lua_pushboolean(L, o);
