@@ -256,7 +256,7 @@ namespace Servers
 					other.sex = 2;
 					other.career = role.career;
 					other.scene_id = role.scene_id;
-					other.blood = other.max_blood = 1000;
+					other.blood = other.max_blood = ROLE_BLOOD;
 					other.speed = role.speed;
 					other.coord.pixel_x = t.x;
 					other.coord.pixel_y = t.y;
@@ -286,7 +286,7 @@ namespace Servers
 					monster.ai_id = t.id;
 					monster.ai_sort = MONSTER_SORT;
 					monster.speed = role.speed / 2;
-					monster.ai_blood = monster.max_blood = 500;
+					monster.ai_blood = monster.max_blood = MONSTER_BLOOD;
 					monster.scene_id = role.scene_id;
 					monster.coord.pixel_x = t.x;
 					monster.coord.pixel_y = t.y;
