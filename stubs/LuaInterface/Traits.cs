@@ -28,7 +28,7 @@ namespace LuaInterface
 
         private static void DefaultPush(IntPtr L, T value)
         {
-            ToLua.Push(L, (object)value);
+            ToLua.Push(L, value);
         }
     }
 
