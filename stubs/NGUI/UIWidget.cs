@@ -42,9 +42,7 @@ public class UIWidget : UIRect
 		get { return mColor.a; }
 		set
 		{
-			Color c = mColor;
-			c.a = value;
-			mColor = c;
+			mColor.a = value;
 		}
 	}
 
@@ -123,8 +121,7 @@ public class UIWidget : UIRect
 		Vector2 po = PivotOffset(mPivot);
 		float x0 = -po.x * mWidth;
 		float y0 = -po.y * mHeight;
-		Bounds b = new Bounds(new Vector3(x0 + mWidth * 0.5f, y0 + mHeight * 0.5f, 0f), new Vector3(mWidth, mHeight, 0f));
-		return b;
+		return new Bounds(new Vector3(x0 + mWidth * 0.5f, y0 + mHeight * 0.5f, 0f), new Vector3(mWidth, mHeight, 0f));
 	}
 
 	/// <summary>Where the pivot sits in the rectangle: 0 left or bottom, 0.5 middle, 1 right or top.</summary>
