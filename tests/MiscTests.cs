@@ -136,7 +136,7 @@ namespace Tests
 			Proto10200006 req = new Proto10200006();
 			req.channel = 1;
 			req.voice_id = voiceId;
-			ConnectionManager.getInstace().getConnection(2).sendMsg<Proto10200006>(req);
+			ConnectionManager.getInstace().getConnection(Connection.CHAT_SOCKET).sendMsg<Proto10200006>(req);
 		}
 
 		[Fact]

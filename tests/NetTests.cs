@@ -129,7 +129,7 @@ namespace Tests
 					reconnecting = player.Run("screen");
 					// The first try, 2 s on, is refused; the server is back before the next one, 4 s later.
 					player.StepUntil(() => false, 3);
-					Assert.False(ConnectionManager.getInstace().getConnection(1).isConnect());
+					Assert.False(ConnectionManager.getInstace().getConnection(Connection.MAIN_SOCKET).isConnect());
 					Assert.Equal(1, GlobalVar.reconnect);
 					client.servers.game.start();
 					Assert.True(player.StepUntil(() => chatIn, 10));
@@ -146,7 +146,7 @@ namespace Tests
 			Assert.Equal(0, GlobalVar.reconnect);
 			Assert.False(WindowMananger.getInstance().isWindowShowing("TipsWindow"));
 			Assert.Equal(me, PlayerData.getInstance().data.roleId);
-			Assert.True(ConnectionManager.getInstace().getConnection(2).isConnect());
+			Assert.True(ConnectionManager.getInstace().getConnection(Connection.CHAT_SOCKET).isConnect());
 		}
 
 		[Fact]
@@ -158,13 +158,13 @@ namespace Tests
 			kick.drop_reason = 3;
 			kick.ban_type = 1;
 			Assert.True(client.servers.game.sendTo(PlayerData.getInstance().data.roleId, 50999999, 0, kick));
-			Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("TipsWindow") && !ConnectionManager.getInstace().getConnection(1).isConnect(), 5));
+			Assert.True(player.StepUntil(() => WindowMananger.getInstance().isWindowShowing("TipsWindow") && !ConnectionManager.getInstace().getConnection(Connection.MAIN_SOCKET).isConnect(), 5));
 			player.Step(3);
 			string screen = player.Run("screen");
 			Assert.Contains("Your role is banned: login ban", screen);
 			Assert.Equal(0, GlobalVar.reconnect);
 			Assert.Equal(0, GlobalVar.mapEnter);
-			Assert.False(ConnectionManager.getInstace().getConnection(2).isConnect());
+			Assert.False(ConnectionManager.getInstace().getConnection(Connection.CHAT_SOCKET).isConnect());
 
 			// OK takes the player back to the start, which opens the login window.
 			click("TipsWindow", "subBtn");

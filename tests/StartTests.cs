@@ -218,7 +218,7 @@ namespace Tests
 		{
 			return GlobalVar.gameWorld != null && GlobalVar.mapEnter == 1 && GlobalVar.reconnect == 0 && !GlobalVar.isMapLoading
 				&& ThingUtil.instance.getThingById(GlobalVar.roleId) != null
-				&& ConnectionManager.getInstace().getConnection(1).isConnect() && ConnectionManager.getInstace().getConnection(2).isConnect();
+				&& ConnectionManager.getInstace().getConnection(Connection.MAIN_SOCKET).isConnect() && ConnectionManager.getInstace().getConnection(Connection.CHAT_SOCKET).isConnect();
 		}
 
 		// A test left the client out of the game: back to the start as the select window's back
