@@ -84,12 +84,12 @@ namespace Tests
 				tips.des = "core test tips";
 				tips.type = 2;
 
-				MsgUtil.callFunc("WIN_SHOW_HIDE", new object[] { WinParam.getWinParam("TipsWindow", 1, tips) });
+				MsgUtil.callFunc("WIN_SHOW_HIDE", new object[] { WinParam.getWinParam("TipsWindow", WinParam.ACTION_OPEN, tips) });
 				player.Step(2);
 				Assert.True(WindowMananger.getInstance().isWindowShowing("TipsWindow"));
 				Assert.Contains("core test tips", player.Run("screen"));
 
-				MsgUtil.callFunc(MsgUtil.WIN_SHOW_HIDE, WinParam.getWinParam("TipsWindow", 2));
+				MsgUtil.callFunc(MsgUtil.WIN_SHOW_HIDE, WinParam.getWinParam("TipsWindow", WinParam.ACTION_CLOSE));
 				player.Step(2);
 				Assert.False(WindowMananger.getInstance().isWindowShowing("TipsWindow"));
 				Assert.DoesNotContain("core test tips", player.Run("screen"));

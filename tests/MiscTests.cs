@@ -265,7 +265,7 @@ namespace Tests
 			bool opened = !showing("LoginWindow");
 			if (opened)
 			{
-				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", 1));
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", WinParam.ACTION_OPEN));
 			}
 			try
 			{
@@ -283,7 +283,7 @@ namespace Tests
 			}
 			finally
 			{
-				if (opened) MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", 2));
+				if (opened) MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoginWindow", WinParam.ACTION_CLOSE));
 			}
 		}
 
@@ -418,7 +418,7 @@ namespace Tests
 			finally
 			{
 				sdk.OnMessage("1;wifi");
-				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("TipsWindow", 2));
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("TipsWindow", WinParam.ACTION_CLOSE));
 			}
 			Assert.True(SDKInfo.isWifi());
 
@@ -452,7 +452,7 @@ namespace Tests
 				ServerConfig.userID = user;
 				PlayerData.getInstance().pid = pid;
 				PlayerData.getInstance().gid = gid;
-				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("ServerSelectWindow", 2));
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("ServerSelectWindow", WinParam.ACTION_CLOSE));
 			}
 		}
 

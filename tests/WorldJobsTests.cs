@@ -195,7 +195,7 @@ namespace Tests
 			{
 				errorId = e;
 				GlobalVar.isMapLoading = false;
-				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoadingScreenWindow", 2));
+				MsgUtil.callFunc("WIN_SHOW_HIDE", WinParam.getWinParam("LoadingScreenWindow", WinParam.ACTION_CLOSE));
 			});
 			Assert.True(player.StepUntil(() => errorId != -1, 10));
 			player.Step(2);
