@@ -159,7 +159,7 @@ namespace Proto
 			bool[] list_seen = new bool[m_field_list.Count];
 			for (int i = 0; i < m_field_list.Count; i++)
 			{
-				if (m_field_list[i].field_type == 8)
+				if (m_field_list[i].field_type == DataType.PB_MESSAGE)
 				{
 					m_field_list[i].object_value = null;
 				}
@@ -236,7 +236,7 @@ namespace Proto
 			for (int i = 0; i < m_field_list.Count; i++)
 			{
 				ProtoField field = m_field_list[i];
-				if (field.field_type == 8 && field.object_value == null)
+				if (field.field_type == DataType.PB_MESSAGE && field.object_value == null)
 				{
 					field.object_value = ProtoFactory.Instance().create_instance(field.field_type_name);
 				}
