@@ -13,14 +13,14 @@ namespace Tests
 	/// server picked from it, as ServerSelectWindow.loadServerComplete and setServerListData do.
 	/// </summary>
 	[Collection("Client")]
-	public class NguiTests : IDisposable
+	public class ServerListTests : IDisposable
 	{
 		readonly GamePlayer player;
 		// What a reply's user part and the kept server change in the shared client, put back after each test.
 		readonly string userID = ServerConfig.userID, channel = ServerConfig.channel, selectServer = PlayerPrefs.GetString("selectServer");
 		readonly int market = ServerConfig.market;
 
-		public NguiTests(StartedClient client)
+		public ServerListTests(StartedClient client)
 		{
 			player = client.player;
 		}
@@ -57,7 +57,7 @@ namespace Tests
 		// the player.
 		Dictionary<string, object> load(string json)
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "ngui-tests-" + Guid.NewGuid().ToString("N"));
+			string dir = Path.Combine(Path.GetTempPath(), "server-list-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			string file = Path.Combine(dir, "server_list.json");
 			File.WriteAllText(file, json);
