@@ -491,10 +491,10 @@ public class FightControl  {
         if (skillData.data.object_from_server == 0) {
             // 需要事后计算出当时目标
             if (skillData.data.aoeType == SkillListVOData.TYPE_AOE) {
-                attackVO.targets = getAttacksByRange(new Vector2(startPoint.x, startPoint.z), skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
+                attackVO.targets = getAttacksByRange(startPoint, skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
             } else if (skillData.data.aoeType == SkillListVOData.TYPE_SINGLE) { // 单体攻击
                 if (target != null) {
-                    attackVO.targets = getAttacksByRange(new Vector2(target.currentPoint.x, target.currentPoint.z), skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
+                    attackVO.targets = getAttacksByRange(target.currentPoint, skillData.data.radius + _player.data.volume, skillData.data.object_num, isAuto, _attackTypes);
                 } else {
                     attackVO.targets = new List<long>();
                 }
@@ -502,7 +502,7 @@ public class FightControl  {
                 if (target != null) {
                     _player.faceTarget(attackVO.targetPoint, false);
                 }
-                attackVO.targets = getAttacksByFan(new Vector2(startPoint.x, startPoint.z), _player.direction, skillData.data.radius + _player.data.volume, 45, skillData.data.object_num, isAuto, _attackTypes);
+                attackVO.targets = getAttacksByFan(startPoint, _player.direction, skillData.data.radius + _player.data.volume, 45, skillData.data.object_num, isAuto, _attackTypes);
             } else if (skillData.data.aoeType == SkillListVOData.TYPE_LINE) { // 直线攻击
                 if (target != null) {
                     _player.faceTarget(attackVO.targetPoint, false);
@@ -628,10 +628,9 @@ public class FightControl  {
 
     /// <summary>
     /// Returns up to maxNum suitable targets of the included kinds within dis plus each target's
-    /// volume. Distances are cut to whole units. The comparison uses the ground plane, x and z;
-    /// target carries x and z.
+    /// volume. Distances are cut to whole units. The comparison uses the ground plane, x and z.
     /// </summary>
-    public List<long> getAttacksByRange(Vector2 target, float dis, int maxNum, bool isAuto, List<int> incl) {
+    public List<long> getAttacksByRange(Vector3 target, float dis, int maxNum, bool isAuto, List<int> incl) {
 
         List<long> re = new List<long>();
         List<long> list = ThingUtil.instance.getThingIds();
@@ -645,7 +644,7 @@ public class FightControl  {
             if (!ThingUtil.instance.isTargetSuit(obj.anData.roleId, isAuto)) {
                 continue;
             }
-            int tmpDis = (int)Vector2.Distance(new Vector2(obj.currentPoint.x, obj.currentPoint.z), target);
+            int tmpDis = (int)MathUtil.getDistanceByTwoPoint(obj.currentPoint.x, obj.currentPoint.z, target.x, target.z);
             if (tmpDis <= dis + obj.data.volume) {
                 re.Add(obj.data.roleId);
                 if(re.Count >= maxNum){ break;}
@@ -658,7 +657,7 @@ public class FightControl  {
     /// Cone test: the half-angle is in degrees, the facing is stored scaled by 1000 as integers,
     /// and targets within 8 squared units count as hit whatever the facing.
     /// </summary>
-    public List<long> getAttacksByFan(Vector2 curPoint, float dir, int dis, float angle, int maxNum, bool isAuto, List<int> incl) {
+    public List<long> getAttacksByFan(Vector3 curPoint, float dir, int dis, float angle, int maxNum, bool isAuto, List<int> incl) {
         List<long> re = new List<long>();
         List<long> list = ThingUtil.instance.getThingIds();
         int totals = list.Count;
@@ -678,7 +677,7 @@ public class FightControl  {
             }
 
             int objX = (int)(obj.currentPoint.x - curPoint.x);
-			int objY = (int)(obj.currentPoint.z - curPoint.y);
+			int objY = (int)(obj.currentPoint.z - curPoint.z);
 			int galk = dis + obj.data.volume;
 			// A quick box pre-check before the squared-distance test; it bounds only the positive
 			// side.
