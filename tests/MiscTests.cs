@@ -28,7 +28,7 @@ namespace Tests
 		}
 
 		// A server message as Connection.handler hands it on: the [msgId][errno 0] head and the body.
-		static void arrive(int msgId, ProtoMessage msg)
+		internal static void arrive(int msgId, ProtoMessage msg)
 		{
 			byte[] head = new byte[8];
 			BitConverter.GetBytes(msgId).CopyTo(head, 0);

@@ -427,15 +427,10 @@ namespace Tests
 			int was = PlayerData.getInstance().getSettingValue("PICK_ITEM");
 			Proto.Proto51401001 reply = new Proto.Proto51401001();
 			reply.hook_detail.auto_pick_color = was + 1;
-			// A successful reply (errno 0), as Connection.handler hands it to the proxies.
-			byte[] head = new byte[8];
-			Array.Copy(BitConverter.GetBytes(51401001), 0, head, 0, 4);
-			ByteCode bc = new ByteCode(0);
-			bc.setHead(head);
-			bc.setBody(ProtobufNet.Serialize(reply));
 			try
 			{
-				MsgUtil.callFunc("51401001", bc);
+				// A successful reply (errno 0), as Connection.handler hands it to the proxies.
+				MiscTests.arrive(51401001, reply);
 				Assert.Equal(was + 1, PlayerData.getInstance().getSettingValue("PICK_ITEM"));
 			}
 			finally
