@@ -97,6 +97,33 @@ namespace Tests
 		}
 
 		[Fact]
+		public void PanelUnderAPlainWidgetTakesTheFirstBandAboveItsWindow()
+		{
+			TipsData tips = new TipsData();
+			tips.type = 2;
+			MsgUtil.callFunc(MsgUtil.WIN_SHOW_HIDE, WinParam.getWinParam("TipsWindow", WinParam.ACTION_OPEN, tips));
+			player.Step(2);
+			try
+			{
+				List<IWindow> shown = typeof(WindowMananger).GetField("showList", BindingFlags.NonPublic | BindingFlags.Instance)
+					.GetValue(WindowMananger.getInstance()) as List<IWindow>;
+				GameObject content = typeof(Window).GetField("content", BindingFlags.NonPublic | BindingFlags.Instance)
+					.GetValue(shown.Find(w => w.winName == "TipsWindow")) as GameObject;
+				// A clipped area as a window builds one: its panel under a plain image.
+				UIPanel inner = UICreate.createGameObject(UICreate.createUIAtlasImage(content).mainContent).AddComponent<UIPanel>();
+
+				WindowMananger.getInstance().resortLayer();
+
+				Assert.Equal(content.GetComponent<UIPanel>().depth + 10, inner.depth);
+			}
+			finally
+			{
+				MsgUtil.callFunc(MsgUtil.WIN_SHOW_HIDE, WinParam.getWinParam("TipsWindow", WinParam.ACTION_CLOSE));
+				player.Step(2);
+			}
+		}
+
+		[Fact]
 		public void TextsComeFromTheLangConfigById()
 		{
 			// The "lang" table as LangConfigData reads it: a name, a count, then id and text rows.

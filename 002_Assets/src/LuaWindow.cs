@@ -115,11 +115,11 @@ public class LuaWindow : IWindow
 			// stays at 1.
 			while(parent != panel && parent != null)
 			{
-				parent = parent.parent;
 				if(parent is UIPanel)
 				{
 					loopNum ++;
 				}
+				parent = parent.parent;
 			}
 			if(!temp.ContainsKey(loopNum))
 			{

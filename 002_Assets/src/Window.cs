@@ -244,10 +244,10 @@ public class Window : MonoBehaviour,IWindow
 					// nested one panel deep gets depth + 20 with offsetDepth 10.
 					while(r != contentPanel && r != null)
 					{ 
-						r= r.parent;
 						if(r is UIPanel){
 							pDepth++;
 						}
+						r= r.parent;
 					}
 					p.depth = _depth + offsetDepth*pDepth;
 					p.startingRenderQueue = _depth + offsetDepth*pDepth;
