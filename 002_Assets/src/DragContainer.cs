@@ -109,8 +109,8 @@ public class DragContainer:DisplayObject
 			_minPos = _offsetY;
 			_maxPos = _offsetY +h -_rect.w;
 		}else{
-			_minPos = _offsetX;
-			_maxPos = _offsetX +w -_rect.z;
+			_minPos = _offsetX -w +_rect.z;
+			_maxPos = _offsetX;
 		}
 	}
 	

@@ -141,11 +141,11 @@ public class DragList : DragContainer
 				_maxPos = _offsetY;
 			}
 		}else{
-			_minPos = _offsetX;
+			_maxPos = _offsetX;
 			if(lineCount * _cellWidth >= _rect.z){
-				_maxPos = _offsetX+ lineCount * _cellWidth-_rect.z;
+				_minPos = _offsetX- lineCount * _cellWidth+_rect.z;
 			}else{
-				_maxPos = _offsetX;
+				_minPos = _offsetX;
 			}
 		}
 	}
