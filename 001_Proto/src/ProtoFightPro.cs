@@ -399,6 +399,7 @@ namespace Proto
             field.field_type = 6;
             field.double_value = 0.0;
             this.awake_defence = 0.0;
+            this.banned_rate = 0.0;
         }
 
         /// <summary>
